@@ -8,7 +8,6 @@ using System.Xml.XPath;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using System.Device.Location;
 using ObroTia.Properties;
 namespace ObroTia
 {

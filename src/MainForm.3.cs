@@ -10,7 +10,6 @@ using System.Drawing.Drawing2D;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using System.Media;
 
 namespace ObroTia

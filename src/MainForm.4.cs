@@ -71,12 +71,12 @@ namespace ObroTia
 					// Fields are joined with '°' and every field, the last included, ends with
 					// '°'. Status time goes out as separate year, month, day, hour, minute, second
 					// fields, e.g. 2024°3°7°9°5°0°, without zero padding.
-					string text = this.tcpIPconnectionID.ToString() + "°15°";
+					string text = tcpIPconnectionID.ToString() + "°15°";
 					string text2 = text;
 					text = string.Concat(new string[]
 					{
 						text2,
-						this.einsatz.id.ToString(),
+						einsatz.id.ToString(),
 						"°",
 						lbxItemEinsatzmittel.id.ToString(),
 						"°",
@@ -142,12 +142,12 @@ namespace ObroTia
 				// did not change.
 				if (SZO.cobxZOtyp.SelectedIndex != -1)
 				{
-					string text = this.tcpIPconnectionID.ToString() + "°16°";
+					string text = tcpIPconnectionID.ToString() + "°16°";
 					string text2 = text;
 					text = string.Concat(new string[]
 					{
 						text2,
-						this.einsatz.id.ToString(),
+						einsatz.id.ToString(),
 						"°",
 						lbxItemEinsatzmittel.id.ToString(),
 						"°",
@@ -232,7 +232,7 @@ namespace ObroTia
 						text = text + list[i] + "^";
 					}
 					text = text + list[list.Count - 1] + "*";
-					this.sendstring(text);
+					sendstring(text);
 				}
 				// Refreshes the detail panel from the updated record. Any failure, such as a
 				// destination id missing from the lookup lists, is swallowed and the panel stays
@@ -290,7 +290,7 @@ namespace ObroTia
 						e_lblStatusTime.Text = e_lblStatusTime.Text + lbxItemEinsatzmittel2.statuszeit.Month.ToString() + ".";
 						e_lblStatusTime.Text = e_lblStatusTime.Text + lbxItemEinsatzmittel2.statuszeit.Year.ToString() + "]";
 					}
-					this.E_lblTeamLeader.Text = lbxItemEinsatzmittel2.FÜname + " (" + this.MEDqualifikationID2TXT_long(lbxItemEinsatzmittel2.FÜqualifikation) + ")";
+					this.E_lblTeamLeader.Text = lbxItemEinsatzmittel2.FÜname + " (" + MEDqualifikationID2TXT_long(lbxItemEinsatzmittel2.FÜqualifikation) + ")";
 					this.E_lblZO.Text = "ZO: ";
 					switch (lbxItemEinsatzmittel2.ZOtyp)
 					{
@@ -344,8 +344,8 @@ namespace ObroTia
 				MessageBox.Show("FEHLER\nDer Einsatz muss zuerst gespeichert werden damit Einsatzmittel hinzugefügt werden können. Drücken Sie dazu einfach F12 oder auf \"Einsatz speichern\".", "ObroTia " + SANobjects.Version.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			string text = this.tcpIPconnectionID.ToString() + "°14°" + this.einsatz.id.ToString() + "°" + e.Data.GetData(DataFormats.Text) + "°" + now.Year.ToString() + "°" + now.Month.ToString() + "°" + now.Day.ToString() + "°" + now.Hour.ToString() + "°" + now.Minute.ToString() + "°" + now.Second.ToString() + "°";
-			this.sendstring(text + "*");
+			string text = tcpIPconnectionID.ToString() + "°14°" + einsatz.id.ToString() + "°" + e.Data.GetData(DataFormats.Text) + "°" + now.Year.ToString() + "°" + now.Month.ToString() + "°" + now.Day.ToString() + "°" + now.Hour.ToString() + "°" + now.Minute.ToString() + "°" + now.Second.ToString() + "°";
+			sendstring(text + "*");
 		}
 
 		/// <summary>
@@ -367,9 +367,9 @@ namespace ObroTia
 			EMzuweisenADD emzuweisenADD = new EMzuweisenADD();
 			emzuweisenADD.lblName.Text = "NEUER PATIENT";
 			// With exactly one unit on the mission, it is preselected as the first unit.
-			if (this.einsatz.einsatzmittel.Count() == 1)
+			if (einsatz.einsatzmittel.Count() == 1)
 			{
-				emzuweisenADD.cobxEM1.SelectedItem = MainForm.dataEinsazmittel.Find((lbxItemEinsatzmittel x) => x.id == this.einsatz.einsatzmittel[0]);
+				emzuweisenADD.cobxEM1.SelectedItem = MainForm.dataEinsazmittel.Find((lbxItemEinsatzmittel x) => x.id == einsatz.einsatzmittel[0]);
 			}
 			emzuweisenADD.ShowDialog();
 			if (emzuweisenADD.rmz != 1)
@@ -421,7 +421,7 @@ namespace ObroTia
 			if (this.PatEdit.rmc == 1)
 			{
 				Patient patient = this.PatEdit.patient;
-				string text = this.tcpIPconnectionID.ToString() + "°17°";
+				string text = tcpIPconnectionID.ToString() + "°17°";
 				text = text + this.tbxID.Text + "°";
 				text = text + patient.name + "°";
 				text = text + patient.vorname + "°";
@@ -463,7 +463,7 @@ namespace ObroTia
 					text = text + list2[j] + "^";
 				}
 				text = text + list2[list2.Count - 1] + "*";
-				this.sendstring(text);
+				sendstring(text);
 			}
 		}
 
@@ -495,7 +495,7 @@ namespace ObroTia
 			{
 				try
 				{
-					HScrollBar scrPatienten = this.scrPatienten;
+					VScrollBar scrPatienten = this.scrPatienten;
 					int value = scrPatienten.Value;
 					scrPatienten.Value = value - 2;
 				}
@@ -507,7 +507,7 @@ namespace ObroTia
 			{
 				try
 				{
-					HScrollBar scrPatienten2 = this.scrPatienten;
+					VScrollBar scrPatienten2 = this.scrPatienten;
 					int value = scrPatienten2.Value;
 					scrPatienten2.Value = value + 2;
 				}
@@ -582,7 +582,7 @@ namespace ObroTia
 			lbxItemPatient.versorger = text;
 			this.lviPatienten.Items[this.lviPatienten.SelectedIndices[0]].Tag = lbxItemPatient;
 			this.lviPatienten.Items[this.lviPatienten.SelectedIndices[0]].Text = lbxItemPatient.ToString();
-			string text2 = this.tcpIPconnectionID.ToString() + "°28°";
+			string text2 = tcpIPconnectionID.ToString() + "°28°";
 			text2 = text2 + this.tbxID.Text + "°";
 			text2 = text2 + lbxItemPatient.id.ToString() + "°";
 			if (list.Count > 0)
@@ -600,7 +600,7 @@ namespace ObroTia
 			text2 += "*";
 			try
 			{
-				this.sendstring(text2);
+				sendstring(text2);
 			}
 			catch
 			{
@@ -646,7 +646,7 @@ namespace ObroTia
 			this.M_lblFunk0.Text = "Funk: ";
 			this.M_lblFunk1.Text = medicalCenter.funkkanal1;
 			this.M_lblFunk2.Text = medicalCenter.funkkanal2;
-			this.M_lblLeiter.Text = this.MEDqualifikationID2TXT_long(medicalCenter.qualifikation);
+			this.M_lblLeiter.Text = MEDqualifikationID2TXT_long(medicalCenter.qualifikation);
 			this.M_lbxRot.Items.Clear();
 			this.M_lbxGelb.Items.Clear();
 			this.m_lbxGrün.Items.Clear();
@@ -941,9 +941,9 @@ namespace ObroTia
 			}
 			if (num != -1)
 			{
-				this.sendstring(string.Concat(new string[]
+				sendstring(string.Concat(new string[]
 				{
-					this.tcpIPconnectionID.ToString(),
+					tcpIPconnectionID.ToString(),
 					"°29°",
 					num.ToString(),
 					"°*"

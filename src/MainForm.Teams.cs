@@ -1,7 +1,6 @@
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using System.Reflection;
 using System.Net.NetworkInformation;
 using System.Collections;

@@ -3,26 +3,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO.Ports;
 using System.Linq;
-using System.Net.Mail;
-using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using ObroTia.DIALOG;
-using ObroTia.Einsatz.EasyData;
-using ObroTia.Einsatz.EasyData.EinsatzEventArgs;
-using ObroTia.Einsatzverwaltung;
-using ObroTia.Einsatzverwaltung.Alarmierung;
-using ObroTia.Einsatzverwaltung.Statistik;
-using ObroTia.Hydranten;
-using ObroTia.Meldungen;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using MJLib;
-using MJLibEinsatzmittel;
-using MJLibGMap;
-using ObroTia.DIVERSE;
 #endregion
 
 namespace ObroTia
