@@ -160,11 +160,18 @@ namespace ObroTiaServer
                         }
                     }
                 }
-                while (true)
+                for (bool erste = true; ; erste = false)
                 {
                     int n = v.stream.ReadByte();
                     if (n <= 0) break;
-                    Nachricht(v, Text(Lesen(v.stream, n * 1024)));
+                    string t = Text(Lesen(v.stream, n * 1024));
+                    // the first frame (cid°2°*, MainForm.2.cs:238-246) is padded in chars, not bytes: with a
+                    // multi-byte Encoding.Default (UTF-8 under Mono) that many NUL bytes more follow it
+                    int mehr = Encoding.Default.GetByteCount(t) - t.Length;
+                    var b = new byte[Math.Max(mehr, 0)];
+                    if (erste && mehr > 0 && v.client.Available >= mehr && v.client.Client.Receive(b, SocketFlags.Peek) == mehr && b.All(x => x == 0))
+                        Lesen(v.stream, mehr);
+                    Nachricht(v, t);
                 }
             }
             catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
