@@ -440,19 +440,19 @@ namespace ObroTia
         /// </summary>
         private void updateoverlay()
         {
-            if (System.IO.Directory.Exists("overlays\\"))
+            if (System.IO.Directory.Exists("overlays/"))
             {
-                string[] paths = System.IO.Directory.GetFiles(@"overlays\");
+                string[] paths = System.IO.Directory.GetFiles("overlays/");
 
                 for (int i = 0; i < paths.Count(); i++)
                 {
                     System.IO.File.Delete(paths[i]);
                 }
 
-                System.IO.Directory.Delete(@"overlays\");
+                System.IO.Directory.Delete("overlays/");
             }
 
-            System.IO.Directory.CreateDirectory("overlays\\");
+            System.IO.Directory.CreateDirectory("overlays/");
             System.IO.StreamWriter sw = new System.IO.StreamWriter("overlay.ini");
 
             for (int i = 0; i < SANobjects.GISoverlay.Count; i++)
@@ -465,7 +465,7 @@ namespace ObroTia
                 t += SANobjects.GISoverlay[i].RechtsUnten.Lng.ToString();
 
                 sw.WriteLine(t);
-                SANobjects.GISoverlay[i].picture.Save("overlays\\" + i.ToString("000") + ".ol");
+                SANobjects.GISoverlay[i].picture.Save("overlays/" + i.ToString("000") + ".ol");
             }
 
             sw.Close();

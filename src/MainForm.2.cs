@@ -150,7 +150,7 @@ namespace ObroTia
                     var line = sr.ReadLine();
                     string[] items = line.Split(';');
                     Overlay NewOverlay = new Overlay();
-                    NewOverlay.picture = Image.FromFile("overlays\\" + items[0] + ".ol");
+                    NewOverlay.picture = Image.FromFile("overlays/" + items[0] + ".ol");
                     NewOverlay.LinksOben = new PointLatLng(Convert.ToDouble(items[1]),Convert.ToDouble(items[2]));
                     NewOverlay.RechtsUnten = new PointLatLng(Convert.ToDouble(items[3]), Convert.ToDouble(items[4]));
                     SANobjects.GISoverlay.Add(NewOverlay);

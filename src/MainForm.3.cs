@@ -477,6 +477,7 @@ namespace ObroTia
 
             einsatz.time = DateTime.Now;
             einsatz.id = 0;
+            einsatz.xPos = 0; einsatz.yPos = 0;
             tbxEDate.Text =
                 einsatz.time.Day.ToString().PadLeft(2, '0') + "." +
                 einsatz.time.Month.ToString().PadLeft(2, '0') + "." +

@@ -12,7 +12,6 @@ public partial class MainForm : Form
 {
 void newServerInput(IAsyncResult result)
 {
-StreamMutex.WaitOne();
 // temporäres Tabellenlesearray
 int bytesToRead = tcpByte[0] * 1024;
 tcpByte = new byte[bytesToRead];
@@ -46,7 +45,6 @@ command = Int32.Parse(dataRows[0]);
 }
 catch
 {
-StreamMutex.ReleaseMutex();
 return;
 }
 try
@@ -718,7 +716,6 @@ else tcpIPconn += "^";
 sendstring(tcpIPconn);
 }
 Stream.BeginRead(tcpByte, 0, 1, new AsyncCallback(newServerInput), null);
-StreamMutex.ReleaseMutex();
 }
     }
 }

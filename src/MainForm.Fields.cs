@@ -10,7 +10,6 @@ namespace ObroTia
     {
         public static int tcpIPconnectionID;
         static NetworkStream Stream;
-        // Re-entrant on purpose: newServerInput holds it and calls sendstring.
         static Mutex StreamMutex = new Mutex();
         public static Einsatz einsatz = new Einsatz();
         public static int EAid = -1;

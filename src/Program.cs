@@ -15,7 +15,8 @@ namespace ObroTia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Closing MainForm ends the message loop and the application.
-            Application.Run(new MainForm());
+            MainForm form = new MainForm();
+            if (!form.IsDisposed) Application.Run(form);
         }
     }
 }

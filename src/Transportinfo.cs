@@ -69,11 +69,11 @@ namespace ObroTia
                 if (t.status > 1)
                 {
                     lblInfo.Text = "Fahrzeuge: ";
-                    if (t.RTH) lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.RTHid).ToString();
-                    if (t.NAW) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.NAWid).ToString(); }
-                    if (t.NEF) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.NEFid).ToString(); }
-                    if (t.RTW) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.RTWid).ToString(); }
-                    if (t.KTW) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.KTWid).ToString(); }
+                    if (t.RTH && t.RTHid != 0) lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.RTHid).ToString();
+                    if (t.NAW && t.NAWid != 0) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.NAWid).ToString(); }
+                    if (t.NEF && t.NEFid != 0) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.NEFid).ToString(); }
+                    if (t.RTW && t.RTWid != 0) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.RTWid).ToString(); }
+                    if (t.KTW && t.KTWid != 0) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.KTWid).ToString(); }
                     // Taxi is appended with no separator, unlike the vehicles above.
                     if (t.Taxi) lblInfo.Text += "Taxi";
                 }

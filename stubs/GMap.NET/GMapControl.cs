@@ -173,7 +173,7 @@ namespace GMap.NET.WindowsForms
         // The data file has one address;lat;lng a line (invariant culture); other lines are ignored.
         public GeoCoderStatusCode SetPositionByKeywords(string keys)
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Geocoding.txt");
+            string file = Path.Combine(Path.GetDirectoryName(typeof(GMapControl).Assembly.Location), "Geocoding.txt");
             if (!File.Exists(file))
                 return GeoCoderStatusCode.G_GEO_UNKNOWN_ADDRESS;
             foreach (string line in File.ReadAllLines(file))

@@ -93,6 +93,13 @@ namespace ObroTiaServer
                 foreach (var v in verbindungen) v.client.Close();
         }
 
+        /// <summary>Sends the rows as they are, in one frame, to every logged-in client (tests of the client's reading).</summary>
+        public void AnAlle(params string[] zeilen)
+        {
+            lock (Sperre)
+                foreach (var v in verbindungen.Where(x => x.user != null).ToList()) Senden(v, zeilen.ToList());
+        }
+
         static void Log(string text)
         {
             Console.WriteLine(DateTime.Now.ToString("HH:mm:ss") + " " + text);
