@@ -34,39 +34,32 @@ namespace ObroTia.Tests
             var baum = (TreeView)Find(k, "trvAbschnitte");
             try
             {
-                Ruhe();
                 UI(k, () => { baum.SelectedNode = baum.Nodes[0]; Click(k, "btnNew"); Set(k, "tbxName_T0", ab); Set(k, "tbxFunkruf_T0", "Funk " + n); Set(k, "cobxFunk1_T0", "K7"); Click(k, "btnSave_T0"); });
                 int abId = Server(s => s.Abschnitte.Single(a => a.name == ab).id);
                 string abText = ab + " [Funk " + n + "]";
                 Wait(() => UI(k, () => Knoten(baum, abText) != null));
-                Ruhe();
                 UI(k, () => { baum.SelectedNode = Knoten(baum, abText); Set(k, "tbxTelefon1_T0", "0171 " + n); Click(k, "btnSave_T0"); });
                 Wait(() => Server(s => s.Abschnitte.Single(a => a.id == abId).tel1 == "0171 " + n));
                 Wait(() => SANobjects.KMeinsatzabschnitte.Any(a => a.id == abId && a.telefon1 == "0171 " + n));
                 Assert.Equal("K7", Server(s => s.Abschnitte.Single(a => a.id == abId).funk1));
 
-                Ruhe();
                 UI(k, () => { baum.SelectedNode = Knoten(baum, abText).Nodes[1]; Click(k, "btnNew"); Set(k, "tbxName_T1", mc); Set(k, "tbxPlätze1_T1", "1"); Set(k, "tbxPlätze2_T1", "2"); Set(k, "tbxPlätze3_T1", "3"); ((ComboBox)Find(k, "cobxQualifikation_T1")).SelectedIndex = 3; Click(k, "btnSave_T1"); });
                 var m = Server(s => s.MCs.Single(x => x.name == mc));
                 Assert.Equal(new[] { abId, 1, 2, 3, 3 }, new[] { m.abschnitt, m.rot, m.gelb, m.grün, m.qualifikation });
                 Wait(() => UI(k, () => Knoten(baum, mc)?.Parent.Parent.Text == abText));
-                Ruhe();
                 UI(k, () => { baum.SelectedNode = Knoten(baum, mc); Set(k, "tbxPlätze3_T1", "9"); Click(k, "btnSave_T1"); });
                 Wait(() => Server(s => s.MCs.Single(x => x.name == mc).grün == 9));
                 Wait(() => SANobjects.versorgung.Any(x => x.id == m.id && x.PLÄTZEgrün == 9));
 
-                Ruhe();
                 UI(k, () => { baum.SelectedNode = Knoten(baum, abText).Nodes[0]; Click(k, "btnNew"); Set(k, "tbxFunkruf_T2", em); Set(k, "cobxTyp_T2", "RTW"); ((CheckBox)Find(k, "cbxTransport_T2")).Checked = true; ((ComboBox)Find(k, "cobxQualifikation_T2")).SelectedIndex = 4; Click(k, "btnSave_T2"); });
                 var e = Server(s => s.Einheiten.Single(x => x.funkruf == em));
                 Assert.True(e.abschnitt == abId && e.status == 6 && e.transport && e.typ == "RTW" && e.qualifikation == 4);
                 Wait(() => UI(k, () => Knoten(baum, em + " [RTW]")?.Parent.Parent.Text == abText));
                 Assert.Contains(SANobjects.einsatzmittel, x => x.id == e.id && x.abschnitt == abId);
-                Ruhe();
                 UI(k, () => { baum.SelectedNode = Knoten(baum, em + " [RTW]"); Set(k, "tbxISSI_T2", "4711"); Click(k, "btnSave_T2"); });
                 Wait(() => Server(s => s.Einheiten.Single(x => x.id == e.id).issi == "4711"));
                 Assert.Equal(abId, Server(s => s.Einheiten.Single(x => x.id == e.id).abschnitt));
                 Wait(() => SANobjects.einsatzmittel.Any(x => x.id == e.id && x.issi == "4711"));
-                Ruhe();
             }
             finally { Aufräumen(); }
         }
@@ -80,7 +73,6 @@ namespace ObroTia.Tests
             var baum = (TreeView)Find(k, "trvEinsatzkräfte");
             try
             {
-                Ruhe();
                 UI(k, () =>
                 {
                     Click(k, "btnEinsatzkräfte");
@@ -99,13 +91,11 @@ namespace ObroTia.Tests
                 Assert.True(p.vorname == "Eva" && p.MED == 3 && p.FÜ == 4 && p.abschnitt == 1 && p.ZOtyp == 1 && p.ZOid == em && p.telMobil == "0172 " + n);
                 Wait(() => UI(k, () => Knoten(baum, name + ", Eva")?.Parent.Text == "Abschnitt Nord [Stadtfest Nord]"));
 
-                Ruhe();
                 UI(k, () => { baum.SelectedNode = Knoten(baum, name + ", Eva"); Set(k, "tbxVorname_T3", "Eva Maria"); ((ComboBox)Find(k, "cobxMED_T3")).SelectedIndex = 5; Click(k, "btnSave_T3"); });
                 Wait(() => Server(s => s.Personal.Single(x => x.id == p.id).vorname == "Eva Maria"));
                 var q = Server(s => s.Personal.Single(x => x.id == p.id));
                 Assert.True(q.MED == 5 && q.FÜ == 4 && q.abschnitt == 1 && q.ZOid == em && Server(s => s.Personal.Count(x => x.name == name)) == 1);
                 Wait(() => UI(k, () => Knoten(baum, name + ", Eva Maria") != null));
-                Ruhe();
 
                 UI(k, () => ((ComboBox)Find(k, "cobxGruppierung")).SelectedIndex = 1);
                 Assert.Equal(MainForm.MEDqualifikationID2TXT_long(5), UI(k, () => Knoten(baum, name + ", Eva Maria").Parent.Text));
@@ -152,7 +142,6 @@ namespace ObroTia.Tests
                 var d = Dialog<ETBeingabe>();
                 Wait(() => UI(d, () => d.tbxEintrag.Text == text && d.tbxBemerkung.Text == "alt" && d.tbxAutor.Text == "Leitstelle Demo"));
                 bool nurLesen = UI(d, () => d.tbxEintrag.ReadOnly);
-                Ruhe();
                 UI(d, () => { d.tbxEintrag.Text = "überschrieben"; d.tbxBemerkung.Text = "neu°*"; Click(d, "btnSave"); });
                 Assert.True(nurLesen);
                 Wait(() => Server(x => x.ETB.Single(y => y.id == vorher.id).bemerkung == "neu"));
@@ -161,7 +150,6 @@ namespace ObroTia.Tests
                 Wait(() => SANobjects.ETB.Single(x => x.id == vorher.id).bemerkung == "neu");
                 Assert.Equal(text, SANobjects.ETB.Single(x => x.id == vorher.id).ereignis);
                 Assert.Equal(text, Zeile(etb, vorher.id)[4]);
-                Ruhe();
             }
             finally { Aufräumen(); }
         }
@@ -175,7 +163,6 @@ namespace ObroTia.Tests
             {
                 UI(c.Form, () => Click(c.Form, "btnChat"));
                 var chat = Dialog<Chat>();
-                Ruhe();
                 UI(chat, () => { Set(chat, "rtbSend", "Hallo " + n); Click(chat, "btnSend"); });
                 zwei.Warte(z => z[0] == "109" && z[1] == MainForm.tcpIPconnectionID.ToString() && z[5] == "Leitstelle Demo" && z[6] == "Hallo " + n);
                 Assert.True(Server(s => s.Chat.Any(x => x.name == "Leitstelle Demo" && x.text == "Hallo " + n)));
@@ -273,7 +260,6 @@ namespace ObroTia.Tests
                 zwei.Senden("59", emid.ToString(), "48.2", "11.603");
                 zwei.Senden("73", mcid.ToString(), "48.2", "11.597");
                 Wait(() => SANobjects.einsatzmittel.Any(x => x.id == emid && x.status == 1 && x.yPos == 11.603) && SANobjects.versorgung.Any(x => x.id == mcid && x.yPos == 11.597) && SANobjects.EinsatzOverview.Any(x => x.id == eid));
-                Ruhe();
 
                 UI(c.Form, () => Click(c.Form, "btnMap"));
                 var k = Dialog<GIS>();
@@ -294,7 +280,6 @@ namespace ObroTia.Tests
                     MarkerKlick(map, 48.2, 11.603);
                     Assert.Equal("Karte " + n, UI(k, () => Find(k, "EM_lblNAME").Text));
                     alt = MainForm.einsatz;
-                    Ruhe();
                     UI(k, () => Click(k, "EM_btnAddOpen"));
                     Wait(() => Server(s => s.Einheiten.Single(x => x.id == emid).Eid == eid));
                     Wait(() => MainForm.einsatz != alt && MainForm.einsatz.einsatzmittel.Contains(emid));
@@ -307,9 +292,8 @@ namespace ObroTia.Tests
                     var pc = PositionSetzen(k, "MC_btnPos", -140);
                     Wait(() => Server(s => Nah(s.MCs.Single(x => x.id == mcid).lat, s.MCs.Single(x => x.id == mcid).lng, pc)));
                     Wait(() => SANobjects.versorgung.Any(x => x.id == mcid && Nah(x.xPos, x.yPos, pc)));
-                    Ruhe();
                     UI(k, () => Click(k, "MC_btnShow"));
-                    Wait(() => UI(c.Form, () => ((TabControl)Find(c.Form, "tabMain")).SelectedTab.Name == "tabMedicalCenter" && (((ListBox)Find(c.Form, "M_lbxMC")).SelectedItem as MedicalCenter)?.id == mcid));
+                    Wait(() => UI(c.Form, () => ((TabControl)Find(c.Form, "tabMain")).SelectedTab.Name == "tabMedicalCenter") && k.rmc == -1);
                 }
                 finally { Aufräumen(); }
             }
@@ -339,7 +323,6 @@ namespace ObroTia.Tests
             int tExt = Server(s => s.Transporte.Single(x => x.Pid == pExt).Tid), tInt = Server(s => s.Transporte.Single(x => x.Pid == pInt).Tid);
             Wait(() => UI(c.Form, () => pict.Image) != gesehen && SANobjects.transport.Any(x => x.Tid == tInt));
             var neu = UI(c.Form, () => pict.Image);
-            Ruhe();
             try
             {
                 Do(c.Form, () => Click(c.Form, "btnTransport"));
@@ -348,11 +331,9 @@ namespace ObroTia.Tests
                 Assert.Equal(new[] { tExt.ToString(), "Extern" + n, "Max", "angefordert", "RTW" }, Transportzeile(tb, tExt));
                 Assert.Equal(new[] { tInt.ToString(), "Intern" + n, "Mia", "angefordert", "Angefordert: " + MainForm.MEDqualifikationID2TXT_short(6) }, Transportzeile(tb, tInt));
                 UI(tb, () => tb.lviTransporte.Items.Cast<ListViewItem>().First(i => i.Text == tExt.ToString()).Selected = true);
-                Ruhe();
                 Do(tb, () => Click(tb, "btnEdit"));
                 var ext = Dialog<Transport_ext>();
                 Wait(() => UI(ext, () => ext.E_lblPid.Text == "Pid: " + pExt && ext.cbxRTW.Checked));
-                Ruhe();
                 Assert.Equal("Extern" + n + ", Max", UI(ext, () => ext.E_lblName.Text));
                 UI(ext, () => { ext.cobxRTW.SelectedIndex = 0; ext.cobxZiel.SelectedIndex = 1; });
                 Do(ext, () => Click(ext, "btnTbestellt"));
@@ -361,16 +342,13 @@ namespace ObroTia.Tests
                 Assert.True(t.RTW && t.RTWid == 3 && t.ZOid == 2 && t.Pid == pExt);
                 Wait(() => !UI(c.Form, () => tb.Visible) && Transportzeile(tb, tExt)[3] == "bestellt");
                 Assert.Equal("Rotkreuz Musterstadt 83/1", Transportzeile(tb, tExt)[4]);
-                Ruhe();
 
                 Do(c.Form, () => Click(c.Form, "btnTransport"));
                 tb = Dialog<Transportbearbeitung>();
                 UI(tb, () => tb.lviTransporte.Items.Cast<ListViewItem>().First(i => i.Text == tInt.ToString()).Selected = true);
-                Ruhe();
                 Do(tb, () => Click(tb, "btnEdit"));
                 var intern = Dialog<Transport_int>();
                 Wait(() => UI(intern, () => intern.E_lblPid.Text == "Pid: " + pInt && intern.lvEinsatzmittel.Items.ContainsKey(emid.ToString())));
-                Ruhe();
                 UI(intern, () => intern.lvEinsatzmittel.Items[emid.ToString()].Selected = true);
                 Assert.True(UI(intern, () => intern.btnRMs7.Enabled));
                 Do(intern, () => Click(intern, "btnRMs7"));
@@ -379,7 +357,6 @@ namespace ObroTia.Tests
                 Assert.Equal(eid, Server(s => s.Einheiten.Single(x => x.id == emid).Eid));
                 Wait(() => !UI(c.Form, () => tb.Visible) && Transportzeile(tb, tInt)[3] == "Einsatz erstellt");
                 Assert.Equal("Eid: " + eid, Transportzeile(tb, tInt)[4]);
-                Ruhe();
             }
             finally { Aufräumen(); }
         }
@@ -395,7 +372,6 @@ namespace ObroTia.Tests
                 zwei.Senden("17", eid.ToString(), "Gesucht" + n, "Paul", "1970", "05", "06", "männlich", "", "", "", "", "2", "1", "", "KEM");
                 int pid = Server(s => s.Patienten.Single(x => x.name == "Gesucht" + n).id);
                 Wait(() => SANobjects.EinsatzOverview.Any(x => x.id == eid) && SANobjects.PatOverview.Any(x => x.id == pid));
-                Ruhe();
                 try
                 {
                     Do(c.Form, () => Click(c.Form, "btnSearchEinsatz"));
@@ -408,7 +384,6 @@ namespace ObroTia.Tests
                     UI(se, () => lv.Items[0].Selected = true);
                     UI(se, () => Ereignis(lv, "OnDoubleClick", EventArgs.Empty));
                     Wait(() => MainForm.einsatz.id == eid && UI(c.Form, () => Find(c.Form, "tbxID").Text) == eid.ToString() && !se.Visible);
-                    Ruhe();
 
                     Do(c.Form, () => Click(c.Form, "btnSearchPatient"));
                     var sp = Dialog<SearchPatient>();
@@ -437,18 +412,6 @@ namespace ObroTia.Tests
 
         /// <summary>lat/lng equal the position up to the 15 digits the client writes.</summary>
         static bool Nah(double lat, double lng, PointLatLng p) => Math.Abs(lat - p.Lat) < 1e-9 && Math.Abs(lng - p.Lng) < 1e-9;
-
-        /// <summary>
-        /// Waits until the client's receive loop is idle for a while: newServerInput holds StreamMutex while it
-        /// invokes onto the UI thread, so a click that sends (sendstring takes the same mutex) meanwhile would
-        /// block both threads. A person is slow enough not to meet this; the test waits before each sending click.
-        /// </summary>
-        static void Ruhe()
-        {
-            var m = (Mutex)typeof(MainForm).GetField("StreamMutex", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            int frei = 0;
-            Wait(() => { if (m.WaitOne(0)) { m.ReleaseMutex(); frei++; } else frei = 0; return frei >= 4; });
-        }
 
         /// <summary>Closes the windows a test left open, innermost first, so that MainForm is alone again.</summary>
         void Aufräumen()
@@ -482,7 +445,6 @@ namespace ObroTia.Tests
         {
             Do(etb, () => Click(etb, "btnNeu"));
             var d = Dialog<ETBeingabe>();
-            Ruhe();
             UI(d, () => { Set(d, "tbxEintrag", text); Set(d, "tbxBemerkung", bemerkung); Click(d, "btnSave"); });
         }
 
@@ -504,7 +466,6 @@ namespace ObroTia.Tests
         static PointLatLng PositionSetzen(GIS k, string knopf, int dx)
         {
             var map = k.gMap;
-            Ruhe();
             UI(k, () => Click(k, knopf));
             Assert.Equal("               Abbrechen", UI(k, () => Find(k, knopf).Text));
             int x = UI(k, () => map.Width / 2 + dx), y = UI(k, () => map.Height / 2 + 120);

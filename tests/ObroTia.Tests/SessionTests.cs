@@ -142,6 +142,15 @@ namespace ObroTia.Tests
             Wait(() => Status(id) == 6 && SANobjects.einsatzmittel.Find(m => m.id == id).status == 6 && Zeile(f, id));
             Menü(id, "contextTeamsS1");
             Wait(() => Status(id) == 1 && SANobjects.einsatzmittel.Find(m => m.id == id).status == 1 && Zeile(f, id));
+            int eid = NeuerEinsatz("J9 Einsatz");
+            MainForm.sendstring(MainForm.tcpIPconnectionID + "°14°" + eid + "°" + id + "°2026°1°1°12°0°0°^" + MainForm.tcpIPconnectionID + "°15°" + eid + "°" + id + "°3°2026°1°1°12°0°0°*");
+            Wait(() => Status(id) == 3 && Zeile(f, id));
+            NeuerEinsatz("J9 anderer");
+            Menü(id, "contextTeamsEinsatz");
+            Wait(() => UI(f, () => Find(f, "tbxID").Text) == eid.ToString() && MainForm.einsatz.objekt == "J9 Einsatz");
+            Menü(id, "contextTeamsS1");
+            Antworten(DialogResult.Yes);
+            Wait(() => Status(id) == 1);
             Menü(id, "contextTeamsGIS");
             var karte = Dialog<GIS>();
             var funkruf = SANobjects.einsatzmittel.Find(m => m.id == id).funkruf;
@@ -211,7 +220,7 @@ namespace ObroTia.Tests
             var f = c.Form;
             Do(f, () =>
             {
-                var zeile = Find(f, "panTeamsMC11").Controls.Find(id + "°" + SANobjects.einsatzmittel.Find(m => m.id == id).status, true).First();
+                var zeile = Zeilen(f, id).First();
                 var menü = zeile.ContextMenuStrip;
                 var p = zeile.PointToScreen(new Point(5, 5));
                 var m = Message.Create(zeile.Handle, 0x7B, zeile.Handle, (IntPtr)((p.Y << 16) | p.X)); // WM_CONTEXTMENU, as a right click sends
@@ -229,8 +238,10 @@ namespace ObroTia.Tests
             Wait(() => !m.Visible);
         }
 
-        static bool Zeile(MainForm f, int id) =>
-            UI(f, () => Find(f, "panTeamsMC11").Controls.Find(id + "°" + SANobjects.einsatzmittel.Find(m => m.id == id)?.status, true).Any());
+        static System.Collections.Generic.IEnumerable<Control> Zeilen(MainForm f, int id) =>
+            new[] { "panTeamsMC11", "panTeamsMC21" }.SelectMany(p => Find(f, p).Controls.Find(id + "°" + SANobjects.einsatzmittel.Find(m => m.id == id)?.status, true));
+
+        static bool Zeile(MainForm f, int id) => UI(f, () => Zeilen(f, id).Any());
 
         static LinkLabel IdLink(MainForm f, int id) => Find(f, "panOffeneEinsätze1").Controls.Find(id.ToString(), false).OfType<LinkLabel>().FirstOrDefault();
 
