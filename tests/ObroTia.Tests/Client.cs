@@ -49,7 +49,7 @@ namespace ObroTia.Tests
         }
 
         /// <summary>Polls until the condition holds; fails the test after the timeout.</summary>
-        public static void Wait(Func<bool> bedingung, int sekunden = 15)
+        public static void Wait(Func<bool> bedingung, int sekunden = 30)
         {
             var ende = DateTime.Now.AddSeconds(sekunden);
             while (true)

@@ -75,8 +75,7 @@ namespace ObroTia.Tests
         {
             Wähle(MC1);
             int id = NeuerPatient("Edit-J23", "Karl", 1);
-            Wähle(id, "M_lbxGelb");
-            Do(f, () => Click(f, "btnMPatedit"));
+            Do(f, () => { Wähle(id, "M_lbxGelb"); Click(f, "btnMPatedit"); });
             var d = Dialog<PatientEdit>(x => x.lblID.Text == id.ToString() && x.tbxName.Text == "Edit-J23");
             Do(d, () =>
             {
@@ -94,17 +93,15 @@ namespace ObroTia.Tests
         {
             Wähle(MC1);
             int id = NeuerPatient("Entlass-J24", "Rita", 2);
-            Wähle(id, "m_lbxGrün");
-            Do(f, () => Click(f, "btnMEntlassen"));
+            Do(f, () => { Wähle(id, "m_lbxGrün"); Click(f, "btnMEntlassen"); });
             Answer<Patientenverbleib>(d => { ((CheckBox)Find(d, "cbxNachHause")).Checked = true; ((CheckBox)Find(d, "cbxÖPNV")).Checked = true; Click(d, "btnSpeichern"); });
             const string notiz = "Entlassung aus \"" + MC1 + "\" - [nach Hause, ÖPNV]";
             Wait(() => !SP(id).MCaktiv && Ids("M_lbxEntlassen").Contains(id) && !Ids("m_lbxGrün").Contains(id));
             lock (c.Server.Sperre) Assert.Contains(c.Server.ETB, e => e.ereignis == notiz && e.autoeintrag && e.verfasser == "Leitstelle Demo");
             Wait(() => SANobjects.ETB.ToList().Any(e => e.ereignis == notiz));
 
-            Wähle(id, "M_lbxEntlassen");
-            Assert.True(UI(f, () => Find(f, "btnMPatwieder").Visible && !Find(f, "btnMEntlassen").Enabled));
-            Do(f, () => Click(f, "btnMPatwieder"));
+            Assert.True(UI(f, () => { Wähle(id, "M_lbxEntlassen"); return Find(f, "btnMPatwieder").Visible && !Find(f, "btnMEntlassen").Enabled; }));
+            Do(f, () => { Wähle(id, "M_lbxEntlassen"); Click(f, "btnMPatwieder"); });
             Wait(() => SP(id).MCaktiv && Ids("m_lbxGrün").Contains(id) && !Ids("M_lbxEntlassen").Contains(id));
         }
 
@@ -113,8 +110,7 @@ namespace ObroTia.Tests
         {
             Wähle(MC1);
             int id = NeuerPatient("Trapo-J25", "Tim", 0);
-            Wähle(id, "M_lbxRot");
-            Do(f, () => Click(f, "btnMVerlegen"));
+            Do(f, () => { Wähle(id, "M_lbxRot"); Click(f, "btnMVerlegen"); });
             var a = Dialog<Transportanforderung>(x => x.Pid == id && x.E_cobxAnfahrt.SelectedItem != null);
             Assert.Equal("Trapo-J25, Tim", UI(a, () => a.E_lblName.Text));
             Do(a, () =>
@@ -164,8 +160,7 @@ namespace ObroTia.Tests
         {
             Wähle(MC1);
             int id = NeuerPatient("Intern-J25", "Jan", 1);
-            Wähle(id, "M_lbxGelb");
-            Do(f, () => Click(f, "btnMVerlegen"));
+            Do(f, () => { Wähle(id, "M_lbxGelb"); Click(f, "btnMVerlegen"); });
             var a = Dialog<Transportanforderung>(x => x.Pid == id && x.I_cobxStart.SelectedItem != null);
             Do(a, () =>
             {
@@ -260,8 +255,7 @@ namespace ObroTia.Tests
         Transportinfo Info(int id, string liste)
         {
             Wait(() => UI(f, () => ((ListBox)Find(f, liste)).Items.Cast<Patient>().Any(p => p.id == id && p.Tid > 0)));
-            Wähle(id, liste);
-            Do(f, () => Click(f, "btnMVerlegen"));
+            Do(f, () => { Wähle(id, liste); Click(f, "btnMVerlegen"); });
             return Dialog<Transportinfo>(x => x.E_lblPid.Text == "ID: " + id);
         }
 
