@@ -68,11 +68,12 @@ namespace ObroTia.Tests
         /// <summary>Posts a to the UI thread without waiting (for clicks that open a modal dialog).</summary>
         public static void Do(Control c, Action a) => c.BeginInvoke(a);
 
-        /// <summary>The open, visible form of type T, once it has come up.</summary>
+        /// <summary>The open, visible form of type T, once it has come up and run its Load handler (under Mono a dialog is visible before that).</summary>
         public static T Dialog<T>(Func<T, bool> welche = null) where T : Form
         {
             T gefunden = null;
             Wait(() => (gefunden = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.IsHandleCreated && (welche == null || welche(f)))) != null);
+            Wait(() => typeof(Form).GetField("shown_raised", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(gefunden) as bool? != false);
             return gefunden;
         }
 

@@ -55,7 +55,7 @@ namespace ObroTia.Tests
             foreach (var (einheiten, antwort) in new[] { (new[] { u1, u2 }, DialogResult.Yes), (new[] { u3 }, DialogResult.No) })
             {
                 Do(F, () => Click(F, "btnEMadd"));
-                var d = Offen<Einsatzmittelauswahl>();
+                var d = Dialog<Einsatzmittelauswahl>();
                 Do(d, () => { foreach (ListViewItem i in Liste(d, "lvEinsatzmittel").Items) i.Selected = einheiten.Contains(int.Parse(i.Name)); Click(d, "btnOK"); });
                 foreach (var _ in einheiten)
                 {
@@ -77,7 +77,7 @@ namespace ObroTia.Tests
             Zuweisen(id, u);
             UI(F, () => Liste(F, "lviEinsatzmittel").Items[u.ToString()].Selected = true);
             Do(F, () => Click(F, "btnEstatus"));
-            var z = Offen<StatusZO>();
+            var z = Dialog<StatusZO>();
             Neuladen(() => Do(z, () => { Click(z, "btnS3"); Combo(z, "cobxZOtyp").SelectedIndex = 1; Combo(z, "cobxZO").SelectedIndex = 0; Click(z, "btnSpeichern"); }));
 
             Assert.Equal(3, S(s => s.Einheiten.Single(x => x.id == u).status));
@@ -111,10 +111,10 @@ namespace ObroTia.Tests
             int u = NeueEinheit("J16 San");
             Zuweisen(id, u);
             Do(F, () => Click(F, "btnEbekPat"));
-            var a = Offen<EMzuweisenADD>();
+            var a = Dialog<EMzuweisenADD>();
             Assert.Equal(u, UI(a, () => ((lbxItemEinsatzmittel)Combo(a, "cobxEM1").SelectedItem).id));
             Do(a, () => Click(a, "btnSpeichern"));
-            var l = Offen<Patientenliste>();
+            var l = Dialog<Patientenliste>();
             Do(l, () => { Liste(l, "lviPat").Items.Cast<ListViewItem>().Single(i => i.Text == pid.ToString()).Selected = true; Click(l, "btnEMadd"); });
 
             Wait(() => UI(F, () => Zeile(pid) != null));
@@ -144,7 +144,7 @@ namespace ObroTia.Tests
             int pid = NeuerPatient("Kraus", "Paul");
             var pe = Bearbeiten(pid);
             Do(pe, () => Click(pe, "btnEntlassen"));
-            var v = Offen<Patientenverbleib>();
+            var v = Dialog<Patientenverbleib>();
             Do(v, () => { ((CheckBox)Find(v, "cbxEigenständig")).Checked = true; ((CheckBox)Find(v, "cbxNachHause")).Checked = true; Click(v, "btnSpeichern"); });
 
             Wait(() => !S(s => s.Patienten.Single(x => x.id == pid).imEinsatz));
@@ -165,7 +165,7 @@ namespace ObroTia.Tests
             int pid = NeuerPatient("Lang", "Mia", u1);
             UI(F, () => Zeile(pid).Selected = true);
             Do(F, () => Click(F, "btnEEMzuweis"));
-            var z = Offen<EMzuweisen>();
+            var z = Dialog<EMzuweisen>();
             Assert.Equal(u1, UI(z, () => ((lbxItemEinsatzmittel)Combo(z, "cobxEM1").SelectedItem).id));
             Neuladen(() => Do(z, () => { Wähle(z, "cobxEM1", u2); Wähle(z, "cobxEM2", u1); Click(z, "btnSpeichern"); }));
             Assert.Equal(new[] { u2, u1 }, S(s => s.Patienten.Single(x => x.id == pid).versorger.ToArray()));
@@ -177,7 +177,7 @@ namespace ObroTia.Tests
         {
             int id = NeuerEinsatz("J20 Rathaus", "Marienplatz 1", "München");
             UI(F, () => Click(F, "btnEPosition"));
-            var k = Offen<GIS>();
+            var k = Dialog<GIS>();
             var map = UI(k, () => (GMapControl)Find(k, "gMap"));
             Assert.Equal(48.137430, UI(k, () => map.Position.Lat), 6);
             Assert.Equal(11.575490, UI(k, () => map.Position.Lng), 6);
@@ -192,7 +192,7 @@ namespace ObroTia.Tests
 
             Assert.Equal(ziel.Lng, MainForm.einsatz.yPos, 6);
             UI(F, () => Click(F, "btnEPosition"));
-            var k2 = Offen<GIS>(x => x != k);
+            var k2 = Dialog<GIS>(x => x != k);
             var map2 = UI(k2, () => (GMapControl)Find(k2, "gMap"));
             Assert.Equal(ziel.Lat, UI(k2, () => map2.Position.Lat), 6);
             Assert.Equal(ziel.Lng, UI(k2, () => map2.Position.Lng), 6);
@@ -209,7 +209,7 @@ namespace ObroTia.Tests
             int p2 = NeuerPatient("Frank", "Ida", u2);
 
             Status7(u1, "Klinikum Nord");
-            var pz = Offen<Patientenzuweisung>();
+            var pz = Dialog<Patientenzuweisung>();
             Wait(() => UI(F, () => MainForm.dataEinsazmittel.Exists(x => x.id == u1 && x.status == 6)));
             Assert.Contains("\"S7 RTW 1 [RTW]\" kann erst in den Status 7", UI(pz, () => Text(pz, "lblInfo")));
             Do(pz, () => { var cb = Combo(pz, "cobxP1"); cb.SelectedItem = cb.Items.Cast<lbxItemPatient>().Single(x => x.id == p1); Click(pz, "btnZuweisen"); });
@@ -219,7 +219,7 @@ namespace ObroTia.Tests
             Wait(() => UI(F, () => MainForm.dataEinsazmittel.Exists(x => x.id == u1 && x.status == 7) && Liste(F, "lviEinsatzmittel").Items.ContainsKey(u2.ToString())));
 
             Status7(u2, null);
-            var tz = Offen<Transportziel>();
+            var tz = Dialog<Transportziel>();
             Wait(() => UI(F, () => MainForm.dataEinsazmittel.Exists(x => x.id == u2 && x.status == 6)));
             Assert.Contains("\"S7 RTW 2 [RTW]\" kann erst in den Status 7 gesetzt werden, wenn ein Zielort gesetzt ist.", UI(tz, () => Text(tz, "lblInfo")));
             Do(tz, () => { Combo(tz, "cobxZOtyp").SelectedIndex = 1; Combo(tz, "cobxZO").SelectedIndex = 2; Click(tz, "btnSetzen"); });
@@ -237,7 +237,7 @@ namespace ObroTia.Tests
             Zuweisen(id, u);
             int vorher = S(s => s.Patienten.Count);
             Do(F, () => Click(F, "btnEnewPat"));
-            var a = Offen<EMzuweisenADD>();
+            var a = Dialog<EMzuweisenADD>();
             UI(a, () => { Wähle(a, "cobxEM2", u); Wähle(a, "cobxEM3", u); });
             Assert.Equal(new object[] { u, -1, -1 }, UI(a, () => new object[] { ((lbxItemEinsatzmittel)Combo(a, "cobxEM1").SelectedItem).id, Combo(a, "cobxEM2").SelectedIndex, Combo(a, "cobxEM3").SelectedIndex }));
             Do(a, () => a.Close());
@@ -305,18 +305,11 @@ namespace ObroTia.Tests
         static void Maus(Control c, int x, int y) =>
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
 
-        /// <summary>Dialog&lt;T&gt;, once the form has run its Load handler: under Mono a dialog is visible with a handle before that.</summary>
-        static T Offen<T>(Func<T, bool> welche = null) where T : Form
-        {
-            var d = Dialog(welche);
-            Wait(() => typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(d) as bool? != false);
-            return d;
-        }
 
         /// <summary>The MessageBox whose text contains teil, answered with r.</summary>
         static void Antworten(string teil, DialogResult r)
         {
-            var m = Offen<Form>(f => f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is string t && t.Contains(teil) && !f.Disposing);
+            var m = Dialog<Form>(f => f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is string t && t.Contains(teil) && !f.Disposing);
             Do(m, () => m.DialogResult = r);
             Wait(() => !m.Visible);
         }
@@ -343,7 +336,7 @@ namespace ObroTia.Tests
         void Zuweisen(int id, params int[] einheiten)
         {
             Do(F, () => Click(F, "btnEMadd"));
-            var d = Offen<Einsatzmittelauswahl>();
+            var d = Dialog<Einsatzmittelauswahl>();
             Do(d, () => { foreach (ListViewItem i in Liste(d, "lvEinsatzmittel").Items) i.Selected = einheiten.Contains(int.Parse(i.Name)); Click(d, "btnOK"); });
             Wait(() =>
             {
@@ -358,14 +351,14 @@ namespace ObroTia.Tests
         int NeuerPatient(string name, string vorname, params int[] einheiten)
         {
             Do(F, () => Click(F, "btnEnewPat"));
-            var a = Offen<EMzuweisenADD>();
+            var a = Dialog<EMzuweisenADD>();
             Do(a, () =>
             {
                 Combo(a, "cobxEM1").SelectedIndex = -1;
                 for (int i = 0; i < einheiten.Length; i++) Wähle(a, "cobxEM" + (i + 1), einheiten[i]);
                 Click(a, "btnSpeichern");
             });
-            var pe = Offen<PatientEdit>();
+            var pe = Dialog<PatientEdit>();
             Do(pe, () =>
             {
                 Set(pe, "tbxName", name); Set(pe, "tbxVorname", vorname); Set(pe, "tbxGeburtsdatum", "15.03.1985");
@@ -383,7 +376,7 @@ namespace ObroTia.Tests
         {
             UI(F, () => Zeile(pid).Selected = true);
             Do(F, () => Click(F, "btnEPatEdit"));
-            var pe = Offen<PatientEdit>();
+            var pe = Dialog<PatientEdit>();
             Wait(() => Text(pe, "lblID") == pid.ToString() && Text(pe, "tbxName") != "");
             return pe;
         }
@@ -393,7 +386,7 @@ namespace ObroTia.Tests
         {
             UI(F, () => Liste(F, "lviEinsatzmittel").Items[einheit.ToString()].Selected = true);
             Do(F, () => Click(F, "btnEstatus"));
-            var z = Offen<StatusZO>();
+            var z = Dialog<StatusZO>();
             Do(z, () =>
             {
                 Click(z, "btnS7");
