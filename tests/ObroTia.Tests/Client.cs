@@ -54,6 +54,8 @@ namespace ObroTia.Tests
             var ende = DateTime.Now.AddSeconds(sekunden);
             while (true)
             {
+                var fehler = Interlocked.Exchange(ref Fehler, null);
+                if (fehler != null) throw new Exception("Fehler im UI-Thread", fehler);
                 try { if (bedingung()) return; } catch (Exception) { }
                 if (DateTime.Now > ende) throw new TimeoutException("Bedingung nicht erfüllt");
                 Thread.Sleep(50);
@@ -63,10 +65,16 @@ namespace ObroTia.Tests
         /// <summary>Runs f on the UI thread of the control and returns its result.</summary>
         public static T UI<T>(Control c, Func<T> f) => (T)c.Invoke(f);
 
-        public static void UI(Control c, Action a) => c.Invoke(a);
+        /// <summary>Runs a on the UI thread once the control's form is enabled: Mono disables the other forms while a modal dialog is open, and a click on them is lost.</summary>
+        public static void UI(Control c, Action a) { Bereit(c); c.Invoke(a); }
 
         /// <summary>Posts a to the UI thread without waiting (for clicks that open a modal dialog).</summary>
-        public static void Do(Control c, Action a) => c.BeginInvoke(a);
+        public static void Do(Control c, Action a) { Bereit(c); c.BeginInvoke((Action)(() => { try { a(); } catch (Exception e) { Fehler = e; } })); }
+
+        /// <summary>What an action posted by Do threw (BeginInvoke keeps it to itself); the next Wait fails with it.</summary>
+        static Exception Fehler;
+
+        static void Bereit(Control c) => Wait(() => (c.TopLevelControl ?? c).Enabled);
 
         /// <summary>The open, visible form of type T, once it has come up and run its Load handler (under Mono a dialog is visible before that).</summary>
         public static T Dialog<T>(Func<T, bool> welche = null) where T : Form
@@ -85,7 +93,8 @@ namespace ObroTia.Tests
             return d;
         }
 
-        public static Control Find(Control parent, string name) => parent.Controls.Find(name, true).First();
+        /// <summary>The named control, looked up on the UI thread (the receive thread rebuilds panels meanwhile).</summary>
+        public static Control Find(Control parent, string name) => parent.InvokeRequired ? UI(parent, () => Find(parent, name)) : parent.Controls.Find(name, true).First();
 
         /// <summary>Types text into the named control (on the UI thread).</summary>
         public static void Set(Control parent, string name, string text) => Find(parent, name).Text = text;

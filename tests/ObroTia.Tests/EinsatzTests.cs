@@ -320,7 +320,7 @@ namespace ObroTia.Tests
         {
             UI(F, () => { Click(F, "btnNewEinsatz"); Set(F, "tbxEinsatzort", objekt); Set(F, "tbxStraße", straße); Set(F, "tbxOrt", ort); Set(F, "tbxMelder", "Ordner"); Click(F, "btnEsave"); });
             int id = 0;
-            Wait(() => (id = S(s => s.Einsätze.LastOrDefault(x => x.objekt == objekt)?.id ?? 0)) != 0 && Text(F, "tbxID") == id.ToString());
+            Wait(() => (id = S(s => s.Einsätze.LastOrDefault(x => x.objekt == objekt)?.id ?? 0)) != 0 && Text(F, "tbxID") == id.ToString() && !UI(F, () => ((TextBox)Find(F, "tbxID")).ReadOnly));
             return id;
         }
 

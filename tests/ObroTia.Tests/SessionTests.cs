@@ -194,7 +194,9 @@ namespace ObroTia.Tests
             var f = c.Form;
             UI(f, () => { Click(f, "btnNewEinsatz"); Set(f, "tbxEinsatzort", objekt); Click(f, "btnEsave"); });
             int id = 0;
-            Wait(() => int.TryParse(UI(f, () => Find(f, "tbxID").Text), out id) && id > 0 && MainForm.einsatz.objekt == objekt);
+            var tbx = (TextBox)Find(f, "tbxID");
+            // the package ends with 13 (addEid), which makes tbxID editable again: the new incident is fully there
+            Wait(() => UI(f, () => !tbx.ReadOnly && int.TryParse(tbx.Text, out id)) && id > 0 && MainForm.einsatz.objekt == objekt);
             lock (c.Server.Sperre) Assert.Equal(objekt, c.Server.Einsätze.First(e => e.id == id).objekt);
             return id;
         }
@@ -218,6 +220,7 @@ namespace ObroTia.Tests
         void Menü(int id, string eintrag)
         {
             var f = c.Form;
+            Wait(() => Zeile(f, id));
             Do(f, () =>
             {
                 var zeile = Zeilen(f, id).First();
