@@ -9,17 +9,10 @@ namespace ObroTia
         public bool status;
         public string versorger = "";
 
+        /// <summary>Shown as a Patient is (Patient.ToString).</summary>
         public override string ToString()
         {
-            var a = "";
-            if (id >= 0 && (name != "" || vorname != ""))
-            { a = id.ToString() + " - " + name + ", " + vorname + " - #" + (schlüssel); }
-            else
-            {
-                if (id >= 0) { a = id.ToString() + " - ??, ?? - #" + (schlüssel); }
-                else { a = "[NEU] - " + name + ", " + vorname + " - #" + (schlüssel); }
-            }
-            return a;
+            return new Patient { id = id, name = name, vorname = vorname, schlüssel = schlüssel }.ToString();
         }
     }
 }
