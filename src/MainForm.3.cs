@@ -470,6 +470,9 @@ namespace ObroTia
 
             cbxAktiv.Checked = true;
             cbxAktiv.Enabled = false;
+            cbxEsosi.Checked = false;
+            nudDiagnose.Value = 0;
+            cobxDiagnose.Text = "";
 
             lviEinsatzmittel.Items.Clear();
             dataEinsazmittel.Clear();

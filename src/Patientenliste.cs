@@ -49,6 +49,7 @@ namespace ObroTia
             lblVersion.Text = "ObroTia " + SANobjects.Version;
             // The button starts disabled, so a click always has a selected item to read.
             btnEMadd.Enabled = false;
+            Pid = -1;
         }
     }
 }

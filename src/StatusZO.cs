@@ -186,6 +186,7 @@ namespace ObroTia
             lblVersion.Text = "ObroTia " + SANobjects.Version;
             // Reset on every load. rmz only becomes 1 through the save button, so closing any
             // other way leaves it 0.
+            newStatus = -1;
             newTZ = -1;
             rmz = 0;
         }

@@ -20,9 +20,12 @@ namespace ObroTia.Tests
         [Fact]
         public void J11_NeuerEinsatzWirdGespeichertUndZeigtSeineId()
         {
+            // SoSi and keyword of the incident shown before do not go into the new one
+            UI(F, () => { Click(F, "btnNewEinsatz"); ((CheckBox)Find(F, "cbxEsosi")).Checked = true; Combo(F, "cobxDiagnose").SelectedIndex = 1; });
             int id = NeuerEinsatz("J11 Bühne West", "Hauptstraße 5", "Musterstadt");
             var e = S(s => s.Einsätze.Single(x => x.id == id));
             Assert.Equal(new[] { "Hauptstraße 5", "Musterstadt", "Ordner" }, new[] { e.straße, e.ort, e.meldender });
+            Assert.Equal(("", 0, false), (e.stichwort, e.signal, e.SoSi));
             Assert.Equal(0, e.status);
             Assert.Equal(id.ToString(), Text(F, "tbxID"));
             Assert.False(UI(F, () => ((TextBox)Find(F, "tbxID")).ReadOnly));
@@ -73,8 +76,8 @@ namespace ObroTia.Tests
         public void J14_StatusUndZielortEinesEinsatzmittels()
         {
             int id = NeuerEinsatz("J14 Zelt 4");
-            int u = NeueEinheit("J14 RTW");
-            Zuweisen(id, u);
+            int u = NeueEinheit("J14 RTW"), u2 = NeueEinheit("J14 KTW");
+            Zuweisen(id, u, u2);
             UI(F, () => Liste(F, "lviEinsatzmittel").Items[u.ToString()].Selected = true);
             Do(F, () => Click(F, "btnEstatus"));
             var z = Dialog<StatusZO>();
@@ -85,6 +88,14 @@ namespace ObroTia.Tests
             Assert.Equal("Status: 3", Text(F, "E_lblStatus"));
             Assert.Equal("ZO: Klinikum Musterstadt [KH]", Text(F, "E_lblZO"));
             Wait(() => UI(F, () => MainForm.dataEinsazmittel.Single(x => x.id == u).ZOid == 1 && Liste(F, "lviEinsatzmittel").Items[u.ToString()].BackColor == System.Drawing.Color.Yellow));
+
+            // a second unit, only a destination chosen: the status chosen for the first one is not sent
+            int status = S(s => s.Einheiten.Single(x => x.id == u2).status);
+            UI(F, () => { foreach (ListViewItem i in Liste(F, "lviEinsatzmittel").Items) i.Selected = i.Name == u2.ToString(); });
+            Do(F, () => Click(F, "btnEstatus"));
+            z = Dialog<StatusZO>();
+            Neuladen(() => Do(z, () => { Combo(z, "cobxZOtyp").SelectedIndex = 1; Combo(z, "cobxZO").SelectedIndex = 0; Click(z, "btnSpeichern"); }));
+            Assert.Equal(new[] { status, 1 }, S(s => { var m = s.Einheiten.Single(x => x.id == u2); return new[] { m.status, m.ZOid }; }));
         }
 
         [Fact]

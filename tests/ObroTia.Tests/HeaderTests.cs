@@ -172,15 +172,14 @@ namespace ObroTia.Tests
                 UI(chat, () => chat.Close());
 
                 var pict = (PictureBox)Find(c.Form, "pictChat");
-                var gelesen = UI(c.Form, () => pict.Image);
+                var gelesen = Farbe(pict);
                 zwei.Senden("36", "12", "35", "00", "Leitstelle Zwei", "Ungelesen " + n);
-                Wait(() => UI(c.Form, () => pict.Image) != gelesen);
-                var ungelesen = UI(c.Form, () => pict.Image);
+                Wait(() => Farbe(pict) != gelesen);
                 Assert.Contains(SANobjects.Chat, x => x.Cid == zwei.Cid && x.name == "Leitstelle Zwei" && x.text == "Ungelesen " + n);
 
                 UI(c.Form, () => Click(c.Form, "btnChat"));
                 var chat2 = Dialog<Chat>();
-                Assert.NotSame(ungelesen, UI(c.Form, () => pict.Image));
+                Assert.Equal(gelesen, Farbe(pict));
                 Assert.Contains("Leitstelle Zwei\nUngelesen " + n, UI(chat2, () => Find(chat2, "rtbVerlauf").Text));
             }
             finally { Aufräumen(); }
@@ -304,7 +303,11 @@ namespace ObroTia.Tests
         {
             string n = Neu();
             var pict = (PictureBox)Find(c.Form, "pictTransport");
-            var gesehen = UI(c.Form, () => pict.Image);
+            Do(c.Form, () => Click(c.Form, "btnTransport"));
+            var gelesen = Dialog<Transportbearbeitung>();
+            Do(gelesen, gelesen.Close);
+            Wait(() => !gelesen.Visible);
+            var gesehen = Farbe(pict);
             int pExt, pInt, emid;
             using (var zwei = new Gegenstelle(c.Server.Port))
             {
@@ -321,13 +324,12 @@ namespace ObroTia.Tests
                 zwei.Senden("72", pInt.ToString(), mcid.ToString(), "-1", "Wache", "false", "false", "6");
             }
             int tExt = Server(s => s.Transporte.Single(x => x.Pid == pExt).Tid), tInt = Server(s => s.Transporte.Single(x => x.Pid == pInt).Tid);
-            Wait(() => UI(c.Form, () => pict.Image) != gesehen && SANobjects.transport.Any(x => x.Tid == tInt));
-            var neu = UI(c.Form, () => pict.Image);
+            Wait(() => Farbe(pict) != gesehen && SANobjects.transport.Any(x => x.Tid == tInt));
             try
             {
                 Do(c.Form, () => Click(c.Form, "btnTransport"));
                 var tb = Dialog<Transportbearbeitung>();
-                Assert.NotSame(neu, UI(c.Form, () => pict.Image));
+                Assert.Equal(gesehen, Farbe(pict));
                 Assert.Equal(new[] { tExt.ToString(), "Extern" + n, "Max", "angefordert", "RTW" }, Transportzeile(tb, tExt));
                 Assert.Equal(new[] { tInt.ToString(), "Intern" + n, "Mia", "angefordert", "Angefordert: " + MainForm.MEDqualifikationID2TXT_short(6) }, Transportzeile(tb, tInt));
                 UI(tb, () => tb.lviTransporte.Items.Cast<ListViewItem>().First(i => i.Text == tExt.ToString()).Selected = true);
@@ -397,6 +399,9 @@ namespace ObroTia.Tests
         // ---------------- helpers ----------------
 
         static string Neu() => DateTime.Now.ToString("HHmmss") + Interlocked.Increment(ref zähler);
+
+        /// <summary>The colour the picture box shows (each Resources getter makes a new Bitmap, so the reference tells nothing).</summary>
+        Color Farbe(PictureBox p) => UI(c.Form, () => ((Bitmap)p.Image).GetPixel(0, 0));
 
         static string[] Jetzt() => DateTime.Now.ToString("yyyy°M°d°H°m°s").Split('°');
 

@@ -68,6 +68,13 @@ namespace ObroTia.Tests
             Wait(() => SP(bekannt).MCid == SMC(MC1).id && Ids("M_lbxGelb").Contains(bekannt));
             Wähle(MC2);
             Assert.DoesNotContain(bekannt, Ids("M_lbxGelb"));
+
+            // the list closed without a pick sends nothing; the next patient is stored after anything sent before
+            Do(f, () => Click(f, "btnMbekPat"));
+            var leer = Dialog<Patientenliste>();
+            Do(leer, leer.Close);
+            NeuerPatient("Danach-J22", "Ute", 2);
+            Assert.Equal(SMC(MC1).id, SP(bekannt).MCid);
         }
 
         [Fact]
