@@ -322,9 +322,11 @@ namespace ObroTia.Tests
                 pInt = Server(s => s.Patienten.Single(x => x.name == "Intern" + n).id);
                 zwei.Senden("54", pExt.ToString(), mcid.ToString(), "-1", "false", "false", "false", "false", "false", "true", "false", "false");
                 zwei.Senden("72", pInt.ToString(), mcid.ToString(), "-1", "Wache", "false", "false", "6");
+                // the notice row (S→C 23) ends each request's frame; a chat row sent after them marks both as read by the client
+                zwei.Senden("36", "12", "36", "00", "Leitstelle Zwei", "Transporte " + n);
             }
             int tExt = Server(s => s.Transporte.Single(x => x.Pid == pExt).Tid), tInt = Server(s => s.Transporte.Single(x => x.Pid == pInt).Tid);
-            Wait(() => Farbe(pict) != gesehen && SANobjects.transport.Any(x => x.Tid == tInt));
+            Wait(() => SANobjects.Chat.Any(x => x.text == "Transporte " + n) && Farbe(pict) != gesehen && SANobjects.transport.Any(x => x.Tid == tInt));
             try
             {
                 Do(c.Form, () => Click(c.Form, "btnTransport"));
