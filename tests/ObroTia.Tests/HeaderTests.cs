@@ -304,8 +304,7 @@ namespace ObroTia.Tests
             string n = Neu();
             var pict = (PictureBox)Find(c.Form, "pictTransport");
             Do(c.Form, () => Click(c.Form, "btnTransport"));
-            var gelesen = Dialog<Transportbearbeitung>();
-            Do(gelesen, gelesen.Close);
+            var gelesen = Answer<Transportbearbeitung>(d => d.Close());
             Wait(() => !gelesen.Visible);
             var gesehen = Farbe(pict);
             int pExt, pInt, emid;

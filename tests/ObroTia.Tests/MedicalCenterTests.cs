@@ -71,8 +71,7 @@ namespace ObroTia.Tests
 
             // the list closed without a pick sends nothing; the next patient is stored after anything sent before
             Do(f, () => Click(f, "btnMbekPat"));
-            var leer = Dialog<Patientenliste>();
-            Do(leer, leer.Close);
+            Answer<Patientenliste>(d => d.Close());
             NeuerPatient("Danach-J22", "Ute", 2);
             Assert.Equal(SMC(MC1).id, SP(bekannt).MCid);
         }
