@@ -36,7 +36,7 @@ namespace ObroTia
         /// Strips the characters the messages use as separators and terminator, so user text cannot
         /// split or end a message; null passes through.
         /// </summary>
-        private static string clean(string text)
+        internal static string clean(string text)
         {
             if (text == null)
                 return text;
