@@ -119,7 +119,7 @@ namespace ObroTia
                 #region EING. EM´s
                 // All previous rows are removed before redrawing. The drawing position starts at 0
                 // and counts in the same 30-px steps as the height estimate.
-                panTeamsMC11.Controls.Clear();
+                ZeilenEntfernen(panTeamsMC11);
                 for (int i = 0; i < emsorted.Count; i++)
                 {
                     if (emsorted != null)
@@ -856,7 +856,7 @@ namespace ObroTia
                 #region EING. EM´s
                 // Only the unit column is cleared here. The overview column is cleared just before
                 // its own loop.
-                panTeamsMC11.Controls.Clear();
+                ZeilenEntfernen(panTeamsMC11);
                 for (int i = 0; i < emsorted.Count; i++)
                 {
                     if (emsorted != null)
@@ -1158,7 +1158,7 @@ namespace ObroTia
                 #endregion
 
                 //MANV-OVERVIEW
-                panTeamsMC21.Controls.Clear();
+                ZeilenEntfernen(panTeamsMC21);
                 // Overview rows are placed in panTeamsMC21 at ypos2 and take that panel's width,
                 // so they line up with the scrollbar applied to that column.
                 for (int i = 0; i < SANobjects.MCOverview.Count; i++)
@@ -1490,6 +1490,22 @@ namespace ObroTia
 
             }
             #endregion
+        }
+
+        /// <summary>
+        /// Takes every row off a column of the board and disposes it with its child controls. A
+        /// font of a row's own (one that differs from its parent's, as the glyph labels get) is
+        /// disposed with it.
+        /// </summary>
+        private static void ZeilenEntfernen(Control spalte)
+        {
+            foreach (Control c in spalte.Controls.Cast<Control>().ToList())
+            {
+                ZeilenEntfernen(c);
+                Font schrift = c.Font != spalte.Font ? c.Font : null;
+                c.Dispose();
+                if (schrift != null) { schrift.Dispose(); }
+            }
         }
     }
 }

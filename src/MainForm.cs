@@ -111,7 +111,7 @@ namespace ObroTia
                     }
                     // The old rows are removed before new ones are added at y = 0. Without this,
                     // the new rows would pile on top of the previous ones.
-                    panTeamsMC11.Controls.Clear();
+                    ZeilenEntfernen(panTeamsMC11);
                     int num6 = 0;
                     // This loop reads einsatzmittel.Count before the null test inside the loop
                     // body, so the list is dereferenced here already.
@@ -802,7 +802,7 @@ namespace ObroTia
                     }
                     // Only the unit column is cleared here. The site column is cleared just before
                     // its own loop.
-                    panTeamsMC11.Controls.Clear();
+                    ZeilenEntfernen(panTeamsMC11);
                     int num16 = 0;
                     // Same unit drawing as in the one-column layout. The only difference is that
                     // the offset variable is num14, so the two copies must be kept in step.
@@ -1084,7 +1084,7 @@ namespace ObroTia
                         num16++;
                     }
                     // The site rows are removed before the site column is rebuilt from num15 = 0.
-                    panTeamsMC21.Controls.Clear();
+                    ZeilenEntfernen(panTeamsMC21);
                     int num19 = 0;
                     // The site loop is the same as in the one-column layout, but it adds rows to
                     // panTeamsMC21 at num15.

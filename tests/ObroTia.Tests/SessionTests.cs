@@ -122,8 +122,12 @@ namespace ObroTia.Tests
         {
             var f = c.Form;
             var mc = SANobjects.MCOverview.First(m => m.betten > 0 && !m.extended);
-            UI(f, () => InvokeOnClick(Umschalter(f, mc.id, "6")));
+            var alt = UI(f, () => Umschalter(f, mc.id, "6"));
+            UI(f, () => InvokeOnClick(alt));
             Wait(() => UI(f, () => Umschalter(f, mc.id, "5") != null) && SANobjects.MCExtended.Contains(mc.id));
+            // the rebuild disposes the rows it removes, with the glyph font made for the row
+            Assert.True(alt.IsDisposed);
+            Assert.Throws<ArgumentException>(() => alt.Font.ToHfont());
             UI(f, () => InvokeOnClick(Umschalter(f, mc.id, "5")));
             Wait(() => UI(f, () => Umschalter(f, mc.id, "6") != null) && !SANobjects.MCExtended.Contains(mc.id));
         }
