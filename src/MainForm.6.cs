@@ -219,9 +219,12 @@ namespace ObroTia
         }
         private void btnMPosition_Click(object sender, System.EventArgs e)
         {
-            // The cast yields null when nothing is selected, and the first field access then
-            // throws.
+            // The cast yields null when nothing is selected; the click then does nothing.
             MedicalCenter rali = (MedicalCenter)M_lbxMC.SelectedItem;
+            if (rali == null)
+            {
+                return;
+            }
             // Wenn Karte nicht sichtbar, Karte erstellen und anzeigen 
             if (!Karte.shown)
             {

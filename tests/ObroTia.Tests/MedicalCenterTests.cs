@@ -192,6 +192,9 @@ namespace ObroTia.Tests
         [Fact]
         public void J26_MCOnTheMap()
         {
+            Wähle(MC1);
+            UI(f, () => { ((ListBox)Find(f, "M_lbxMC")).SelectedIndex = -1; Click(f, "btnMPosition"); });
+            Assert.DoesNotContain(Application.OpenForms.OfType<GIS>().ToList(), x => x.Visible);
             var mc = Wähle(MC1);
             UI(f, () => Click(f, "btnMPosition"));
             var gis = Dialog<GIS>();
