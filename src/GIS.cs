@@ -321,7 +321,7 @@ namespace ObroTia
                 tbxOverlayPath.Text = ofd.FileName;
                 // The loaded image is shown at 65 % opacity to start. nudOpacity begins at its
                 // default value and only takes over once changed.
-                pict = ImageTransparency.ChangeOpacity(Image.FromFile(ofd.FileName), 0.65f);
+                using (Image quelle = Image.FromFile(ofd.FileName)) { pict = ImageTransparency.ChangeOpacity(quelle, 0.65f); }
 
                 pictOverlay.Location = new Point(0, 0);
                 panOverlay.Location = new Point(40, 40);
@@ -361,10 +361,12 @@ namespace ObroTia
         private void nudOpacity_ValueChanged(object sender, EventArgs e)
         {
             // Rereads the file from disk each time instead of reusing pict, so opacity is always
-            // applied to the original image and never compounds. The previous image is replaced
-            // without being disposed.
-            pict = ImageTransparency.ChangeOpacity(Image.FromFile(ofd.FileName), (float)nudOpacity.Value / 100f);
+            // applied to the original image and never compounds. The previous image is disposed
+            // once it is replaced.
+            Image alt = pict;
+            using (Image quelle = Image.FromFile(ofd.FileName)) { pict = ImageTransparency.ChangeOpacity(quelle, (float)nudOpacity.Value / 100f); }
             pictOverlay.Image = pict;
+            alt.Dispose();
         }
 
         private void btnLeft_Click(object sender, EventArgs e)
@@ -489,6 +491,7 @@ namespace ObroTia
             SANobjects.GISoverlay.Add(ol);
 
             panOverlay.Visible = false;
+            OverlayPlacement = false;
 
             grbxOverlay.Height = 132;
 
@@ -631,14 +634,17 @@ namespace ObroTia
         private void gMap_OnMarkerClick(GMapMarker item, MouseEventArgs e)
         {
             Marker m = (Marker)item.Tag;
+            // Overlay images carry no Tag.
+            if (m == null) { return; }
 
             // Marker kinds by Tag: 0 search result, 1 info/danger marker, 2 incident, 3 unit, 4
             // treatment post. Kinds 0 and 1 fall through with no panel change.
             if(m.kategorie == 2)
             {
                 // List.Find returns null when the id is not in the list, for instance after the
-                // list was reloaded; the dereference on the next line would then throw.
+                // list was reloaded; the click then changes nothing.
                 OverviewEinsatz ei = SANobjects.EinsatzOverview.Find(x => x.id == m.id);
+                if (ei == null) { return; }
                 E_lblID.Text = "ID: " + ei.id.ToString();
                 E_lblObjekt.Text = ei.objekt;
 
@@ -662,6 +668,7 @@ namespace ObroTia
             else if (m.kategorie == 3)
             {
                 Einsatzmittel em = SANobjects.einsatzmittel.Find(x => x.id == m.id);
+                if (em == null) { return; }
                 EM_lblID.Text = "ID: " + em.id;
                 EM_lblNAME.Text = em.funkruf;
                 EM_lblFunk.Text = em.typ;
@@ -679,6 +686,7 @@ namespace ObroTia
             else if (m.kategorie == 4)
             {
                 MedicalCenter mc = SANobjects.versorgung.Find(x => x.id == m.id);
+                if (mc == null) { return; }
                 MC_lblID.Text = "ID: " + mc.id;
                 MC_lblName.Text = mc.name;
                 MC_lblBetreuer.Text = "(" + MainForm.MEDqualifikationID2TXT_short(mc.qualifikation) + ")";
