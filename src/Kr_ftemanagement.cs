@@ -14,6 +14,9 @@ namespace ObroTia
     public partial class Kräftemanagement : Form
     {
         public bool isshown;
+        // The node that was selected when a new MedicalCenter or vehicle entry was opened. The
+        // tree may be rebuilt meanwhile, so the save reads the section from this node.
+        private TreeNode neuKnoten;
         public Kräftemanagement()
         {
             InitializeComponent();
@@ -224,7 +227,7 @@ namespace ObroTia
                 //MedicalCenter
                 TreeNode node3 = new TreeNode("MedicalCenter");
                 node3.Tag = new treeValues(-3,0);
-                for (int iM = 0; iM < SANobjects.MCOverview.Count(); iM++)
+                for (int iM = 0; iM < SANobjects.versorgung.Count(); iM++)
 			    {
                     if (SANobjects.versorgung[iM].abschnitt == SANobjects.KMeinsatzabschnitte[i].id)
                     {
@@ -539,6 +542,7 @@ namespace ObroTia
             btnAD_T1.Text = "               verwerfen";
             btnNew.Enabled = false;
             trvAbschnitte.Enabled = false;
+            neuKnoten = trvAbschnitte.SelectedNode;
 
             gbxEinsatzabschnitt.Visible = false;
             gbxEinsatzmittel.Visible = false;
@@ -563,6 +567,7 @@ namespace ObroTia
             btnAD_T2.Text = "               verwerfen";
             btnNew.Enabled = false;
             trvAbschnitte.Enabled = false;
+            neuKnoten = trvAbschnitte.SelectedNode;
 
             gbxEinsatzabschnitt.Visible = false;
             gbxEinsatzmittel.Visible = true;
@@ -649,10 +654,10 @@ namespace ObroTia
             // newT1 is only reached from a MedicalCenter group node (type -3) or a MedicalCenter
             // (type 3). For the group, the parent is the section. For a single MedicalCenter, the
             // section is two levels up. The section id ends the message.
-            if (((treeValues)trvAbschnitte.SelectedNode.Tag).type < 0) { str += ((treeValues)trvAbschnitte.SelectedNode.Parent.Tag).id + "°*"; }
+            if (((treeValues)neuKnoten.Tag).type < 0) { str += ((treeValues)neuKnoten.Parent.Tag).id + "°*"; }
             else
             {
-                str += ((treeValues)trvAbschnitte.SelectedNode.Parent.Parent.Tag).id + "°*";
+                str += ((treeValues)neuKnoten.Parent.Parent.Tag).id + "°*";
             }
             MainForm.sendstring(str);
             btnNew.Enabled = true;
@@ -692,8 +697,8 @@ namespace ObroTia
             else { str += "0°"; }
             // Same section lookup as for MedicalCenters: a group node's parent, or a vehicle's
             // grandparent.
-            if (((treeValues)trvAbschnitte.SelectedNode.Tag).type < 0) { str += ((treeValues)trvAbschnitte.SelectedNode.Parent.Tag).id.ToString() + "°*"; }
-            else { str += ((treeValues)trvAbschnitte.SelectedNode.Parent.Parent.Tag).id .ToString()+ "°*"; }
+            if (((treeValues)neuKnoten.Tag).type < 0) { str += ((treeValues)neuKnoten.Parent.Tag).id.ToString() + "°*"; }
+            else { str += ((treeValues)neuKnoten.Parent.Parent.Tag).id .ToString()+ "°*"; }
             MainForm.sendstring(str);
             btnNew.Enabled = true;
             trvAbschnitte.Enabled = true;
@@ -875,7 +880,7 @@ namespace ObroTia
                 // at the end of the list.
                 if (ek.einsatzabschnitt > -1)
                 {
-                    cobxAbschnitt_T3.SelectedItem = SANobjects.KMeinsatzabschnitte.Find(x => x.id == ek.einsatzabschnitt);
+                    cobxAbschnitt_T3.SelectedItem = cobxAbschnitt_T3.Items.Cast<Einsatzabschnitt>().FirstOrDefault(x => x.id == ek.einsatzabschnitt);
                 }
                 else { cobxAbschnitt_T3.SelectedItem = cobxAbschnitt_T3.Items[cobxAbschnitt_T3.Items.Count - 1]; }
                 // The assignment type ZOtyp maps onto the status list: 0 section, 1 vehicle, 2
@@ -1102,6 +1107,7 @@ namespace ObroTia
             cobxFÜ_T3.SelectedIndex = -1;
             cobxAbschnitt_T3.SelectedIndex = -1;
             cobxStatus_T3.SelectedIndex = -1;
+            cobxStatus_T3.Enabled = false;
             cobxZuteilung_T3.SelectedIndex = -1;
             tbxTELprivat_T3.Text = "";
             tbxTELmobil_T3.Text = "";
