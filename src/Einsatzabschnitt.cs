@@ -32,8 +32,7 @@ namespace ObroTia
         public override string ToString()
         {
             if (id == -1) { return name; }
-            // A null call sign is not caught by this check and gives "Nord []".
-            if (funkruf == "") { return name + " [-]"; }
+            if (string.IsNullOrEmpty(funkruf)) { return name + " [-]"; }
             return name + " [" + funkruf + "]";
         }
     }
