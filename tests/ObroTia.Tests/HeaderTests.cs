@@ -29,6 +29,8 @@ namespace ObroTia.Tests
         public void J27_AbschnittMedicalCenterEinsatzmittelAnlegenUndÄndern()
         {
             string n = Neu(), ab = "Abschnitt " + n, mc = "UHS " + n, em = "RTW " + n;
+            // with a section picked the side column holds only its MCs; staff management shows every section's
+            Abschnitt(1);
             Do(c.Form, () => Click(c.Form, "btnSettings"));
             var k = Dialog<Kräftemanagement>();
             var baum = (TreeView)Find(k, "trvAbschnitte");
@@ -61,7 +63,7 @@ namespace ObroTia.Tests
                 Assert.Equal(abId, Server(s => s.Einheiten.Single(x => x.id == e.id).abschnitt));
                 Wait(() => SANobjects.einsatzmittel.Any(x => x.id == e.id && x.issi == "4711"));
             }
-            finally { Aufräumen(); }
+            finally { Aufräumen(); Abschnitt(-1); }
         }
 
         [Fact]
@@ -91,6 +93,12 @@ namespace ObroTia.Tests
                 Assert.True(p.vorname == "Eva" && p.MED == 3 && p.FÜ == 4 && p.abschnitt == 1 && p.ZOtyp == 1 && p.ZOid == em && p.telMobil == "0172 " + n);
                 Wait(() => UI(k, () => Knoten(baum, name + ", Eva")?.Parent.Text == "Abschnitt Nord [Stadtfest Nord]"));
 
+                // another dispatcher saves a section: the section list arrives anew while the staff panel is open
+                var süd = Server(s => s.Abschnitte.Single(a => a.id == 2));
+                var nord = SANobjects.KMeinsatzabschnitte.First(a => a.id == 1);
+                using (var zwei = new Gegenstelle(c.Server.Port))
+                    zwei.Senden("61", "2", süd.name, süd.funkruf, süd.funk1, süd.funk2, süd.funk3, süd.funk4, süd.leiter.ToString(), süd.stvLeiter.ToString(), süd.tel1, süd.tel2);
+                Wait(() => SANobjects.KMeinsatzabschnitte.Any(a => a.id == 1) && !SANobjects.KMeinsatzabschnitte.Contains(nord));
                 UI(k, () => { baum.SelectedNode = Knoten(baum, name + ", Eva"); Set(k, "tbxVorname_T3", "Eva Maria"); ((ComboBox)Find(k, "cobxMED_T3")).SelectedIndex = 5; Click(k, "btnSave_T3"); });
                 Wait(() => Server(s => s.Personal.Single(x => x.id == p.id).vorname == "Eva Maria"));
                 var q = Server(s => s.Personal.Single(x => x.id == p.id));
@@ -101,6 +109,9 @@ namespace ObroTia.Tests
                 Assert.Equal(MainForm.MEDqualifikationID2TXT_long(5), UI(k, () => Knoten(baum, name + ", Eva Maria").Parent.Text));
                 UI(k, () => ((ComboBox)Find(k, "cobxGruppierung")).SelectedIndex = 2);
                 Assert.Equal(MainForm.FÜqualifikationID2TXT_long(4), UI(k, () => Knoten(baum, name + ", Eva Maria").Parent.Text));
+
+                UI(k, () => { baum.SelectedNode = Knoten(baum, name + ", Eva Maria"); Click(k, "btnNew_T3"); });
+                Assert.False(UI(k, () => Find(k, "cobxStatus_T3").Enabled));
             }
             finally { Aufräumen(); }
         }
@@ -226,6 +237,10 @@ namespace ObroTia.Tests
                 UI(k, () => Click(k, "btnRight"));
                 Assert.Equal(41, UI(k, () => pan.Left));
                 UI(k, () => Click(k, "btnOVERLAYpos"));
+                var taste = new KeyEventArgs(Keys.Left);
+                UI(k, () => Ereignis(k, "OnKeyDown", taste));
+                Assert.False(taste.Handled);
+                Assert.Equal(41, UI(k, () => pan.Left));
                 var ol = SANobjects.GISoverlay.Last();
                 var lo = UI(k, () => map.FromLocalToLatLng(pan.Left, pan.Top));
                 Assert.Equal(new[] { lo.Lat, lo.Lng }, new[] { ol.LinksOben.Lat, ol.LinksOben.Lng });
@@ -400,6 +415,14 @@ namespace ObroTia.Tests
         // ---------------- helpers ----------------
 
         static string Neu() => DateTime.Now.ToString("HHmmss") + Interlocked.Increment(ref zähler);
+
+        /// <summary>Picks the section in MainForm's cobxAbschnitt (-1 = all) and waits for its lists.</summary>
+        void Abschnitt(int id)
+        {
+            var box = (ComboBox)Find(c.Form, "cobxAbschnitt");
+            UI(c.Form, () => box.SelectedItem = box.Items.Cast<Einsatzabschnitt>().First(a => a.id == id));
+            Wait(() => SANobjects.MCOverview.Count > 0 && SANobjects.MCOverview.All(m => id == -1 || m.abschnitt == id) && SANobjects.MCOverview.Count == SANobjects.versorgung.Count(m => id == -1 || m.abschnitt == id));
+        }
 
         /// <summary>The colour the picture box shows (each Resources getter makes a new Bitmap, so the reference tells nothing).</summary>
         Color Farbe(PictureBox p) => UI(c.Form, () => ((Bitmap)p.Image).GetPixel(0, 0));
