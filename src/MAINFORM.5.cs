@@ -45,12 +45,13 @@ namespace ObroTia
 
                 // Status message, code 30:
                 // connectionID°30°unitId°newStatus°year°month°day°hour°minute°second°*. Date parts
-                // are not zero-padded, so March is sent as "3". DateTime.Now is read once per
-                // part, so a change of second between reads can mix two instants.
+                // are not zero-padded, so March is sent as "3". The clock is read once, so all
+                // parts belong to the same instant.
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "1" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -81,10 +82,11 @@ namespace ObroTia
                         return;
                 }
 
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "2" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -99,10 +101,11 @@ namespace ObroTia
 
             if (Tid != -1)
             {
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "3" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -115,10 +118,11 @@ namespace ObroTia
 
             if (Tid != -1)
             {
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "4" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -130,10 +134,11 @@ namespace ObroTia
             try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
             if (Tid != -1)
             {
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "5" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -145,10 +150,11 @@ namespace ObroTia
             try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
             if (Tid != -1)
             {
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "7" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -161,10 +167,11 @@ namespace ObroTia
             if (Tid != -1)
             {
 
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "8" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -177,10 +184,11 @@ namespace ObroTia
             if (Tid != -1)
             {
 
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "9" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -218,10 +226,11 @@ namespace ObroTia
                         return;
                 }
 
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "6" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -237,10 +246,11 @@ namespace ObroTia
                 if (MessageBox.Show("NOTFALLMELDUNG\n\nSind Sie sicher, dass sie eine Notfallmeldung auslösen wollen?", "ObroTia " + SANobjects.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.No)
                     return;
 
+                DateTime dt = DateTime.Now;
                 sendstring(tcpIPconnectionID.ToString() + "°30°" + Tid.ToString() + "°" + "0" + "°" +
-                           DateTime.Now.Year.ToString() + "°" + DateTime.Now.Month.ToString() + "°" +
-                           DateTime.Now.Day.ToString() + "°" + DateTime.Now.Hour.ToString() + "°" +
-                           DateTime.Now.Minute.ToString() + "°" + DateTime.Now.Second.ToString() + "°*");
+                           dt.Year.ToString() + "°" + dt.Month.ToString() + "°" +
+                           dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" +
+                           dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
             }
         }
 
@@ -425,33 +435,33 @@ namespace ObroTia
 
             // Editfenster starten
             PatEdit.ShowDialog();
-            Patient po = new Patient();
-            // rmc == 1 means the dialog was confirmed. Otherwise po stays a new Patient and
-            // nothing is sent.
+            Patient po = new Patient { einstufung = -1 };
+            // rmc == 1 means the dialog was confirmed. Otherwise po stays a new Patient without
+            // a level, so nothing is sent or listed.
             if (PatEdit.rmc == 1)
             {
                 po = PatEdit.patient;
                 //rechnet immer +1 da Index des radioButton und der Einstufung in der DB gleich sein sollen
                 // Rechnet PatientEinstufung+1 zu
-                sendstring(tcpIPconnectionID.ToString() + "°19°" + PatEdit.lblID.Text + "°" + po.name + "°" +
-                           po.vorname + "°" + po.geburtsdatum.ToString("yyyy°MM°dd°") + po.geschlecht + "°" + po.straße + "°" +
-                           po.postleitzahl + "°" + po.ort + "°" + po.telefon + "°" + (po.einstufung + 1).ToString() + "°" +
-                           po.schlüssel.ToString() + "°" + po.info + "°*");
+                sendstring(tcpIPconnectionID.ToString() + "°19°" + PatEdit.lblID.Text + "°" + ETBeingabe.clean(po.name) + "°" +
+                           ETBeingabe.clean(po.vorname) + "°" + po.geburtsdatum.ToString("yyyy°MM°dd°") + po.geschlecht + "°" + ETBeingabe.clean(po.straße) + "°" +
+                           ETBeingabe.clean(po.postleitzahl) + "°" + ETBeingabe.clean(po.ort) + "°" + ETBeingabe.clean(po.telefon) + "°" + (po.einstufung + 1).ToString() + "°" +
+                           po.schlüssel.ToString() + "°" + ETBeingabe.clean(po.info) + "°*");
             }
 
             try
             {
-                // The local lists compare einstufung without the +1 added for the server, so 1, 2
-                // and 3 select red, yellow and green.
-                if (po.einstufung == 1)
+                // The local lists compare einstufung without the +1 added for the server, so 0, 1
+                // and 2 select red, yellow and green.
+                if (po.einstufung == 0)
                 {
                     M_lbxRot.Items.Add(po);
                 }
-                else if (po.einstufung == 2)
+                else if (po.einstufung == 1)
                 {
                     M_lbxGelb.Items.Add(po);
                 }
-                else if (po.einstufung == 3)
+                else if (po.einstufung == 2)
                 {
                     m_lbxGrün.Items.Add(po);
                 }
@@ -501,21 +511,21 @@ namespace ObroTia
                 // Rechnet PatientEinstufung+1 zu
                 string patstring = tcpIPconnectionID.ToString() + "°32°";
                 patstring = patstring + ((MedicalCenter)M_lbxMC.SelectedItem).id.ToString() + "°";
-                patstring = patstring + p.name + "°";
-                patstring = patstring + p.vorname + "°";
+                patstring = patstring + ETBeingabe.clean(p.name) + "°";
+                patstring = patstring + ETBeingabe.clean(p.vorname) + "°";
                 // The format writes three fields and their separators itself, e.g. 1980°05°07°. So
                 // no '°' is added after it, and geschlecht follows directly.
                 patstring = patstring + p.geburtsdatum.ToString("yyyy°MM°dd°");
                 patstring = patstring + p.geschlecht + "°";
-                patstring = patstring + p.straße + "°";
-                patstring = patstring + p.postleitzahl + "°";
-                patstring = patstring + p.ort + "°";
-                patstring = patstring + p.telefon + "°";
+                patstring = patstring + ETBeingabe.clean(p.straße) + "°";
+                patstring = patstring + ETBeingabe.clean(p.postleitzahl) + "°";
+                patstring = patstring + ETBeingabe.clean(p.ort) + "°";
+                patstring = patstring + ETBeingabe.clean(p.telefon) + "°";
                 patstring = patstring + (p.einstufung + 1).ToString() + "°";
                 patstring = patstring + p.schlüssel.ToString() + "°";
-                // Message code 32 into the selected medical centre. The patient fields are
-                // inserted as typed, so a '°' in any field shifts every field after it.
-                patstring = patstring + p.info + "°";
+                // Message code 32 into the selected medical centre. The typed fields go in
+                // cleaned of the separators, so no field shifts the ones after it.
+                patstring = patstring + ETBeingabe.clean(p.info) + "°";
 
                 sendlist.Add(patstring);
             }
@@ -642,6 +652,7 @@ namespace ObroTia
 
             // Erstellung des Notizstrings
             string note = "Entlassung aus \"" + M_lbxMC.SelectedItem.ToString() + "\" - [" + ve.result + "]";
+            ve.Dispose();
             // The note is cut to its first 255 characters.
             if (note.Length > 255) note = note.Substring(0, 255);
 
@@ -657,8 +668,9 @@ namespace ObroTia
             Patient p = PatEdit.patient;
             // Patientstring Gen
             string patstring = tcpIPconnectionID.ToString() + "°33°";
-            // This uses the same code 33 as admitting from the patient list. It needs a medical
-            // centre and a discharged patient selected, or the casts fail on null.
+            // This uses the same code 33 as admitting from the patient list. Without a medical
+            // centre and a discharged patient selected nothing is sent.
+            if (M_lbxMC.SelectedIndex == -1 || M_lbxEntlassen.SelectedIndex == -1) return;
             patstring = patstring + ((MedicalCenter)M_lbxMC.SelectedItem).id.ToString() + "°";
             patstring = patstring + ((Patient)M_lbxEntlassen.SelectedItem).id.ToString() + "°";
             sendlist.Add(patstring);

@@ -25,7 +25,14 @@ namespace ObroTia
             Trapoedit.EditInt.E_lblPid.Text = "Pid: " + p.id.ToString();
             Trapoedit.EditInt.E_lblName.Text = p.name + ", " + p.vorname;
             Trapoedit.EditInt.E_lblGebDat.Text = "* " + p.geburtsdatum.ToString("dd.MM.yyyy");
-            Trapoedit.EditInt.E_lblSignal.Text = p.schlüssel.ToString() + " - " + SANobjects.diagnose.Find(delegate(Diagnoseschlüssel x) { return x.id == p.schlüssel; }).diagnose;
+            try
+            {
+                Trapoedit.EditInt.E_lblSignal.Text = p.schlüssel.ToString() + " - " + SANobjects.diagnose.Find(delegate(Diagnoseschlüssel x) { return x.id == p.schlüssel; }).diagnose;
+            }
+            catch
+            {
+                Trapoedit.EditInt.E_lblSignal.Text = "0 - ?";
+            }
             Trapoedit.EditInt.E_lblDiagnose.Text = p.info;
             // Status above 1 locks the status 7 button and enables saving. Status 4 and above also
             // colours the status 7 panel green below.
@@ -82,7 +89,14 @@ namespace ObroTia
             Trapoedit.EditExt.E_lblPid.Text = "Pid: " + p.id.ToString();
             Trapoedit.EditExt.E_lblName.Text = p.name + ", " + p.vorname;
             Trapoedit.EditExt.E_lblGebDat.Text = "* " + p.geburtsdatum.ToString("dd.MM.yyyy");
-            Trapoedit.EditExt.E_lblSignal.Text = p.schlüssel.ToString() + " - " + SANobjects.diagnose.Find(delegate(Diagnoseschlüssel x) { return x.id == p.schlüssel; }).diagnose;
+            try
+            {
+                Trapoedit.EditExt.E_lblSignal.Text = p.schlüssel.ToString() + " - " + SANobjects.diagnose.Find(delegate(Diagnoseschlüssel x) { return x.id == p.schlüssel; }).diagnose;
+            }
+            catch
+            {
+                Trapoedit.EditExt.E_lblSignal.Text = "0 - ?";
+            }
             Trapoedit.EditExt.E_lblDiagnose.Text = p.info;
             Trapoedit.EditExt.cobxAnfahrt.SelectedItem = SANobjects.versorgung.Find(delegate(MedicalCenter x) { return x.id == t.MCid; });
             if (t.ZOid != -1)

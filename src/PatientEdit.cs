@@ -334,9 +334,12 @@ namespace ObroTia
                 tbxGeburtsdatum.Text = Convert.ToString(datum[0]) + Convert.ToString(datum[1]) + ".";
                 tbxGeburtsdatum.Text = tbxGeburtsdatum.Text + Convert.ToString(datum[2]) + Convert.ToString(datum[3]) + ".";
 
-                // Convert.ToInt32 throws on the Leave event if the last two characters are not
-                // digits.
-                int year = Convert.ToInt32(Convert.ToString(datum[4]) + Convert.ToString(datum[5]));
+                // If the last two characters are not a number, the input is left as typed.
+                if (!int.TryParse(Convert.ToString(datum[4]) + Convert.ToString(datum[5]), out int year))
+                {
+                    tbxGeburtsdatum.Text = datum;
+                    return;
+                }
 
                 if (year <= 20)
                 {
@@ -393,6 +396,7 @@ namespace ObroTia
             patientenverbleib.ShowDialog();
 
             string text = "Entlassung aus dem Einsatz " + MainForm.einsatz.id.ToString() + " - [" + patientenverbleib.result + "]";
+            patientenverbleib.Dispose();
 
             // Only the prefix and the chosen result vary in length; the text is cut to at most 255
             // characters before it is sent.

@@ -168,7 +168,7 @@ namespace ObroTia
             try
             {patient.geburtsdatum = Convert.ToDateTime(tbxGeburtsdatum.Text);}
             catch {patient.geburtsdatum = new DateTime(1, 1 ,1);}
-            patient.geschlecht = cobxGeschlecht.SelectedItem.ToString();
+            patient.geschlecht = (cobxGeschlecht.SelectedItem ?? "?").ToString();
             patient.straße = tbxStraße.Text;
             patient.postleitzahl = tbxPostleitzahl.Text;
             patient.ort = tbxOrt.Text;
@@ -239,8 +239,13 @@ namespace ObroTia
                     tbxGeburtsdatum.Text = Convert.ToString(l[0]) + Convert.ToString(l[1]) + "."
                                            + Convert.ToString(l[2]) + Convert.ToString(l[3]) + ".";
                     // The last two characters are read as the year. A value up to 20 gets the
-                    // prefix 20, and anything higher gets 19, so "21" becomes 1921.
-                    var b = Convert.ToInt32(Convert.ToString(l[4]) + Convert.ToString(l[5]));
+                    // prefix 20, and anything higher gets 19, so "21" becomes 1921. If they are
+                    // not a number, the input is left as typed.
+                    if (!int.TryParse(Convert.ToString(l[4]) + Convert.ToString(l[5]), out var b))
+                    {
+                        tbxGeburtsdatum.Text = l;
+                        return;
+                    }
                     if (b <= 20)
                         tbxGeburtsdatum.Text += "20" + b.ToString("00");
                     else
@@ -543,6 +548,7 @@ namespace ObroTia
             btnSpeichern.Text = "               Drucken";
             btnSpeichern.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             btnSpeichern.UseVisualStyleBackColor = true;
+            btnSpeichern.Click += new System.EventHandler(this.btnSpeichern_Click);
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(820, 577);

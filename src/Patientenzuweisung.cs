@@ -54,19 +54,19 @@ namespace ObroTia
                 // changing fields.
                 message += MainForm.tcpIPconnectionID.ToString() + "°56°";
                 message += Eid.ToString() + "°"; // Einsatz-ID
-                message += Patienten[i].name + "°";
-                message += Patienten[i].vorname + "°";
+                message += ETBeingabe.clean(Patienten[i].name) + "°";
+                message += ETBeingabe.clean(Patienten[i].vorname) + "°";
                 // Gives three fields with zero padding, e.g. 7 March 1980 becomes "1980°03°07°".
                 message += Patienten[i].geburtsdatum.ToString("yyyy°MM°dd°"); // Geburtsdatum
                 message += Patienten[i].geschlecht + "°";
-                message += Patienten[i].straße + "°";
-                message += Patienten[i].postleitzahl + "°";
-                message += Patienten[i].ort + "°";
-                message += Patienten[i].telefon + "°";
+                message += ETBeingabe.clean(Patienten[i].straße) + "°";
+                message += ETBeingabe.clean(Patienten[i].postleitzahl) + "°";
+                message += ETBeingabe.clean(Patienten[i].ort) + "°";
+                message += ETBeingabe.clean(Patienten[i].telefon) + "°";
                 // einstufung is sent one higher, e.g. 0 becomes 1.
                 message += (Patienten[i].einstufung + 1) + "°";
                 message += Patienten[i].schlüssel + "°";
-                message += Patienten[i].info + "°";
+                message += ETBeingabe.clean(Patienten[i].info) + "°";
                 message += EMid.ToString()+"°";
                 message += "^"; // Trennstrich
             }
@@ -215,8 +215,8 @@ namespace ObroTia
             // The new patient is taken only when the edit dialog leaves rmc at 1.
             if (dlg.rmc == 1)
             {
-                // Added before a slot is looked for, so the patient is still sent as a 56 record
-                // when all four slots are full.
+                // Added before a slot is looked for and taken out again when all four slots are
+                // full, so only a patient that got a slot is sent as a 56 record.
                 this.Patienten.Add(dlg.patient);
 
                 lbxItemPatient newPat = new lbxItemPatient();
@@ -250,8 +250,13 @@ namespace ObroTia
                     cobxP4.SelectedItem = newPat;
                     cobxP4.Enabled = false;
                 }
-                else MessageBox.Show("Der neue PAtient kann leider nicht angelegt werden. Sie können aber weitere Patienten für dieses Einsatzmittel im normalen Dispositionsfenster hinzufügen.", "ObroTia 2.1.2", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else
+                {
+                    this.Patienten.Remove(dlg.patient);
+                    MessageBox.Show("Der neue PAtient kann leider nicht angelegt werden. Sie können aber weitere Patienten für dieses Einsatzmittel im normalen Dispositionsfenster hinzufügen.", "ObroTia 2.1.2", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
+            dlg.Dispose();
         }
 
         protected override void Dispose(bool disposing)

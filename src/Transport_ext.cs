@@ -298,6 +298,11 @@ namespace ObroTia
 
         private void btnSave_Click(object sender, EventArgs e)
           {
+            if (this.cobxAnfahrt.SelectedItem == null)
+            {
+                MessageBox.Show("Es ist kein Anfahrtspunkt ausgewählt.", "ObroTia " + SANobjects.Version, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             // Builds one request line: connection id, command code 58, then fields each ending in
             // '°', with '*' closing the message. The field order below is the format the server
             // reads, so reordering, adding or dropping a field shifts every later field.

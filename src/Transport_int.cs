@@ -220,6 +220,11 @@ namespace ObroTia
 
         private void btnRMs7_Click(object sender, EventArgs e)
         {
+            if (cobxAnfahrt.SelectedItem == null)
+            {
+                MessageBox.Show("Es ist kein Start ausgewählt.", "ObroTia " + SANobjects.Version, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             panRMs7.BackColor = Color.Green;
 
             // status is raised before sending, and lvEinsatzmittel_SelectedIndexChanged keeps the
@@ -253,7 +258,7 @@ namespace ObroTia
             // Field order in this message is: connection id, 68, transport id, start facility id,
             // destination id, destination text, informed flag, SoSi flag, unit count, unit ids.
             // The receiver depends on this order, so btnSave_Click has to build the same sequence.
-            text = text + cobxZiel.Text.Replace("°", "").Replace("*", "") + "°";
+            text = text + ETBeingabe.clean(cobxZiel.Text) + "°";
             if (cbxInfo.Checked)
             {
                 text += "true°";
@@ -279,9 +284,9 @@ namespace ObroTia
             {
                 text = text + lvEinsatzmittel.SelectedItems[i].Name + "°";
             }
-            // The message ends with "*" and fields are separated by "°"; both characters are
-            // stripped from the free-text destination and blocked in KeyPress so typed text cannot
-            // break the framing.
+            // The message ends with "*" and fields are separated by "°"; these and the other
+            // separators are stripped from the free-text destination and blocked in KeyPress so
+            // typed or pasted text cannot break the framing.
             text += "*";
             // Disabling the button before sending helps keep a second click from sending the job
             // twice while the form is still open.
@@ -321,6 +326,11 @@ namespace ObroTia
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (cobxAnfahrt.SelectedItem == null)
+            {
+                MessageBox.Show("Es ist kein Start ausgewählt.", "ObroTia " + SANobjects.Version, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             var text = MainForm.tcpIPconnectionID.ToString() + "°68°";
             text = text + this.t.Tid.ToString() + "°";
             text = String.Concat(new Object[]
@@ -342,7 +352,7 @@ namespace ObroTia
             {
                 text += "-1°";
             }
-            text = text + cobxZiel.Text.Replace("°", "").Replace("*", "") + "°";
+            text = text + ETBeingabe.clean(cobxZiel.Text) + "°";
             if (cbxInfo.Checked)
             {
                 text += "true°";

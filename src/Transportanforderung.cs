@@ -144,8 +144,12 @@ namespace ObroTia
             // position, so their order must not change.
             string senden = MainForm.tcpIPconnectionID.ToString() + "" + (char)176 + "54" + (char)176;
             senden += this.Pid.ToString() + (char)176;
-            // There is no guard here. If no pickup point is selected, SelectedItem is null and
-            // this line throws before anything is sent.
+            // Without a pickup point nothing is sent.
+            if (E_cobxAnfahrt.SelectedItem == null)
+            {
+                MessageBox.Show("Es ist kein Anfahrtspunkt ausgewählt.", "ObroTia " + SANobjects.Version, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             senden += ((MedicalCenter)E_cobxAnfahrt.SelectedItem).id.ToString() + (char)176;
 
             //Wird eine Zielklinik angegeben, muss diese in die Nachricht mit aufgenommen werden. Wenn nicht wird die ID auf -1 gesetzt:
@@ -292,7 +296,7 @@ namespace ObroTia
             }
             // I_cobxZiel is editable, so its typed text is sent even when no list entry is
             // selected. In that case the id above is -1.
-            senden += this.I_cobxZiel.Text + (char)176;
+            senden += ETBeingabe.clean(this.I_cobxZiel.Text) + (char)176;
 
             if (I_cbxInfo.Checked == true)
             {

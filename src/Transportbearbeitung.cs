@@ -61,6 +61,7 @@ namespace ObroTia
             // nothing.
             if (trans.typ == 1) // extern
             {
+                this.EditExt.Dispose();
                 this.EditExt = new Transport_ext();
                 this.EditExt.ShowDialog();
                 // When the editor ends with rmc 1, this list closes too.
@@ -68,6 +69,7 @@ namespace ObroTia
             }
             else if (trans.typ == 2) // intern
             {
+                this.EditInt.Dispose();
                 this.EditInt = new Transport_int();
                 this.EditInt.ShowDialog();
                 if (EditInt.rmc == 1) this.Close();

@@ -74,8 +74,7 @@ namespace ObroTia
                     if (t.NEF && t.NEFid != 0) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.NEFid).ToString(); }
                     if (t.RTW && t.RTWid != 0) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.RTWid).ToString(); }
                     if (t.KTW && t.KTWid != 0) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += SANobjects.rettungsmittel.Find(x => x.id == t.KTWid).ToString(); }
-                    // Taxi is appended with no separator, unlike the vehicles above.
-                    if (t.Taxi) lblInfo.Text += "Taxi";
+                    if (t.Taxi) { if (lblInfo.Text != "Fahrzeuge: ") lblInfo.Text += ", "; lblInfo.Text += "Taxi"; }
                 }
             }
             else

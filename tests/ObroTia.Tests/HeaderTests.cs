@@ -307,16 +307,16 @@ namespace ObroTia.Tests
             var gelesen = Answer<Transportbearbeitung>(d => d.Close());
             Wait(() => !gelesen.Visible);
             var gesehen = Farbe(pict);
-            int pExt, pInt, emid;
+            int pExt, pInt, emid, mcid;
             using (var zwei = new Gegenstelle(c.Server.Port))
             {
                 zwei.Senden("62", "UHS Transport " + n, "K1", "", "1", "1", "1", "1", "1");
-                int mcid = Server(s => s.MCs.Single(x => x.name == "UHS Transport " + n).id);
+                mcid = Server(s => s.MCs.Single(x => x.name == "UHS Transport " + n).id);
                 zwei.Senden("64", "KTW " + n, "True", "KTW", "K1", "", "", "", "", "4", "1");
                 emid = Server(s => s.Einheiten.Single(x => x.funkruf == "KTW " + n).id);
                 zwei.Senden(Mit("30", emid.ToString(), "2", Jetzt()));
-                zwei.Senden("32", mcid.ToString(), "Extern" + n, "Max", "1980", "01", "02", "männlich", "", "", "", "", "2", "1", "Fraktur");
-                zwei.Senden("32", mcid.ToString(), "Intern" + n, "Mia", "1990", "03", "04", "weiblich", "", "", "", "", "3", "5", "Kreislauf");
+                zwei.Senden("32", mcid.ToString(), "Extern" + n, "Max", "1980", "01", "02", "männlich", "", "", "", "", "2", "99", "Fraktur");
+                zwei.Senden("32", mcid.ToString(), "Intern" + n, "Mia", "1990", "03", "04", "weiblich", "", "", "", "", "3", "98", "Kreislauf");
                 pExt = Server(s => s.Patienten.Single(x => x.name == "Extern" + n).id);
                 pInt = Server(s => s.Patienten.Single(x => x.name == "Intern" + n).id);
                 zwei.Senden("54", pExt.ToString(), mcid.ToString(), "-1", "false", "false", "false", "false", "false", "true", "false", "false");
@@ -326,6 +326,17 @@ namespace ObroTia.Tests
             }
             int tExt = Server(s => s.Transporte.Single(x => x.Pid == pExt).Tid), tInt = Server(s => s.Transporte.Single(x => x.Pid == pInt).Tid);
             Wait(() => SANobjects.Chat.Any(x => x.text == "Transporte " + n) && Farbe(pict) != gesehen && SANobjects.transport.Any(x => x.Tid == tInt));
+            // another dispatcher writes a chat, which holds the client's reading, and admits a patient to the MC: the MC update
+            // reaches an editor opened meanwhile before its transport data, so the editor has no pickup point
+            var drei = new Gegenstelle(c.Server.Port);
+            Action<Action> dazwischen = klick =>
+            {
+                string name = "Dazu" + Neu();
+                drei.Senden("36", "12", "37", "00", "Leitstelle Zwei", name);
+                drei.Senden("32", mcid.ToString(), name, "Ben", "2000", "01", "01", "männlich", "", "", "", "", "3", "0", "");
+                Wait(() => Server(s => s.Patienten.Any(x => x.name == name)));
+                klick();
+            };
             try
             {
                 Do(c.Form, () => Click(c.Form, "btnTransport"));
@@ -334,26 +345,38 @@ namespace ObroTia.Tests
                 Assert.Equal(new[] { tExt.ToString(), "Extern" + n, "Max", "angefordert", "RTW" }, Transportzeile(tb, tExt));
                 Assert.Equal(new[] { tInt.ToString(), "Intern" + n, "Mia", "angefordert", "Angefordert: " + MainForm.MEDqualifikationID2TXT_short(6) }, Transportzeile(tb, tInt));
                 UI(tb, () => tb.lviTransporte.Items.Cast<ListViewItem>().First(i => i.Text == tExt.ToString()).Selected = true);
-                Do(tb, () => Click(tb, "btnEdit"));
+                Do(tb, () => dazwischen(() => Click(tb, "btnEdit")));
                 var ext = Dialog<Transport_ext>();
                 Wait(() => UI(ext, () => ext.E_lblPid.Text == "Pid: " + pExt && ext.cbxRTW.Checked));
-                Assert.Equal("Extern" + n + ", Max", UI(ext, () => ext.E_lblName.Text));
+                Assert.Equal(("Extern" + n + ", Max", "0 - ?", null), UI(ext, () => (ext.E_lblName.Text, ext.E_lblSignal.Text, ext.cobxAnfahrt.SelectedItem)));
                 UI(ext, () => { ext.cobxRTW.SelectedIndex = 0; ext.cobxZiel.SelectedIndex = 1; });
+                Do(ext, () => Click(ext, "btnTbestellt"));
+                var mb = Dialog<Form>(x => x.Text == "ObroTia " + SANobjects.Version);
+                Do(mb, mb.Close);
+                Wait(() => !mb.Visible);
+                Assert.Equal(1, Server(s => s.Transporte.Single(x => x.Tid == tExt).status));
+                UI(ext, () => ext.cobxAnfahrt.SelectedItem = ext.cobxAnfahrt.Items.Cast<MedicalCenter>().Single(x => x.id == mcid));
                 Do(ext, () => Click(ext, "btnTbestellt"));
                 Wait(() => Server(s => s.Transporte.Single(x => x.Tid == tExt).status == 2));
                 var t = Server(s => s.Transporte.Single(x => x.Tid == tExt));
-                Assert.True(t.RTW && t.RTWid == 3 && t.ZOid == 2 && t.Pid == pExt);
+                Assert.True(t.RTW && t.RTWid == 3 && t.ZOid == 2 && t.Pid == pExt && t.MCid == mcid);
                 Wait(() => !UI(c.Form, () => tb.Visible) && Transportzeile(tb, tExt)[3] == "bestellt");
                 Assert.Equal("Rotkreuz Musterstadt 83/1", Transportzeile(tb, tExt)[4]);
 
                 Do(c.Form, () => Click(c.Form, "btnTransport"));
                 tb = Dialog<Transportbearbeitung>();
                 UI(tb, () => tb.lviTransporte.Items.Cast<ListViewItem>().First(i => i.Text == tInt.ToString()).Selected = true);
-                Do(tb, () => Click(tb, "btnEdit"));
+                Do(tb, () => dazwischen(() => Click(tb, "btnEdit")));
                 var intern = Dialog<Transport_int>();
                 Wait(() => UI(intern, () => intern.E_lblPid.Text == "Pid: " + pInt && intern.lvEinsatzmittel.Items.ContainsKey(emid.ToString())));
+                Assert.Equal(("0 - ?", null), UI(intern, () => (intern.E_lblSignal.Text, intern.cobxAnfahrt.SelectedItem)));
                 UI(intern, () => intern.lvEinsatzmittel.Items[emid.ToString()].Selected = true);
                 Assert.True(UI(intern, () => intern.btnRMs7.Enabled));
+                Do(intern, () => Click(intern, "btnRMs7"));
+                mb = Dialog<Form>(x => x.Text == "ObroTia " + SANobjects.Version);
+                Do(mb, mb.Close);
+                Wait(() => !mb.Visible);
+                UI(intern, () => intern.cobxAnfahrt.SelectedItem = intern.cobxAnfahrt.Items.Cast<MedicalCenter>().Single(x => x.id == mcid));
                 Do(intern, () => Click(intern, "btnRMs7"));
                 Wait(() => Server(s => s.Transporte.Single(x => x.Tid == tInt).status == 2));
                 int eid = Server(s => s.Transporte.Single(x => x.Tid == tInt).Eid);
@@ -361,7 +384,7 @@ namespace ObroTia.Tests
                 Wait(() => !UI(c.Form, () => tb.Visible) && Transportzeile(tb, tInt)[3] == "Einsatz erstellt");
                 Assert.Equal("Eid: " + eid, Transportzeile(tb, tInt)[4]);
             }
-            finally { Aufräumen(); }
+            finally { drei.Dispose(); Aufräumen(); }
         }
 
         [Fact]

@@ -46,7 +46,9 @@ namespace ObroTia.Tests
             Wähle(MC1);
             int neu = NeuerPatient("Neumann-J22", "Eva", 2, d =>
             {
-                Set(d, "tbxGeburtsdatum", "07.05.1980");
+                d.ActiveControl = d.tbxGeburtsdatum;
+                Set(d, "tbxGeburtsdatum", "070580");
+                d.ActiveControl = d.tbxOrt;
                 ((ComboBox)Find(d, "cobxGeschlecht")).SelectedIndex = 2;
                 Set(d, "tbxOrt", "Musterstadt");
                 ((NumericUpDown)Find(d, "nudDiagnose")).Value = 5;
@@ -57,7 +59,9 @@ namespace ObroTia.Tests
                 (p.vorname, p.geburt, p.geschlecht, p.ort, p.einstufung, p.schlüssel, p.info, p.MCaktiv));
 
             Wähle(MC2);
-            int bekannt = NeuerPatient("Bekannt-J22", "Olaf", 1);
+            // six characters whose year is no number stay as typed on leaving the field, and the date counts as unknown
+            int bekannt = NeuerPatient("Bekannt-J22", "Olaf", 1, d => { d.ActiveControl = d.tbxGeburtsdatum; Set(d, "tbxGeburtsdatum", "0705ab"); d.ActiveControl = d.tbxOrt; });
+            Assert.Equal(new DateTime(1, 1, 1), SP(bekannt).geburt);
             Wähle(MC1);
             Do(f, () => Click(f, "btnMbekPat"));
             Answer<Patientenliste>(d =>
@@ -81,7 +85,8 @@ namespace ObroTia.Tests
         {
             Wähle(MC1);
             int id = NeuerPatient("Edit-J23", "Karl", 1);
-            Do(f, () => { Wähle(id, "M_lbxGelb"); Click(f, "btnMPatedit"); });
+            int[] rotDanach = null;
+            Do(f, () => { Wähle(id, "M_lbxGelb"); Click(f, "btnMPatedit"); rotDanach = Ids("M_lbxRot"); });
             var d = Dialog<PatientEdit>(x => x.lblID.Text == id.ToString() && x.tbxName.Text == "Edit-J23");
             Do(d, () =>
             {
@@ -90,6 +95,9 @@ namespace ObroTia.Tests
                 Click(d, "btnSpeichern");
             });
             Wait(() => SP(id).einstufung == 1 && SP(id).telefon == "0171 555");
+            // the click lists the patient red at once, before the server's update
+            Wait(() => rotDanach != null);
+            Assert.Contains(id, rotDanach);
             Wait(() => Ids("M_lbxRot").Contains(id) && !Ids("M_lbxGelb").Contains(id));
             Assert.Equal("Karl", SP(id).vorname);
         }
@@ -107,6 +115,10 @@ namespace ObroTia.Tests
             Wait(() => SANobjects.ETB.ToList().Any(e => e.ereignis == notiz));
 
             Assert.True(UI(f, () => { Wähle(id, "M_lbxEntlassen"); return Find(f, "btnMPatwieder").Visible && !Find(f, "btnMEntlassen").Enabled; }));
+            // a server update (104) refills the MC list; a click before it reselects finds no MC and sends nothing
+            Do(f, () => { Wähle(id, "M_lbxEntlassen"); f.MedicalCenterUpdate(); Click(f, "btnMPatwieder"); });
+            Wähle(MC1);
+            Assert.False(SP(id).MCaktiv);
             Do(f, () => { Wähle(id, "M_lbxEntlassen"); Click(f, "btnMPatwieder"); });
             Wait(() => SP(id).MCaktiv && Ids("m_lbxGrün").Contains(id) && !Ids("M_lbxEntlassen").Contains(id));
         }
@@ -115,12 +127,31 @@ namespace ObroTia.Tests
         public void J25_ExternalTransport_RequestedOrderedAndProgressedInTransportinfo()
         {
             Wähle(MC1);
-            int id = NeuerPatient("Trapo-J25", "Tim", 0);
-            Do(f, () => { Wähle(id, "M_lbxRot"); Click(f, "btnMVerlegen"); });
-            var a = Dialog<Transportanforderung>(x => x.Pid == id && x.E_cobxAnfahrt.SelectedItem != null);
-            Assert.Equal("Trapo-J25, Tim", UI(a, () => a.E_lblName.Text));
+            int id = NeuerPatient("Trapo-J25", "Tim", 0), zurück = NeuerPatient("Zurück-J25", "Kai", 2);
+            Do(f, () => { Wähle(zurück, "m_lbxGrün"); Click(f, "btnMEntlassen"); });
+            Answer<Patientenverbleib>(d => Click(d, "btnSpeichern"));
+            Wait(() => Ids("M_lbxEntlassen").Contains(zurück));
+            // a chat from another dispatcher holds the client's reading while a patient is taken back in and a transport is
+            // asked for: the MC update reaches the open request before its patient data, so no pickup point is chosen
+            Do(f, () =>
+            {
+                c.Server.AnAlle("109°99°12°00°00°Leitstelle Zwei°Moment J25°");
+                Wähle(zurück, "M_lbxEntlassen");
+                Click(f, "btnMPatwieder");
+                Wähle(id, "M_lbxRot");
+                Click(f, "btnMVerlegen");
+            });
+            var a = Dialog<Transportanforderung>(x => x.Pid == id);
+            Assert.Equal(("Trapo-J25, Tim", null), UI(a, () => (a.E_lblName.Text, a.E_cobxAnfahrt.SelectedItem)));
+            Do(a, () => Click(a, "E_btnEMzuweis"));
+            var mb = Dialog<Form>(x => x.Text == "ObroTia " + SANobjects.Version);
+            Assert.Contains("kein Anfahrtspunkt ausgewählt", Nachricht(mb));
+            Do(mb, mb.Close);
+            Wait(() => !mb.Visible);
+            Assert.True(SP(zurück).MCaktiv && SP(id).Tid == -1);
             Do(a, () =>
             {
+                a.E_cobxAnfahrt.SelectedItem = a.E_cobxAnfahrt.Items.Cast<MedicalCenter>().First(m => m.name == MC1);
                 var ziel = (ComboBox)Find(a, "E_cobxZiel");
                 ziel.SelectedItem = ziel.Items.Cast<Krankenhaus>().First(k => k.ToString().Contains("Klinikum Musterstadt"));
                 ((CheckBox)Find(a, "cbxRTW")).Checked = true;
