@@ -657,7 +657,7 @@ namespace ObroTia
             if (note.Length > 255) note = note.Substring(0, 255);
 
             // Sendung mit enten ankündigen
-            sendstring(tcpIPconnectionID.ToString() + "°34°" + ((MedicalCenter)M_lbxMC.SelectedItem).id.ToString() + "°" + p.id.ToString() + "°" + note + "°*");
+            sendstring(tcpIPconnectionID.ToString() + "°34°" + ((MedicalCenter)M_lbxMC.SelectedItem).id.ToString() + "°" + p.id.ToString() + "°" + ETBeingabe.clean(note) + "°*");
         }
 
         private void btnPatwieder_Click(object sender, EventArgs e)

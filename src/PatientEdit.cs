@@ -406,9 +406,9 @@ namespace ObroTia
             }
 
             // Wire format: connection id, message code 74, operation id, patient id and the text,
-            // each followed by "°", ending with "*". Any "°" inside the text adds a field, which
-            // is why the form key handler swallows that character.
-            MainForm.sendstring(MainForm.tcpIPconnectionID.ToString() + "°74°" + MainForm.einsatz.id.ToString() + "°" + patient.id.ToString() + "°" + text + "°*");
+            // each followed by "°", ending with "*". The text may hold what was typed in the result
+            // dialog, so it goes out cleaned of the separators.
+            MainForm.sendstring(MainForm.tcpIPconnectionID.ToString() + "°74°" + MainForm.einsatz.id.ToString() + "°" + patient.id.ToString() + "°" + ETBeingabe.clean(text) + "°*");
 
             Close();
         }
