@@ -334,9 +334,12 @@ namespace ObroTia
                 tbxGeburtsdatum.Text = Convert.ToString(datum[0]) + Convert.ToString(datum[1]) + ".";
                 tbxGeburtsdatum.Text = tbxGeburtsdatum.Text + Convert.ToString(datum[2]) + Convert.ToString(datum[3]) + ".";
 
-                // Convert.ToInt32 throws on the Leave event if the last two characters are not
-                // digits.
-                int year = Convert.ToInt32(Convert.ToString(datum[4]) + Convert.ToString(datum[5]));
+                // If the last two characters are not a number, the input is left as typed.
+                if (!int.TryParse(Convert.ToString(datum[4]) + Convert.ToString(datum[5]), out int year))
+                {
+                    tbxGeburtsdatum.Text = datum;
+                    return;
+                }
 
                 if (year <= 20)
                 {
@@ -393,6 +396,7 @@ namespace ObroTia
             patientenverbleib.ShowDialog();
 
             string text = "Entlassung aus dem Einsatz " + MainForm.einsatz.id.ToString() + " - [" + patientenverbleib.result + "]";
+            patientenverbleib.Dispose();
 
             // Only the prefix and the chosen result vary in length; the text is cut to at most 255
             // characters before it is sent.
@@ -402,9 +406,9 @@ namespace ObroTia
             }
 
             // Wire format: connection id, message code 74, operation id, patient id and the text,
-            // each followed by "°", ending with "*". Any "°" inside the text adds a field, which
-            // is why the form key handler swallows that character.
-            MainForm.sendstring(MainForm.tcpIPconnectionID.ToString() + "°74°" + MainForm.einsatz.id.ToString() + "°" + patient.id.ToString() + "°" + text + "°*");
+            // each followed by "°", ending with "*". The text may hold what was typed in the result
+            // dialog, so it goes out cleaned of the separators.
+            MainForm.sendstring(MainForm.tcpIPconnectionID.ToString() + "°74°" + MainForm.einsatz.id.ToString() + "°" + patient.id.ToString() + "°" + ETBeingabe.clean(text) + "°*");
 
             Close();
         }
