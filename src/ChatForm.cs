@@ -98,7 +98,7 @@ namespace ObroTia
             // "14°05°09°".
             senderoutput = senderoutput + DateTime.Now.ToString("HH°mm°ss°");
             senderoutput = senderoutput + SANobjects.Name + "°";
-            senderoutput = senderoutput + rtbSend.Text + "°*";
+            senderoutput = senderoutput + ETBeingabe.clean(rtbSend.Text) + "°*";
 
             MainForm.sendstring(senderoutput);
             rtbSend.Clear();

@@ -218,7 +218,7 @@ namespace ObroTia
             while (!ok)
             {
                 data = new Byte[256];
-                data = Encoding.Default.GetBytes((loginForm.user + '\0').PadRight(data.Length, '\0'));
+                Encoding.Default.GetBytes(loginForm.user + '\0', 0, loginForm.user.Length + 1, data, 0);
                 Stream.Write(data, 0, data.Length);
                 data = new Byte[256];
                 data = Encoding.Default.GetBytes((CreateMD5(loginForm.password) + '\0').PadRight(data.Length, '\0'));
@@ -424,6 +424,7 @@ namespace ObroTia
             {
                 System.Windows.Forms.LinkLabel temp = (System.Windows.Forms.LinkLabel)sender;
                 sendstring(tcpIPconnectionID + "°10°" + temp.Name + "°*");
+                return;
             }
             catch { }
             try

@@ -73,17 +73,17 @@ namespace ObroTia
                     Patient zwpat = PatEdit.patient;
                     sendstring(tcpIPconnectionID.ToString() + "°19°" +
                         PatEdit.lblID.Text + "°" +
-                        zwpat.name + "°" +
-                        zwpat.vorname + "°" +
+                        ETBeingabe.clean(zwpat.name) + "°" +
+                        ETBeingabe.clean(zwpat.vorname) + "°" +
                         zwpat.geburtsdatum.ToString("yyyy°MM°dd°") +
                         zwpat.geschlecht + "°" +
-                        zwpat.straße + "°" +
-                        zwpat.postleitzahl + "°" +
-                        zwpat.ort + "°" +
-                        zwpat.telefon + "°" +
+                        ETBeingabe.clean(zwpat.straße) + "°" +
+                        ETBeingabe.clean(zwpat.postleitzahl) + "°" +
+                        ETBeingabe.clean(zwpat.ort) + "°" +
+                        ETBeingabe.clean(zwpat.telefon) + "°" +
                         (zwpat.einstufung + 1).ToString() + "°" +
                         zwpat.schlüssel.ToString() + "°" +
-                        zwpat.info + "°*");
+                        ETBeingabe.clean(zwpat.info) + "°*");
                     try
                     {
                         lbxItemPatient patzw = new lbxItemPatient();
@@ -135,7 +135,7 @@ namespace ObroTia
             string s = "";
             char[] bc = Encoding.Default.GetChars(b);
             int i;
-            for (i = 0; bc[i] != 0; i++)
+            for (i = 0; i < bc.Length && bc[i] != 0; i++)
             {
                 s = s + bc[i].ToString();
             }
@@ -434,7 +434,7 @@ namespace ObroTia
                             em.statuszeit.Month.ToString().PadLeft(2, '0') + "." +
                             em.statuszeit.Year.ToString().PadLeft(4, '0') + "]";
                     }
-                    E_lblTeamLeader.Text = MEDqualifikationID2TXT_long(em.FÜqualifikation);
+                    E_lblTeamLeader.Text = FÜqualifikationID2TXT_long(em.FÜqualifikation);
                     E_lblZO.Text = "ZO: ";
                     switch (em.ZOtyp)
                     {
@@ -529,23 +529,23 @@ namespace ObroTia
                 sendstring(tcpIPconnectionID.ToString() + "°" +
                     "12°" +
                     einsatz.id.ToString() + "°" +
-                    einsatz.objekt + "°" +
+                    ETBeingabe.clean(einsatz.objekt) + "°" +
                     einsatz.xPos.ToString() + "°" +
                     einsatz.yPos.ToString() + "°" +
-                    einsatz.straße + "°" +
-                    einsatz.postleitzahl + "°" +
-                    einsatz.ort + "°" +
-                    einsatz.meldender + "°" +
+                    ETBeingabe.clean(einsatz.straße) + "°" +
+                    ETBeingabe.clean(einsatz.postleitzahl) + "°" +
+                    ETBeingabe.clean(einsatz.ort) + "°" +
+                    ETBeingabe.clean(einsatz.meldender) + "°" +
                     einsatz.time.Year.ToString() + "°" +
                     einsatz.time.Month.ToString() + "°" +
                     einsatz.time.Day.ToString() + "°" +
                     einsatz.time.Hour.ToString() + "°" +
                     einsatz.time.Minute.ToString() + "°" +
                     einsatz.time.Second.ToString() + "°" +
-                    einsatz.info + "°" +
+                    ETBeingabe.clean(einsatz.info) + "°" +
                     einsatz.status.ToString() + "°" +
                     einsatz.signal.ToString() + "°" +
-                    einsatz.stichwort + "°" +
+                    ETBeingabe.clean(einsatz.stichwort) + "°" +
                     einsatz.SoSi.ToString() + "°*");
             }
             else
@@ -553,22 +553,22 @@ namespace ObroTia
                 // Einsatz neu anlegen
                 sendstring(tcpIPconnectionID.ToString() + "°" +
                     "11°" +
-                    einsatz.objekt + "°" +
+                    ETBeingabe.clean(einsatz.objekt) + "°" +
                     einsatz.xPos.ToString() + "°" +
                     einsatz.yPos.ToString() + "°" +
-                    einsatz.straße + "°" +
-                    einsatz.postleitzahl + "°" +
-                    einsatz.ort + "°" +
-                    einsatz.meldender + "°" +
+                    ETBeingabe.clean(einsatz.straße) + "°" +
+                    ETBeingabe.clean(einsatz.postleitzahl) + "°" +
+                    ETBeingabe.clean(einsatz.ort) + "°" +
+                    ETBeingabe.clean(einsatz.meldender) + "°" +
                     einsatz.time.Year.ToString() + "°" +
                     einsatz.time.Month.ToString() + "°" +
                     einsatz.time.Day.ToString() + "°" +
                     einsatz.time.Hour.ToString() + "°" +
                     einsatz.time.Minute.ToString() + "°" +
                     einsatz.time.Second.ToString() + "°" +
-                    einsatz.info + "°" +
+                    ETBeingabe.clean(einsatz.info) + "°" +
                     einsatz.signal.ToString() + "°" +
-                    einsatz.stichwort + "°" +
+                    ETBeingabe.clean(einsatz.stichwort) + "°" +
                     einsatz.SoSi.ToString() + "°*");
             }
         }

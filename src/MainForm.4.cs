@@ -61,8 +61,8 @@ namespace ObroTia
 			// input and sends nothing.
 			if (SZO.rmz == 1)
 			{
-				// A fresh item replaces the selected row below even when only the destination
-				// changed. In that case it keeps empty text, name and colours.
+				// A fresh item replaces the selected row below when the status changed; otherwise
+				// the row stays as it is.
 				ListViewItem listViewItem = new ListViewItem();
 				List<string> list = new List<string>();
 				// newStatus of -1 means the status was left unchanged, so no message 15 is built.
@@ -205,12 +205,11 @@ namespace ObroTia
 						break;
 					case 2:
 					{
-						// Free text is put into the message as it stands, so a '°', '^' or '*' in
-						// it would split the field or the batch.
+						// Free text goes into the message without the separator characters.
 						lbxItemEinsatzmittel.ZOtext = SZO.tbxZO.Text;
 						Label e_lblZO = this.E_lblZO;
 						e_lblZO.Text += lbxItemEinsatzmittel.ZOtext;
-						text = text + lbxItemEinsatzmittel.ZOtext + "°";
+						text = text + ETBeingabe.clean(lbxItemEinsatzmittel.ZOtext) + "°";
 						lbxItemEinsatzmittel.ZOtyp = SZO.cobxZOtyp.SelectedIndex;
 						break;
 					}
@@ -219,9 +218,12 @@ namespace ObroTia
 					MainForm.dataEinsazmittel[index] = lbxItemEinsatzmittel;
 					list.Add(text);
 				}
-				// Replaces the selected row with the item built above. Its Name keeps the id
-				// lookup working for later clicks.
-				this.lviEinsatzmittel.Items[this.lviEinsatzmittel.SelectedIndices[0]] = listViewItem;
+				// Replaces the selected row with the item built above when the status changed. Its
+				// Name keeps the id lookup working for later clicks.
+				if (SZO.newStatus != -1)
+				{
+					this.lviEinsatzmittel.Items[this.lviEinsatzmittel.SelectedIndices[0]] = listViewItem;
+				}
 				// Several messages in one send are separated by '^', and '*' ends the whole
 				// transmission, e.g. "A^B*".
 				if (list.Count != 0)
@@ -290,7 +292,7 @@ namespace ObroTia
 						e_lblStatusTime.Text = e_lblStatusTime.Text + lbxItemEinsatzmittel2.statuszeit.Month.ToString() + ".";
 						e_lblStatusTime.Text = e_lblStatusTime.Text + lbxItemEinsatzmittel2.statuszeit.Year.ToString() + "]";
 					}
-					this.E_lblTeamLeader.Text = lbxItemEinsatzmittel2.FÜname + " (" + MEDqualifikationID2TXT_long(lbxItemEinsatzmittel2.FÜqualifikation) + ")";
+					this.E_lblTeamLeader.Text = lbxItemEinsatzmittel2.FÜname + " (" + FÜqualifikationID2TXT_long(lbxItemEinsatzmittel2.FÜqualifikation) + ")";
 					this.E_lblZO.Text = "ZO: ";
 					switch (lbxItemEinsatzmittel2.ZOtyp)
 					{
@@ -423,21 +425,21 @@ namespace ObroTia
 				Patient patient = this.PatEdit.patient;
 				string text = tcpIPconnectionID.ToString() + "°17°";
 				text = text + this.tbxID.Text + "°";
-				text = text + patient.name + "°";
-				text = text + patient.vorname + "°";
+				text = text + ETBeingabe.clean(patient.name) + "°";
+				text = text + ETBeingabe.clean(patient.vorname) + "°";
 				// The date format writes year, month and day as three '°'-terminated fields, e.g.
 				// "2001°04°09°".
 				text = text + patient.geburtsdatum.ToString("yyyy°MM°dd°");
 				text = text + patient.geschlecht.ToString() + "°";
-				text = text + patient.straße + "°";
-				text = text + patient.postleitzahl + "°";
-				text = text + patient.ort + "°";
-				text = text + patient.telefon + "°";
+				text = text + ETBeingabe.clean(patient.straße) + "°";
+				text = text + ETBeingabe.clean(patient.postleitzahl) + "°";
+				text = text + ETBeingabe.clean(patient.ort) + "°";
+				text = text + ETBeingabe.clean(patient.telefon) + "°";
 				// The sent classification is one higher than the stored value, e.g. stored 0 goes
 				// out as 1.
 				text = text + (patient.einstufung + 1).ToString() + "°";
 				text = text + patient.schlüssel.ToString() + "°";
-				text = text + patient.info + "°";
+				text = text + ETBeingabe.clean(patient.info) + "°";
 				// Ids of 0 or below count as "no unit". Unit ids are joined with '~', e.g. "3~8°".
 				// "KEM°" is sent when no unit remains.
 				List<int> list3 = list.FindAll((int x) => x > 0);

@@ -18,13 +18,16 @@ tcpByte = new byte[bytesToRead];
 string tableString = "";
 try // lese in tcpByte den Stream, reagiere, falls Exception
 {
+// 0 gelesene Bytes: die Verbindung ist geschlossen, nicht weiter lesen
+if (Stream.EndRead(result) == 0) return;
 // mache, bis letzte Nachricht mit '*' abgeschlossen
 bool finished = false;
 do
 {
-Stream.Read(tcpByte, 0, bytesToRead);
-if (Encoding.Default.GetString(tcpByte).Contains("*\0")) finished = true;
-tableString += Encoding.Default.GetString(tcpByte).Replace("\0", "");
+int gelesen = Stream.Read(tcpByte, 0, bytesToRead);
+if (gelesen == 0) return;
+if (Encoding.Default.GetString(tcpByte, 0, gelesen).Contains("*\0")) finished = true;
+tableString += Encoding.Default.GetString(tcpByte, 0, gelesen).Replace("\0", "");
 } while (!finished);
 }
 catch
@@ -45,7 +48,7 @@ command = Int32.Parse(dataRows[0]);
 }
 catch
 {
-return;
+continue;
 }
 try
 {

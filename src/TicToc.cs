@@ -17,7 +17,7 @@ namespace ObroTia
             TimeSpan dtdauer = DateTime.Now - dtstart;
             // A run of 1.042 s shows as "Zeit: 1.042s". The padding keeps 5 ms from showing as
             // ".5".
-            MessageBox.Show("Zeit: " + dtdauer.Seconds + "." + dtdauer.Milliseconds.ToString().PadLeft(3, '0') + "s", "TicToc DISPO");
+            MessageBox.Show("Zeit: " + (int)dtdauer.TotalSeconds + "." + dtdauer.Milliseconds.ToString().PadLeft(3, '0') + "s", "TicToc DISPO");
         }
     }
 }

@@ -60,9 +60,9 @@ namespace ObroTia
                     }
                     break;
                 case 2:      // Sonstige Ziele
-                    // The free text goes in unchanged. Transportziel_KeyPress keeps the separator
-                    // characters out when they are typed.
-                    statusPhrase = statusPhrase + tbxZO.Text + "°^";
+                    // Transportziel_KeyPress keeps the separator characters out when they are
+                    // typed, clean when they are pasted.
+                    statusPhrase = statusPhrase + ETBeingabe.clean(tbxZO.Text) + "°^";
                     break;
             }
             statusPhrase = statusPhrase + MainForm.tcpIPconnectionID.ToString() + "°15°";

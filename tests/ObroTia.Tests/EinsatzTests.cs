@@ -22,7 +22,7 @@ namespace ObroTia.Tests
         {
             // SoSi and keyword of the incident shown before do not go into the new one
             UI(F, () => { Click(F, "btnNewEinsatz"); ((CheckBox)Find(F, "cbxEsosi")).Checked = true; Combo(F, "cobxDiagnose").SelectedIndex = 1; });
-            int id = NeuerEinsatz("J11 Bühne West", "Hauptstraße 5", "Musterstadt");
+            int id = NeuerEinsatz("J11 Bühne West", "Hauptstraße° 5", "Musterstadt");
             var e = S(s => s.Einsätze.Single(x => x.id == id));
             Assert.Equal(new[] { "Hauptstraße 5", "Musterstadt", "Ordner" }, new[] { e.straße, e.ort, e.meldender });
             Assert.Equal(("", 0, false), (e.stichwort, e.signal, e.SoSi));
@@ -39,7 +39,7 @@ namespace ObroTia.Tests
             UI(F, () => { Set(F, "tbxID", a.ToString()); Taste(Find(F, "tbxID"), Keys.Return); });
             Wait(() => Text(F, "tbxID") == a.ToString() && Text(F, "tbxEinsatzort") == "J12 Eingang Nord");
 
-            Neuladen(() => UI(F, () => { Set(F, "tbxMelder", "Security Maier"); Set(F, "tbxBemerkungen", "Zugang über Tor 3"); Taste(F, Keys.F12); }));
+            Neuladen(() => UI(F, () => { Set(F, "tbxMelder", "Security Maier"); Set(F, "tbxBemerkungen", "Zugang über Tor° 3"); Taste(F, Keys.F12); }));
             Wait(() => S(s => s.Einsätze.Single(x => x.id == a).meldender) == "Security Maier");
             Assert.Equal("Zugang über Tor 3", S(s => s.Einsätze.Single(x => x.id == a).info));
             Assert.Equal("J12 Kasse", S(s => s.Einsätze.Single(x => x.id == b).objekt));
@@ -77,8 +77,11 @@ namespace ObroTia.Tests
         {
             int id = NeuerEinsatz("J14 Zelt 4");
             int u = NeueEinheit("J14 RTW"), u2 = NeueEinheit("J14 KTW");
+            MainForm.sendstring(MainForm.tcpIPconnectionID + "°66°J14°Tim°0°4°1°1°" + u + "°°°°°*");
+            Wait(() => S(s => s.Personal.Any(x => x.ZOid == u && x.FÜ == 4)));
             Zuweisen(id, u, u2);
             UI(F, () => Liste(F, "lviEinsatzmittel").Items[u.ToString()].Selected = true);
+            Assert.Equal("Truppführer", Text(F, "E_lblTeamLeader"));
             Do(F, () => Click(F, "btnEstatus"));
             var z = Dialog<StatusZO>();
             Neuladen(() => Do(z, () => { Click(z, "btnS3"); Combo(z, "cobxZOtyp").SelectedIndex = 1; Combo(z, "cobxZO").SelectedIndex = 0; Click(z, "btnSpeichern"); }));
@@ -86,11 +89,18 @@ namespace ObroTia.Tests
             Assert.Equal(3, S(s => s.Einheiten.Single(x => x.id == u).status));
             Assert.Equal(new[] { 1, 1 }, S(s => { var m = s.Einheiten.Single(x => x.id == u); return new[] { m.ZOtyp, m.ZOid }; }));
             Assert.Equal("Status: 3", Text(F, "E_lblStatus"));
+            Assert.EndsWith("(Truppführer)", Text(F, "E_lblTeamLeader"));
             Assert.Equal("ZO: Klinikum Musterstadt [KH]", Text(F, "E_lblZO"));
             Wait(() => UI(F, () => MainForm.dataEinsazmittel.Single(x => x.id == u).ZOid == 1 && Liste(F, "lviEinsatzmittel").Items[u.ToString()].BackColor == System.Drawing.Color.Yellow));
 
-            // a second unit, only a destination chosen: the status chosen for the first one is not sent
+            // a second unit, confirmed unchanged: its row stays; then only a destination chosen: the status chosen for the first one is not sent
             int status = S(s => s.Einheiten.Single(x => x.id == u2).status);
+            UI(F, () => { foreach (ListViewItem i in Liste(F, "lviEinsatzmittel").Items) i.Selected = i.Name == u2.ToString(); });
+            Do(F, () => Click(F, "btnEstatus"));
+            z = Dialog<StatusZO>();
+            Do(z, () => Click(z, "btnSpeichern"));
+            Wait(() => !z.Visible);
+            Assert.Equal("J14 KTW [J14 KTW]", UI(F, () => Liste(F, "lviEinsatzmittel").Items[u2.ToString()]?.Text));
             UI(F, () => { foreach (ListViewItem i in Liste(F, "lviEinsatzmittel").Items) i.Selected = i.Name == u2.ToString(); });
             Do(F, () => Click(F, "btnEstatus"));
             z = Dialog<StatusZO>();
@@ -141,7 +151,7 @@ namespace ObroTia.Tests
             var pe = Bearbeiten(pid);
             Assert.Equal(new[] { "Vogel", "Jana", "15.03.1985" }, UI(pe, () => new[] { Text(pe, "tbxName"), Text(pe, "tbxVorname"), Text(pe, "tbxGeburtsdatum") }));
             Assert.True(UI(pe, () => Find(pe, "btnEntlassen").Visible));
-            Neuladen(() => Do(pe, () => { Set(pe, "tbxVorname", "Janina"); Combo(pe, "cobxTriage").SelectedIndex = 1; ((NumericUpDown)Find(pe, "nudDiagnose")).Value = 5; Click(pe, "btnSpeichern"); }));
+            Neuladen(() => Do(pe, () => { Set(pe, "tbxVorname", "Janina°"); Combo(pe, "cobxTriage").SelectedIndex = 1; ((NumericUpDown)Find(pe, "nudDiagnose")).Value = 5; Click(pe, "btnSpeichern"); }));
             Assert.Equal("Janina", S(s => s.Patienten.Single(x => x.id == pid).vorname));
             Assert.Equal(new[] { 2, 5 }, S(s => { var p = s.Patienten.Single(x => x.id == pid); return new[] { p.einstufung, p.schlüssel }; }));
             Assert.Equal(pid + " - Vogel, Janina - #5", UI(F, () => Zeile(pid).Text));
@@ -214,12 +224,13 @@ namespace ObroTia.Tests
         public void Status7OhnePatientenBringtPatientenzuweisungOhneZielortTransportziel()
         {
             int id = NeuerEinsatz("J14 Status 7");
-            int u1 = NeueEinheit("S7 RTW 1"), u2 = NeueEinheit("S7 RTW 2");
-            Zuweisen(id, u1, u2);
+            int u1 = NeueEinheit("S7 RTW 1"), u2 = NeueEinheit("S7 RTW 2"), u3 = NeueEinheit("S7 RTW 3");
+            Zuweisen(id, u1, u2, u3);
             int p1 = NeuerPatient("Huber", "Tom");
             int p2 = NeuerPatient("Frank", "Ida", u2);
+            NeuerPatient("Stein", "Ole", u3);
 
-            Status7(u1, "Klinikum Nord");
+            Status7(u1, "Klinikum° Nord");
             var pz = Dialog<Patientenzuweisung>();
             Wait(() => UI(F, () => MainForm.dataEinsazmittel.Exists(x => x.id == u1 && x.status == 6)));
             Assert.Contains("\"S7 RTW 1 [RTW]\" kann erst in den Status 7", UI(pz, () => Text(pz, "lblInfo")));
@@ -238,6 +249,12 @@ namespace ObroTia.Tests
             Assert.Equal(new[] { 1, 3 }, S(s => { var m = s.Einheiten.Single(x => x.id == u2); return new[] { m.ZOtyp, m.ZOid }; }));
             Assert.Equal(p2, S(s => s.Patienten.Single(x => x.versorger.Contains(u2)).id));
             Wait(() => UI(F, () => MainForm.dataEinsazmittel.Count(x => (x.id == u1 || x.id == u2) && x.status == 7) == 2));
+
+            Status7(u3, null);
+            var tz3 = Dialog<Transportziel>(x => x != tz);
+            Do(tz3, () => { Combo(tz3, "cobxZOtyp").SelectedIndex = 2; Set(tz3, "tbxZO", "Zelt° 5"); Click(tz3, "btnSetzen"); });
+            Wait(() => S(s => s.Einheiten.Single(x => x.id == u3).status) == 7);
+            Assert.Equal("Zelt 5", S(s => s.Einheiten.Single(x => x.id == u3).ZOtext));
         }
 
         [Fact]
@@ -374,7 +391,7 @@ namespace ObroTia.Tests
             {
                 Set(pe, "tbxName", name); Set(pe, "tbxVorname", vorname); Set(pe, "tbxGeburtsdatum", "15.03.1985");
                 Combo(pe, "cobxGeschlecht").SelectedIndex = 1; Combo(pe, "cobxTriage").SelectedIndex = 0;
-                ((NumericUpDown)Find(pe, "nudDiagnose")).Value = 2; Set(pe, "tbxDiagnoseFreitext", "Sturz");
+                ((NumericUpDown)Find(pe, "nudDiagnose")).Value = 2; Set(pe, "tbxDiagnoseFreitext", "Fieber 39°");
                 Click(pe, "btnSpeichern");
             });
             int pid = 0;

@@ -163,7 +163,7 @@ namespace ObroTia.Tests
             {
                 UI(c.Form, () => Click(c.Form, "btnChat"));
                 var chat = Dialog<Chat>();
-                UI(chat, () => { Set(chat, "rtbSend", "Hallo " + n); Click(chat, "btnSend"); });
+                UI(chat, () => { Set(chat, "rtbSend", "Hallo° " + n); Click(chat, "btnSend"); });
                 zwei.Warte(z => z[0] == "109" && z[1] == MainForm.tcpIPconnectionID.ToString() && z[5] == "Leitstelle Demo" && z[6] == "Hallo " + n);
                 Assert.True(Server(s => s.Chat.Any(x => x.name == "Leitstelle Demo" && x.text == "Hallo " + n)));
 

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
@@ -23,7 +20,7 @@ namespace ObroTia.Tests
         public void J1_UnknownUserAndWrongPasswordBringLoginBack_QuitEndsProgram()
         {
             var p = ZweitesProgramm.Starten();
-            Assert.Contains("Benutzername ist nicht vorhanden", p.Anmelden(c.Server.Port, "niemand", "obrotia"));
+            Assert.Contains("Benutzername ist nicht vorhanden", p.Anmelden(c.Server.Port, "Jörg", "obrotia"));
             Assert.Contains("Passwort ist falsch", p.Anmelden(c.Server.Port, "disponent2", "falsch"));
             Assert.Equal("", p.Beenden());
         }
@@ -177,7 +174,7 @@ namespace ObroTia.Tests
             string Zeile102(object art, object id) => "102°" + art + "°" + id + "°2°Test " + id + "°False°Fußtrupp°°°°°°1°-°48.1°11.5°7°False°";
             try
             {
-                c.Server.AnAlle(Zeile102(1, 901), Zeile102(2, "x"), "102°2°903°2°", Zeile102(3, 902));
+                c.Server.AnAlle(Zeile102(1, 901), Zeile102(2, "x"), "102°2°903°2°", Zeile102(3, 902), "");
                 Wait(() => SANobjects.einsatzmittel.Select(m => m.id).SequenceEqual(new[] { 901, 902 }) && Zeile(f, 901) && Zeile(f, 902));
                 c.Server.AnAlle(Zeile102(2, 904));
                 Wait(() => SANobjects.einsatzmittel.Count == 3);
@@ -262,7 +259,6 @@ namespace ObroTia.Tests
     public class ZweitesProgramm : MarshalByRefObject
     {
         string fehler;
-        static TcpClient leer;
         volatile bool beendet;
 
         public static ZweitesProgramm Starten()
@@ -314,16 +310,6 @@ namespace ObroTia.Tests
             var f = Application.OpenForms.OfType<MainForm>().First();
             Do(f, () => f.Close());
             Wait(() => beendet);
-            // Its receive loop reads the dropped connection until the process ends, which here is the test
-            // process: hand it an idle connection with one harmless frame end to wait on instead.
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            var neu = new TcpClient("127.0.0.1", ((IPEndPoint)l.LocalEndpoint).Port);
-            leer = l.AcceptTcpClient();
-            l.Stop();
-            typeof(MainForm).GetField("Stream", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, neu.GetStream());
-            var b = Encoding.Default.GetBytes("29°*\0");
-            leer.GetStream().Write(b, 0, b.Length);
             return fehler ?? "";
         }
     }
