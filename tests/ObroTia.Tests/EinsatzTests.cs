@@ -250,11 +250,13 @@ namespace ObroTia.Tests
             Assert.Equal(p2, S(s => s.Patienten.Single(x => x.versorger.Contains(u2)).id));
             Wait(() => UI(F, () => MainForm.dataEinsazmittel.Count(x => (x.id == u1 || x.id == u2) && x.status == 7) == 2));
 
+            Wait(() => UI(F, () => Liste(F, "lviEinsatzmittel").Items.ContainsKey(u3.ToString())));
             Status7(u3, null);
             var tz3 = Dialog<Transportziel>(x => x != tz);
             Do(tz3, () => { Combo(tz3, "cobxZOtyp").SelectedIndex = 2; Set(tz3, "tbxZO", "Zelt° 5"); Click(tz3, "btnSetzen"); });
             Wait(() => S(s => s.Einheiten.Single(x => x.id == u3).status) == 7);
             Assert.Equal("Zelt 5", S(s => s.Einheiten.Single(x => x.id == u3).ZOtext));
+            Wait(() => UI(F, () => MainForm.dataEinsazmittel.Exists(x => x.id == u3 && x.status == 7 && x.ZOtext == "Zelt 5")));
         }
 
         [Fact]
