@@ -443,10 +443,10 @@ namespace ObroTia
                 po = PatEdit.patient;
                 //rechnet immer +1 da Index des radioButton und der Einstufung in der DB gleich sein sollen
                 // Rechnet PatientEinstufung+1 zu
-                sendstring(tcpIPconnectionID.ToString() + "°19°" + PatEdit.lblID.Text + "°" + ETBeingabe.clean(po.name) + "°" +
-                           ETBeingabe.clean(po.vorname) + "°" + po.geburtsdatum.ToString("yyyy°MM°dd°") + po.geschlecht + "°" + ETBeingabe.clean(po.straße) + "°" +
-                           ETBeingabe.clean(po.postleitzahl) + "°" + ETBeingabe.clean(po.ort) + "°" + ETBeingabe.clean(po.telefon) + "°" + (po.einstufung + 1).ToString() + "°" +
-                           po.schlüssel.ToString() + "°" + ETBeingabe.clean(po.info) + "°*");
+                sendstring(tcpIPconnectionID.ToString() + "°19°" + PatEdit.lblID.Text + "°" + po.name + "°" +
+                           po.vorname + "°" + po.geburtsdatum.ToString("yyyy°MM°dd°") + po.geschlecht + "°" + po.straße + "°" +
+                           po.postleitzahl + "°" + po.ort + "°" + po.telefon + "°" + (po.einstufung + 1).ToString() + "°" +
+                           po.schlüssel.ToString() + "°" + po.info + "°*");
             }
 
             try
@@ -511,21 +511,21 @@ namespace ObroTia
                 // Rechnet PatientEinstufung+1 zu
                 string patstring = tcpIPconnectionID.ToString() + "°32°";
                 patstring = patstring + ((MedicalCenter)M_lbxMC.SelectedItem).id.ToString() + "°";
-                patstring = patstring + ETBeingabe.clean(p.name) + "°";
-                patstring = patstring + ETBeingabe.clean(p.vorname) + "°";
+                patstring = patstring + p.name + "°";
+                patstring = patstring + p.vorname + "°";
                 // The format writes three fields and their separators itself, e.g. 1980°05°07°. So
                 // no '°' is added after it, and geschlecht follows directly.
                 patstring = patstring + p.geburtsdatum.ToString("yyyy°MM°dd°");
                 patstring = patstring + p.geschlecht + "°";
-                patstring = patstring + ETBeingabe.clean(p.straße) + "°";
-                patstring = patstring + ETBeingabe.clean(p.postleitzahl) + "°";
-                patstring = patstring + ETBeingabe.clean(p.ort) + "°";
-                patstring = patstring + ETBeingabe.clean(p.telefon) + "°";
+                patstring = patstring + p.straße + "°";
+                patstring = patstring + p.postleitzahl + "°";
+                patstring = patstring + p.ort + "°";
+                patstring = patstring + p.telefon + "°";
                 patstring = patstring + (p.einstufung + 1).ToString() + "°";
                 patstring = patstring + p.schlüssel.ToString() + "°";
-                // Message code 32 into the selected medical centre. The typed fields go in
-                // cleaned of the separators, so no field shifts the ones after it.
-                patstring = patstring + ETBeingabe.clean(p.info) + "°";
+                // Message code 32 into the selected medical centre. PatientEdit has cleaned the
+                // typed fields of the separators, so no field shifts the ones after it.
+                patstring = patstring + p.info + "°";
 
                 sendlist.Add(patstring);
             }

@@ -73,17 +73,17 @@ namespace ObroTia
                     Patient zwpat = PatEdit.patient;
                     sendstring(tcpIPconnectionID.ToString() + "°19°" +
                         PatEdit.lblID.Text + "°" +
-                        ETBeingabe.clean(zwpat.name) + "°" +
-                        ETBeingabe.clean(zwpat.vorname) + "°" +
+                        zwpat.name + "°" +
+                        zwpat.vorname + "°" +
                         zwpat.geburtsdatum.ToString("yyyy°MM°dd°") +
                         zwpat.geschlecht + "°" +
-                        ETBeingabe.clean(zwpat.straße) + "°" +
-                        ETBeingabe.clean(zwpat.postleitzahl) + "°" +
-                        ETBeingabe.clean(zwpat.ort) + "°" +
-                        ETBeingabe.clean(zwpat.telefon) + "°" +
+                        zwpat.straße + "°" +
+                        zwpat.postleitzahl + "°" +
+                        zwpat.ort + "°" +
+                        zwpat.telefon + "°" +
                         (zwpat.einstufung + 1).ToString() + "°" +
                         zwpat.schlüssel.ToString() + "°" +
-                        ETBeingabe.clean(zwpat.info) + "°*");
+                        zwpat.info + "°*");
                     try
                     {
                         lbxItemPatient patzw = new lbxItemPatient();

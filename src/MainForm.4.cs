@@ -425,21 +425,21 @@ namespace ObroTia
 				Patient patient = this.PatEdit.patient;
 				string text = tcpIPconnectionID.ToString() + "°17°";
 				text = text + this.tbxID.Text + "°";
-				text = text + ETBeingabe.clean(patient.name) + "°";
-				text = text + ETBeingabe.clean(patient.vorname) + "°";
+				text = text + patient.name + "°";
+				text = text + patient.vorname + "°";
 				// The date format writes year, month and day as three '°'-terminated fields, e.g.
 				// "2001°04°09°".
 				text = text + patient.geburtsdatum.ToString("yyyy°MM°dd°");
 				text = text + patient.geschlecht.ToString() + "°";
-				text = text + ETBeingabe.clean(patient.straße) + "°";
-				text = text + ETBeingabe.clean(patient.postleitzahl) + "°";
-				text = text + ETBeingabe.clean(patient.ort) + "°";
-				text = text + ETBeingabe.clean(patient.telefon) + "°";
+				text = text + patient.straße + "°";
+				text = text + patient.postleitzahl + "°";
+				text = text + patient.ort + "°";
+				text = text + patient.telefon + "°";
 				// The sent classification is one higher than the stored value, e.g. stored 0 goes
 				// out as 1.
 				text = text + (patient.einstufung + 1).ToString() + "°";
 				text = text + patient.schlüssel.ToString() + "°";
-				text = text + ETBeingabe.clean(patient.info) + "°";
+				text = text + patient.info + "°";
 				// Ids of 0 or below count as "no unit". Unit ids are joined with '~', e.g. "3~8°".
 				// "KEM°" is sent when no unit remains.
 				List<int> list3 = list.FindAll((int x) => x > 0);

@@ -219,10 +219,10 @@ namespace ObroTia
             rmc = 1;
 
             //Patientenname
-            patient.name = tbxName.Text;
+            patient.name = ETBeingabe.clean(tbxName.Text);
 
             //Patientenvorname
-            patient.vorname = tbxVorname.Text;
+            patient.vorname = ETBeingabe.clean(tbxVorname.Text);
 
             //Patientengeburtsdatum
             try
@@ -249,16 +249,16 @@ namespace ObroTia
             }
 
             //Patientenstraße
-            patient.straße = tbxStraße.Text;
+            patient.straße = ETBeingabe.clean(tbxStraße.Text);
 
             //Patientenpostleitzahl
-            patient.postleitzahl = tbxPostleitzahl.Text;
+            patient.postleitzahl = ETBeingabe.clean(tbxPostleitzahl.Text);
 
             //Patientenort
-            patient.ort = tbxOrt.Text;
+            patient.ort = ETBeingabe.clean(tbxOrt.Text);
 
             //Patiententelefon
-            patient.telefon = tbxTelefon.Text;
+            patient.telefon = ETBeingabe.clean(tbxTelefon.Text);
 
             //Patiententriage
             patient.einstufung = cobxTriage.SelectedIndex;
@@ -267,7 +267,7 @@ namespace ObroTia
             patient.schlüssel = (int)nudDiagnose.Value;
 
             //Patientendiagnose Freitextfeld
-            patient.info = tbxDiagnoseFreitext.Text;
+            patient.info = ETBeingabe.clean(tbxDiagnoseFreitext.Text);
 
             Close();
         }

@@ -54,19 +54,19 @@ namespace ObroTia
                 // changing fields.
                 message += MainForm.tcpIPconnectionID.ToString() + "°56°";
                 message += Eid.ToString() + "°"; // Einsatz-ID
-                message += ETBeingabe.clean(Patienten[i].name) + "°";
-                message += ETBeingabe.clean(Patienten[i].vorname) + "°";
+                message += Patienten[i].name + "°";
+                message += Patienten[i].vorname + "°";
                 // Gives three fields with zero padding, e.g. 7 March 1980 becomes "1980°03°07°".
                 message += Patienten[i].geburtsdatum.ToString("yyyy°MM°dd°"); // Geburtsdatum
                 message += Patienten[i].geschlecht + "°";
-                message += ETBeingabe.clean(Patienten[i].straße) + "°";
-                message += ETBeingabe.clean(Patienten[i].postleitzahl) + "°";
-                message += ETBeingabe.clean(Patienten[i].ort) + "°";
-                message += ETBeingabe.clean(Patienten[i].telefon) + "°";
+                message += Patienten[i].straße + "°";
+                message += Patienten[i].postleitzahl + "°";
+                message += Patienten[i].ort + "°";
+                message += Patienten[i].telefon + "°";
                 // einstufung is sent one higher, e.g. 0 becomes 1.
                 message += (Patienten[i].einstufung + 1) + "°";
                 message += Patienten[i].schlüssel + "°";
-                message += ETBeingabe.clean(Patienten[i].info) + "°";
+                message += Patienten[i].info + "°";
                 message += EMid.ToString()+"°";
                 message += "^"; // Trennstrich
             }
