@@ -172,7 +172,7 @@ namespace ObroTiaServer
                     int n = v.stream.ReadByte();
                     if (n <= 0) break;
                     string t = Text(Lesen(v.stream, n * 1024));
-                    // the first frame (cid°2°*, MainForm.2.cs:238-246) is padded in chars, not bytes: with a
+                    // the first frame (cid°2°*, end of the MainForm constructor) is padded in chars, not bytes: with a
                     // multi-byte Encoding.Default (UTF-8 under Mono) that many NUL bytes more follow it
                     int mehr = Encoding.Default.GetByteCount(t) - t.Length;
                     var b = new byte[Math.Max(mehr, 0)];

@@ -22,16 +22,4 @@ namespace ObroTia
             this.info = info;
         }
     }
-
-    /// <summary>
-    /// Rescue vehicle types; member order fixes their integer values.
-    /// </summary>
-    public enum RDtyp
-    {
-        RTH,
-        NAW,
-        NEF,
-        RTW,
-        KTW,
-    }
 }

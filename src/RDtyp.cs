@@ -1,0 +1,14 @@
+namespace ObroTia
+{
+    /// <summary>
+    /// Rescue vehicle types; member order fixes their integer values.
+    /// </summary>
+    public enum RDtyp
+    {
+        RTH,
+        NAW,
+        NEF,
+        RTW,
+        KTW,
+    }
+}
