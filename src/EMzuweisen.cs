@@ -52,11 +52,11 @@ namespace ObroTia
             this.cobxEM1.Items.Add((object)this.leer);
             this.cobxEM2.Items.Add((object)this.leer);
             this.cobxEM3.Items.Add((object)this.leer);
-            for (int index = 0; index < MainForm.dataEinsazmittel.Count; ++index)
+            for (int index = 0; index < MainForm.dataEinsatzmittel.Count; ++index)
             {
-                this.cobxEM1.Items.Add((object)MainForm.dataEinsazmittel[index]);
-                this.cobxEM2.Items.Add((object)MainForm.dataEinsazmittel[index]);
-                this.cobxEM3.Items.Add((object)MainForm.dataEinsazmittel[index]);
+                this.cobxEM1.Items.Add((object)MainForm.dataEinsatzmittel[index]);
+                this.cobxEM2.Items.Add((object)MainForm.dataEinsatzmittel[index]);
+                this.cobxEM3.Items.Add((object)MainForm.dataEinsatzmittel[index]);
             }
             // versorger holds unit names separated by '\n'; the first three lines go to boxes 1 to
             // 3 in order and further lines are read but ignored.
@@ -78,7 +78,7 @@ namespace ObroTia
                             // Find returns null for a name not in the list, leaving the box
                             // without a selection; the catch swallows any failure so loading
                             // continues.
-                            this.cobxEM1.SelectedItem = (object)MainForm.dataEinsazmittel.Find((Predicate<lbxItemEinsatzmittel>)(x => x.name == str));
+                            this.cobxEM1.SelectedItem = (object)MainForm.dataEinsatzmittel.Find((Predicate<lbxItemEinsatzmittel>)(x => x.name == str));
                             break;
                         }
                         catch
@@ -90,7 +90,7 @@ namespace ObroTia
                         {
                             // Assigning SelectedItem fires the duplicate check, so a name repeated
                             // in an earlier line leaves this box cleared.
-                            this.cobxEM2.SelectedItem = (object)MainForm.dataEinsazmittel.Find((Predicate<lbxItemEinsatzmittel>)(x => x.name == str));
+                            this.cobxEM2.SelectedItem = (object)MainForm.dataEinsatzmittel.Find((Predicate<lbxItemEinsatzmittel>)(x => x.name == str));
                             break;
                         }
                         catch
@@ -100,7 +100,7 @@ namespace ObroTia
                     case 2:
                         try
                         {
-                            this.cobxEM3.SelectedItem = (object)MainForm.dataEinsazmittel.Find((Predicate<lbxItemEinsatzmittel>)(x => x.name == str));
+                            this.cobxEM3.SelectedItem = (object)MainForm.dataEinsatzmittel.Find((Predicate<lbxItemEinsatzmittel>)(x => x.name == str));
                             break;
                         }
                         catch

@@ -49,11 +49,11 @@ namespace ObroTia
             this.cobxEM3.Items.Add((object)this.leer);
             // All three boxes hold the same object references, so the duplicate checks can use
             // reference equality.
-            for (int index = 0; index < MainForm.dataEinsazmittel.Count; ++index)
+            for (int index = 0; index < MainForm.dataEinsatzmittel.Count; ++index)
             {
-                this.cobxEM1.Items.Add((object)MainForm.dataEinsazmittel[index]);
-                this.cobxEM2.Items.Add((object)MainForm.dataEinsazmittel[index]);
-                this.cobxEM3.Items.Add((object)MainForm.dataEinsazmittel[index]);
+                this.cobxEM1.Items.Add((object)MainForm.dataEinsatzmittel[index]);
+                this.cobxEM2.Items.Add((object)MainForm.dataEinsatzmittel[index]);
+                this.cobxEM3.Items.Add((object)MainForm.dataEinsatzmittel[index]);
             }
         }
 

@@ -324,7 +324,7 @@ namespace ObroTia
             // must choose.
             if (einsatz.einsatzmittel.Count() == 1)
             {
-                em.cobxEM1.SelectedItem = dataEinsazmittel.Find(x => x.id == einsatz.einsatzmittel[0]);
+                em.cobxEM1.SelectedItem = dataEinsatzmittel.Find(x => x.id == einsatz.einsatzmittel[0]);
             }
             em.ShowDialog();
 

@@ -719,7 +719,7 @@ namespace ObroTia
             this.cbxAktiv.Enabled = true;
             this.lviEinsatzmittel.SelectedItems.Clear();
             this.lviEinsatzmittel.Items.Clear();
-            dataEinsazmittel.Clear();
+            dataEinsatzmittel.Clear();
             this.lviPatienten.SelectedItems.Clear();
             this.lviPatienten.Items.Clear();
             this.tbxEinsatzort.Enabled = true;

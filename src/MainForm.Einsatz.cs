@@ -380,7 +380,7 @@ namespace ObroTia
                 lbxItemEinsatzmittel em = new lbxItemEinsatzmittel();
                 try
                 {
-                    em = dataEinsazmittel.Find(item => item.id.ToString() == lviEinsatzmittel.SelectedItems[0].Name);
+                    em = dataEinsatzmittel.Find(item => item.id.ToString() == lviEinsatzmittel.SelectedItems[0].Name);
 
                     if (em.status == 11 || em.status == 12)
                     {
@@ -475,7 +475,7 @@ namespace ObroTia
             cobxDiagnose.Text = "";
 
             lviEinsatzmittel.Items.Clear();
-            dataEinsazmittel.Clear();
+            dataEinsatzmittel.Clear();
             lviPatienten.Items.Clear();
 
             einsatz.time = DateTime.Now;

@@ -29,7 +29,7 @@ namespace ObroTia
 			SZO.E_lblTeamLeader.Text = this.E_lblTeamLeader.Text;
 			// The list view item's Name holds the unit id as text, so the lookup compares against
 			// id.ToString(). The dialog below reads and writes this record directly.
-			lbxItemEinsatzmittel lbxItemEinsatzmittel = MainForm.dataEinsazmittel.Find((lbxItemEinsatzmittel x) => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
+			lbxItemEinsatzmittel lbxItemEinsatzmittel = MainForm.dataEinsatzmittel.Find((lbxItemEinsatzmittel x) => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
 			SZO.Statusupdate(lbxItemEinsatzmittel.status);
 			// Destination type 2 with text "k.A." is treated as no destination, so both combo
 			// boxes are cleared instead of showing that text.
@@ -100,8 +100,8 @@ namespace ObroTia
 					lbxItemEinsatzmittel.statuszeit = now;
 					// The record is written back by index so the stored entry matches the edited
 					// copy, whatever type the record is.
-					int index = MainForm.dataEinsazmittel.FindIndex((lbxItemEinsatzmittel x) => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
-					MainForm.dataEinsazmittel[index] = lbxItemEinsatzmittel;
+					int index = MainForm.dataEinsatzmittel.FindIndex((lbxItemEinsatzmittel x) => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
+					MainForm.dataEinsatzmittel[index] = lbxItemEinsatzmittel;
 					listViewItem.Text = lbxItemEinsatzmittel.name + " [" + lbxItemEinsatzmittel.funkruf + "]";
 					listViewItem.Name = lbxItemEinsatzmittel.id.ToString();
 					// Row colour by status: 4/7 red, 3/10 yellow, 5/9 orange, 8 purple, 0 black on
@@ -214,8 +214,8 @@ namespace ObroTia
 						break;
 					}
 					}
-					int index = MainForm.dataEinsazmittel.FindIndex((lbxItemEinsatzmittel x) => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
-					MainForm.dataEinsazmittel[index] = lbxItemEinsatzmittel;
+					int index = MainForm.dataEinsatzmittel.FindIndex((lbxItemEinsatzmittel x) => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
+					MainForm.dataEinsatzmittel[index] = lbxItemEinsatzmittel;
 					list.Add(text);
 				}
 				// Replaces the selected row with the item built above when the status changed. Its
@@ -371,7 +371,7 @@ namespace ObroTia
 			// With exactly one unit on the mission, it is preselected as the first unit.
 			if (einsatz.einsatzmittel.Count() == 1)
 			{
-				emzuweisenADD.cobxEM1.SelectedItem = MainForm.dataEinsazmittel.Find((lbxItemEinsatzmittel x) => x.id == einsatz.einsatzmittel[0]);
+				emzuweisenADD.cobxEM1.SelectedItem = MainForm.dataEinsatzmittel.Find((lbxItemEinsatzmittel x) => x.id == einsatz.einsatzmittel[0]);
 			}
 			emzuweisenADD.ShowDialog();
 			if (emzuweisenADD.rmz != 1)

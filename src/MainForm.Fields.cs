@@ -13,7 +13,7 @@ namespace ObroTia
         static Mutex StreamMutex = new Mutex();
         public static Einsatz einsatz = new Einsatz();
         public static int EAid = -1;
-        public static List<lbxItemEinsatzmittel> dataEinsazmittel = new List<lbxItemEinsatzmittel>();
+        public static List<lbxItemEinsatzmittel> dataEinsatzmittel = new List<lbxItemEinsatzmittel>();
         public static List<lbxItemPatient> dataPatient = new List<lbxItemPatient>();
         public static lbxItemPatient ÜVpatient;
         int rows;
@@ -28,7 +28,7 @@ namespace ObroTia
                 Invoke((MethodInvoker)delegate { addEM(em); });
                 return;
             }
-            dataEinsazmittel.Add(em);
+            dataEinsatzmittel.Add(em);
             ListViewItem item = new ListViewItem();
             item.Name = em.id.ToString();
             item.Text = em.name + " [" + em.funkruf + "]";

@@ -91,7 +91,7 @@ namespace ObroTia.Tests
             Assert.Equal("Status: 3", Text(F, "E_lblStatus"));
             Assert.EndsWith("(Truppführer)", Text(F, "E_lblTeamLeader"));
             Assert.Equal("ZO: Klinikum Musterstadt [KH]", Text(F, "E_lblZO"));
-            Wait(() => UI(F, () => MainForm.dataEinsazmittel.Single(x => x.id == u).ZOid == 1 && Liste(F, "lviEinsatzmittel").Items[u.ToString()].BackColor == System.Drawing.Color.Yellow));
+            Wait(() => UI(F, () => MainForm.dataEinsatzmittel.Single(x => x.id == u).ZOid == 1 && Liste(F, "lviEinsatzmittel").Items[u.ToString()].BackColor == System.Drawing.Color.Yellow));
 
             // a second unit, confirmed unchanged: its row stays; then only a destination chosen: the status chosen for the first one is not sent
             int status = S(s => s.Einheiten.Single(x => x.id == u2).status);
@@ -232,23 +232,23 @@ namespace ObroTia.Tests
 
             Status7(u1, "Klinikum° Nord");
             var pz = Dialog<Patientenzuweisung>();
-            Wait(() => UI(F, () => MainForm.dataEinsazmittel.Exists(x => x.id == u1 && x.status == 6)));
+            Wait(() => UI(F, () => MainForm.dataEinsatzmittel.Exists(x => x.id == u1 && x.status == 6)));
             Assert.Contains("\"S7 RTW 1 [RTW]\" kann erst in den Status 7", UI(pz, () => Text(pz, "lblInfo")));
             Do(pz, () => { var cb = Combo(pz, "cobxP1"); cb.SelectedItem = cb.Items.Cast<lbxItemPatient>().Single(x => x.id == p1); Click(pz, "btnZuweisen"); });
             Wait(() => S(s => s.Einheiten.Single(x => x.id == u1).status) == 7);
             Assert.Equal(new[] { u1 }, S(s => s.Patienten.Single(x => x.id == p1).versorger.ToArray()));
             Assert.Equal("Klinikum Nord", S(s => s.Einheiten.Single(x => x.id == u1).ZOtext));
-            Wait(() => UI(F, () => MainForm.dataEinsazmittel.Exists(x => x.id == u1 && x.status == 7) && Liste(F, "lviEinsatzmittel").Items.ContainsKey(u2.ToString())));
+            Wait(() => UI(F, () => MainForm.dataEinsatzmittel.Exists(x => x.id == u1 && x.status == 7) && Liste(F, "lviEinsatzmittel").Items.ContainsKey(u2.ToString())));
 
             Status7(u2, null);
             var tz = Dialog<Transportziel>();
-            Wait(() => UI(F, () => MainForm.dataEinsazmittel.Exists(x => x.id == u2 && x.status == 6)));
+            Wait(() => UI(F, () => MainForm.dataEinsatzmittel.Exists(x => x.id == u2 && x.status == 6)));
             Assert.Contains("\"S7 RTW 2 [RTW]\" kann erst in den Status 7 gesetzt werden, wenn ein Zielort gesetzt ist.", UI(tz, () => Text(tz, "lblInfo")));
             Do(tz, () => { Combo(tz, "cobxZOtyp").SelectedIndex = 1; Combo(tz, "cobxZO").SelectedIndex = 2; Click(tz, "btnSetzen"); });
             Wait(() => S(s => s.Einheiten.Single(x => x.id == u2).status) == 7);
             Assert.Equal(new[] { 1, 3 }, S(s => { var m = s.Einheiten.Single(x => x.id == u2); return new[] { m.ZOtyp, m.ZOid }; }));
             Assert.Equal(p2, S(s => s.Patienten.Single(x => x.versorger.Contains(u2)).id));
-            Wait(() => UI(F, () => MainForm.dataEinsazmittel.Count(x => (x.id == u1 || x.id == u2) && x.status == 7) == 2));
+            Wait(() => UI(F, () => MainForm.dataEinsatzmittel.Count(x => (x.id == u1 || x.id == u2) && x.status == 7) == 2));
 
             Wait(() => UI(F, () => Liste(F, "lviEinsatzmittel").Items.ContainsKey(u3.ToString())));
             Status7(u3, null);
@@ -256,7 +256,7 @@ namespace ObroTia.Tests
             Do(tz3, () => { Combo(tz3, "cobxZOtyp").SelectedIndex = 2; Set(tz3, "tbxZO", "Zelt° 5"); Click(tz3, "btnSetzen"); });
             Wait(() => S(s => s.Einheiten.Single(x => x.id == u3).status) == 7);
             Assert.Equal("Zelt 5", S(s => s.Einheiten.Single(x => x.id == u3).ZOtext));
-            Wait(() => UI(F, () => MainForm.dataEinsazmittel.Exists(x => x.id == u3 && x.status == 7 && x.ZOtext == "Zelt 5")));
+            Wait(() => UI(F, () => MainForm.dataEinsatzmittel.Exists(x => x.id == u3 && x.status == 7 && x.ZOtext == "Zelt 5")));
         }
 
         [Fact]
