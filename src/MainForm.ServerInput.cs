@@ -125,7 +125,7 @@ break;
 #region *Kommando 111* // Einsatznachricht mit Einsatzabschnitt
 case 111:
 Einsatzabschnitt Abschnitt = new Einsatzabschnitt();
-int EinsatzID = Int32.Parse(dataRows[1]);
+int artAbschnitt = Int32.Parse(dataRows[1]);
 Abschnitt.id = Int32.Parse(dataRows[2]);
 Abschnitt.name = dataRows[3];
 Abschnitt.funkruf = dataRows[4];
@@ -137,7 +137,7 @@ Abschnitt.Leiter = Int32.Parse(dataRows[9]);
 Abschnitt.stvLeiter = Int32.Parse(dataRows[10]);
 Abschnitt.telefon1 = dataRows[11];
 Abschnitt.telefon2 = dataRows[12];
-EAsync(Abschnitt, EinsatzID);
+EAsync(Abschnitt, artAbschnitt);
 break;
 #endregion
 #region *Kommando 10* // Empfängt Einsatz
@@ -257,13 +257,13 @@ break;
 case 109:
 int senderID = Int32.Parse(dataRows[1]);
 DateTime time = new DateTime(1, 1, 1, Int32.Parse(dataRows[2]), Int32.Parse(dataRows[3]), Int32.Parse(dataRows[4]));
-string nachricht = dataRows[5];
-string absender = dataRows[6];
-SANobjects.Chat.Add(new Nachricht(senderID, time, nachricht, absender));
+string absender = dataRows[5];
+string nachricht = dataRows[6];
+SANobjects.Chat.Add(new Nachricht(senderID, time, absender, nachricht));
 if (senderID != tcpIPconnectionID)		// Nachrichten anderer Leute start
 {
 if (chat.shown)
-chat.newMessage(time, nachricht, absender);
+chat.newMessage(time, absender, nachricht);
 else if (senderID != tcpIPconnectionID)
 {
 if (this.InvokeRequired)
@@ -310,14 +310,14 @@ break;
 #endregion
 #region *Kommando 22* // Empfängt neuen Transport
 case 22:
-Patient congest = new Patient();
-congest.id = Convert.ToInt32(dataRows[1]);
-congest.name = dataRows[2];
-congest.vorname = dataRows[3];
-congest.geburtsdatum = new DateTime(Int32.Parse(dataRows[4]), Int32.Parse(dataRows[5]), Int32.Parse(dataRows[6]));
-congest.schlüssel = Convert.ToInt32(dataRows[7]);
-congest.info = dataRows[8];
-newTransport(congest);
+Patient transportPatient = new Patient();
+transportPatient.id = Convert.ToInt32(dataRows[1]);
+transportPatient.name = dataRows[2];
+transportPatient.vorname = dataRows[3];
+transportPatient.geburtsdatum = new DateTime(Int32.Parse(dataRows[4]), Int32.Parse(dataRows[5]), Int32.Parse(dataRows[6]));
+transportPatient.schlüssel = Convert.ToInt32(dataRows[7]);
+transportPatient.info = dataRows[8];
+newTransport(transportPatient);
 break;
 #endregion
 #region *Kommando 23* // Empfängt Meldung neuer Transportanforderung
@@ -337,20 +337,20 @@ break;
 #endregion
 #region *Kommando 24*	// Empfängt Meldung über fehlenden Zielort eines Transports
 case 24:
-int ZielOrt = Convert.ToInt32(dataRows[1]);
-int Zielid = Convert.ToInt32(dataRows[2]);
+int Eid = Convert.ToInt32(dataRows[1]);
+int EMid = Convert.ToInt32(dataRows[2]);
 DateTime t = new DateTime(int.Parse(dataRows[3]), int.Parse(dataRows[4]), int.Parse(dataRows[5]), int.Parse(dataRows[6]), int.Parse(dataRows[7]), int.Parse(dataRows[8]));
-int Tid = Convert.ToInt32(dataRows[9]);
-fehlenderZielort(ZielOrt, Zielid, t, Tid);
+int Status = Convert.ToInt32(dataRows[9]);
+fehlenderZielort(Eid, EMid, t, Status);
 break;
 #endregion
 #region *Kommando 25*	// Empfängt Meldung über fehlenden Patienten
 case 25:
-int Patid = Convert.ToInt32(dataRows[1]);
-int FSid = Convert.ToInt32(dataRows[2]);
+Eid = Convert.ToInt32(dataRows[1]);
+EMid = Convert.ToInt32(dataRows[2]);
 t = new DateTime(int.Parse(dataRows[3]), int.Parse(dataRows[4]), int.Parse(dataRows[5]), int.Parse(dataRows[6]), int.Parse(dataRows[7]), int.Parse(dataRows[8]));
-Tid = Convert.ToInt32(dataRows[9]);
-fehlendePatienten(Patid, FSid, t, Tid);
+Status = Convert.ToInt32(dataRows[9]);
+fehlendePatienten(Eid, EMid, t, Status);
 break;
 #endregion
 #region *Kommando 26*	// Empfängt Patient für Team
