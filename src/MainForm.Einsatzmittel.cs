@@ -13,7 +13,6 @@ namespace ObroTia
 {
 	public partial class MainForm : System.Windows.Forms.Form
 	{
-		#region stuff
 		/// <summary>
 		/// Opens the status/destination dialog for the selected unit, then sends a status change
 		/// (message 15) and/or a destination change (message 16) in one batch.
@@ -29,31 +28,31 @@ namespace ObroTia
 			SZO.E_lblTeamLeader.Text = this.E_lblTeamLeader.Text;
 			// The list view item's Name holds the unit id as text, so the lookup compares against
 			// id.ToString(). The dialog below reads and writes this record directly.
-			lbxItemEinsatzmittel lbxItemEinsatzmittel = MainForm.dataEinsatzmittel.Find((lbxItemEinsatzmittel x) => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
-			SZO.Statusupdate(lbxItemEinsatzmittel.status);
+			lbxItemEinsatzmittel em = dataEinsatzmittel.Find(x => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
+			SZO.Statusupdate(em.status);
 			// Destination type 2 with text "k.A." is treated as no destination, so both combo
 			// boxes are cleared instead of showing that text.
-			if (lbxItemEinsatzmittel.ZOtyp == 2 && lbxItemEinsatzmittel.ZOtext == "k.A.")
+			if (em.ZOtyp == 2 && em.ZOtext == "k.A.")
 			{
 				SZO.cobxZOtyp.SelectedIndex = -1;
 				SZO.cobxZO.SelectedIndex = -1;
 			}
-			else if (lbxItemEinsatzmittel.ZOtyp == 0)
+			else if (em.ZOtyp == 0)
 			{
-				SZO.cobxZOtyp.SelectedIndex = lbxItemEinsatzmittel.ZOtyp;
+				SZO.cobxZOtyp.SelectedIndex = em.ZOtyp;
 				// FindIndex returns -1 when the id is not in the list, which leaves the
 				// destination combo box with no selection.
-				SZO.cobxZO.SelectedIndex = SZO.MClist.FindIndex((MCOverview x) => x.id == lbxItemEinsatzmittel.ZOid);
+				SZO.cobxZO.SelectedIndex = SZO.MClist.FindIndex(x => x.id == em.ZOid);
 			}
-			else if (lbxItemEinsatzmittel.ZOtyp == 1)
+			else if (em.ZOtyp == 1)
 			{
-				SZO.cobxZOtyp.SelectedIndex = lbxItemEinsatzmittel.ZOtyp;
-				SZO.cobxZO.SelectedIndex = SZO.KHlist.FindIndex((Krankenhaus x) => x.id == lbxItemEinsatzmittel.ZOid);
+				SZO.cobxZOtyp.SelectedIndex = em.ZOtyp;
+				SZO.cobxZO.SelectedIndex = SZO.KHlist.FindIndex(x => x.id == em.ZOid);
 			}
-			else if (lbxItemEinsatzmittel.ZOtyp == 2)
+			else if (em.ZOtyp == 2)
 			{
-				SZO.cobxZOtyp.SelectedIndex = lbxItemEinsatzmittel.ZOtyp;
-				SZO.tbxZO.Text = lbxItemEinsatzmittel.ZOtext;
+				SZO.cobxZOtyp.SelectedIndex = em.ZOtyp;
+				SZO.tbxZO.Text = em.ZOtext;
 			}
 			SZO.ShowDialog();
 			DateTime now = DateTime.Now;
@@ -64,75 +63,61 @@ namespace ObroTia
 				// A fresh item replaces the selected row below when the status changed; otherwise
 				// the row stays as it is.
 				ListViewItem listViewItem = new ListViewItem();
-				List<string> list = new List<string>();
+				List<string> sendListe = new List<string>();
 				// newStatus of -1 means the status was left unchanged, so no message 15 is built.
 				if (SZO.newStatus != -1)
 				{
 					// Fields are joined with '°' and every field, the last included, ends with
 					// '°'. Status time goes out as separate year, month, day, hour, minute, second
 					// fields, e.g. 2024°3°7°9°5°0°, without zero padding.
-					string text = tcpIPconnectionID.ToString() + "°15°";
-					string text2 = text;
-					text = string.Concat(new string[]
-					{
-						text2,
-						einsatz.id.ToString(),
-						"°",
-						lbxItemEinsatzmittel.id.ToString(),
-						"°",
-						SZO.newStatus.ToString(),
-						"°",
-						now.Year.ToString(),
-						"°",
-						now.Month.ToString(),
-						"°",
-						now.Day.ToString(),
-						"°",
-						now.Hour.ToString(),
-						"°",
-						now.Minute.ToString(),
-						"°",
-						now.Second.ToString(),
-						"°"
-					});
-					list.Add(text);
-					lbxItemEinsatzmittel.status = SZO.newStatus;
-					lbxItemEinsatzmittel.statuszeit = now;
+					string text = tcpIPconnectionID.ToString() + "°15°" +
+						einsatz.id.ToString() + "°" +
+						em.id.ToString() + "°" +
+						SZO.newStatus.ToString() + "°" +
+						now.Year.ToString() + "°" +
+						now.Month.ToString() + "°" +
+						now.Day.ToString() + "°" +
+						now.Hour.ToString() + "°" +
+						now.Minute.ToString() + "°" +
+						now.Second.ToString() + "°";
+					sendListe.Add(text);
+					em.status = SZO.newStatus;
+					em.statuszeit = now;
 					// The record is written back by index so the stored entry matches the edited
 					// copy, whatever type the record is.
-					int index = MainForm.dataEinsatzmittel.FindIndex((lbxItemEinsatzmittel x) => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
-					MainForm.dataEinsatzmittel[index] = lbxItemEinsatzmittel;
-					listViewItem.Text = lbxItemEinsatzmittel.name + " [" + lbxItemEinsatzmittel.funkruf + "]";
-					listViewItem.Name = lbxItemEinsatzmittel.id.ToString();
+					int index = dataEinsatzmittel.FindIndex(x => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
+					dataEinsatzmittel[index] = em;
+					listViewItem.Text = em.name + " [" + em.funkruf + "]";
+					listViewItem.Name = em.id.ToString();
 					// Row colour by status: 4/7 red, 3/10 yellow, 5/9 orange, 8 purple, 0 black on
 					// white text, 11/12 white. Other values keep the default colours.
-					int index2 = lbxItemEinsatzmittel.status;
-					if (index2 == 4 || index2 == 7)
+					int status = em.status;
+					if (status == 4 || status == 7)
 					{
 						listViewItem.BackColor = Color.Red;
 						listViewItem.ForeColor = Color.Black;
 					}
-					else if (index2 == 3 || index2 == 10)
+					else if (status == 3 || status == 10)
 					{
 						listViewItem.BackColor = Color.Yellow;
 						listViewItem.ForeColor = Color.Black;
 					}
-					else if (index2 == 5 || index2 == 9)
+					else if (status == 5 || status == 9)
 					{
 						listViewItem.BackColor = Color.Orange;
 						listViewItem.ForeColor = Color.Black;
 					}
-					else if (index2 == 8)
+					else if (status == 8)
 					{
 						listViewItem.BackColor = Color.MediumPurple;
 						listViewItem.ForeColor = Color.Black;
 					}
-					else if (index2 == 0)
+					else if (status == 0)
 					{
 						listViewItem.BackColor = Color.Black;
 						listViewItem.ForeColor = Color.White;
 					}
-					else if (index2 == 11 || index2 == 12)
+					else if (status == 11 || status == 12)
 					{
 						listViewItem.BackColor = Color.White;
 						listViewItem.ForeColor = Color.Black;
@@ -142,18 +127,10 @@ namespace ObroTia
 				// did not change.
 				if (SZO.cobxZOtyp.SelectedIndex != -1)
 				{
-					string text = tcpIPconnectionID.ToString() + "°16°";
-					string text2 = text;
-					text = string.Concat(new string[]
-					{
-						text2,
-						einsatz.id.ToString(),
-						"°",
-						lbxItemEinsatzmittel.id.ToString(),
-						"°",
-						SZO.cobxZOtyp.SelectedIndex.ToString(),
-						"°"
-					});
+					string text = tcpIPconnectionID.ToString() + "°16°" +
+						einsatz.id.ToString() + "°" +
+						em.id.ToString() + "°" +
+						SZO.cobxZOtyp.SelectedIndex.ToString() + "°";
 					// The label is rebuilt from "ZO: " plus name and a [MC] or [KH] suffix for
 					// types 0 and 1, or plus the free text for type 2.
 					this.E_lblZO.Text = "ZO: ";
@@ -167,13 +144,11 @@ namespace ObroTia
 							try
 							{
 								MCOverview mcoverview = (MCOverview)SZO.cobxZO.SelectedItem;
-								Label e_lblZO = this.E_lblZO;
-								e_lblZO.Text += mcoverview.name;
-								e_lblZO.Text += " [MC]";
-								text2 = text;
-								text = text2 + mcoverview.id.ToString() + "°";
-								lbxItemEinsatzmittel.ZOtyp = SZO.cobxZOtyp.SelectedIndex;
-								lbxItemEinsatzmittel.ZOid = mcoverview.id;
+								this.E_lblZO.Text += mcoverview.name;
+								this.E_lblZO.Text += " [MC]";
+								text = text + mcoverview.id.ToString() + "°";
+								em.ZOtyp = SZO.cobxZOtyp.SelectedIndex;
+								em.ZOid = mcoverview.id;
 							}
 							catch
 							{
@@ -190,12 +165,11 @@ namespace ObroTia
 							try
 							{
 								Krankenhaus krankenhaus = (Krankenhaus)SZO.cobxZO.SelectedItem;
-								Label e_lblZO = this.E_lblZO;
-								e_lblZO.Text += krankenhaus.name;
-								e_lblZO.Text += " [KH]";
+								this.E_lblZO.Text += krankenhaus.name;
+								this.E_lblZO.Text += " [KH]";
 								text = text + krankenhaus.id.ToString() + "°";
-								lbxItemEinsatzmittel.ZOtyp = SZO.cobxZOtyp.SelectedIndex;
-								lbxItemEinsatzmittel.ZOid = krankenhaus.id;
+								em.ZOtyp = SZO.cobxZOtyp.SelectedIndex;
+								em.ZOid = krankenhaus.id;
 							}
 							catch
 							{
@@ -206,17 +180,16 @@ namespace ObroTia
 					case 2:
 					{
 						// Free text goes into the message without the separator characters.
-						lbxItemEinsatzmittel.ZOtext = SZO.tbxZO.Text;
-						Label e_lblZO = this.E_lblZO;
-						e_lblZO.Text += lbxItemEinsatzmittel.ZOtext;
-						text = text + ETBeingabe.clean(lbxItemEinsatzmittel.ZOtext) + "°";
-						lbxItemEinsatzmittel.ZOtyp = SZO.cobxZOtyp.SelectedIndex;
+						em.ZOtext = SZO.tbxZO.Text;
+						this.E_lblZO.Text += em.ZOtext;
+						text = text + ETBeingabe.clean(em.ZOtext) + "°";
+						em.ZOtyp = SZO.cobxZOtyp.SelectedIndex;
 						break;
 					}
 					}
-					int index = MainForm.dataEinsatzmittel.FindIndex((lbxItemEinsatzmittel x) => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
-					MainForm.dataEinsatzmittel[index] = lbxItemEinsatzmittel;
-					list.Add(text);
+					int index = dataEinsatzmittel.FindIndex(x => x.id.ToString() == this.lviEinsatzmittel.SelectedItems[0].Name);
+					dataEinsatzmittel[index] = em;
+					sendListe.Add(text);
 				}
 				// Replaces the selected row with the item built above when the status changed. Its
 				// Name keeps the id lookup working for later clicks.
@@ -226,14 +199,14 @@ namespace ObroTia
 				}
 				// Several messages in one send are separated by '^', and '*' ends the whole
 				// transmission, e.g. "A^B*".
-				if (list.Count != 0)
+				if (sendListe.Count != 0)
 				{
 					string text = "";
-					for (int i = 0; i < list.Count - 1; i++)
+					for (int i = 0; i < sendListe.Count - 1; i++)
 					{
-						text = text + list[i] + "^";
+						text = text + sendListe[i] + "^";
 					}
-					text = text + list[list.Count - 1] + "*";
+					text = text + sendListe[sendListe.Count - 1] + "*";
 					sendstring(text);
 				}
 				// Refreshes the detail panel from the updated record. Any failure, such as a
@@ -241,18 +214,17 @@ namespace ObroTia
 				// partly updated.
 				try
 				{
-					lbxItemEinsatzmittel lbxItemEinsatzmittel2 = lbxItemEinsatzmittel;
-					this.E_lblName.Text = lbxItemEinsatzmittel2.name;
-					this.E_lblFunkruf.Text = lbxItemEinsatzmittel2.funkruf;
+					this.E_lblName.Text = em.name;
+					this.E_lblFunkruf.Text = em.funkruf;
 					// Statuses below 10 show as numbers. Cases 1, 2 and 12 in the switch are
 					// reachable only for 12, since 1 and 2 are under 10.
-					if (lbxItemEinsatzmittel2.status < 10)
+					if (em.status < 10)
 					{
-						this.E_lblStatus.Text = "Status: " + lbxItemEinsatzmittel2.status.ToString();
+						this.E_lblStatus.Text = "Status: " + em.status.ToString();
 					}
 					else
 					{
-						switch (lbxItemEinsatzmittel2.status)
+						switch (em.status)
 						{
 						case 1:
 						case 2:
@@ -281,41 +253,37 @@ namespace ObroTia
 					}
 					// Time is shown as HH:mm:ss with zero padding, e.g. 9:05:03 becomes
 					// "09:05:03".
-					this.E_lblStatusTime.Text = "-> " + lbxItemEinsatzmittel2.statuszeit.Hour.ToString().PadLeft(2, '0') + ":" + lbxItemEinsatzmittel2.statuszeit.Minute.ToString().PadLeft(2, '0') + ":" + lbxItemEinsatzmittel2.statuszeit.Second.ToString().PadLeft(2, '0');
+					this.E_lblStatusTime.Text = "-> " + em.statuszeit.Hour.ToString().PadLeft(2, '0') + ":" + em.statuszeit.Minute.ToString().PadLeft(2, '0') + ":" + em.statuszeit.Second.ToString().PadLeft(2, '0');
 					// The date is appended in brackets only when the status was set on a different
 					// day from today, and is shown without padding, e.g. [7.3.2024].
-					if (lbxItemEinsatzmittel2.statuszeit.ToString("dd.MM.yyyy") != DateTime.Now.ToString("dd.MM.yyyy"))
+					if (em.statuszeit.ToString("dd.MM.yyyy") != DateTime.Now.ToString("dd.MM.yyyy"))
 					{
-						Label e_lblStatusTime = this.E_lblStatusTime;
-						e_lblStatusTime.Text += " [";
-						e_lblStatusTime.Text = e_lblStatusTime.Text + lbxItemEinsatzmittel2.statuszeit.Day.ToString() + ".";
-						e_lblStatusTime.Text = e_lblStatusTime.Text + lbxItemEinsatzmittel2.statuszeit.Month.ToString() + ".";
-						e_lblStatusTime.Text = e_lblStatusTime.Text + lbxItemEinsatzmittel2.statuszeit.Year.ToString() + "]";
+						this.E_lblStatusTime.Text += " [";
+						this.E_lblStatusTime.Text += em.statuszeit.Day.ToString() + ".";
+						this.E_lblStatusTime.Text += em.statuszeit.Month.ToString() + ".";
+						this.E_lblStatusTime.Text += em.statuszeit.Year.ToString() + "]";
 					}
-					this.E_lblTeamLeader.Text = lbxItemEinsatzmittel2.FÜname + " (" + FÜqualifikationID2TXT_long(lbxItemEinsatzmittel2.FÜqualifikation) + ")";
+					this.E_lblTeamLeader.Text = em.FÜname + " (" + FÜqualifikationID2TXT_long(em.FÜqualifikation) + ")";
 					this.E_lblZO.Text = "ZO: ";
-					switch (lbxItemEinsatzmittel2.ZOtyp)
+					switch (em.ZOtyp)
 					{
 					case 0:
 					{
-						Label e_lblZO = this.E_lblZO;
 						// Find returns null when the id is unknown, so .name throws. The
 						// surrounding catch absorbs that.
-						e_lblZO.Text += SANobjects.MCOverview.Find((MCOverview x) => x.id == lbxItemEinsatzmittel2.ZOid).name;
-						e_lblZO.Text += " [MC]";
+						this.E_lblZO.Text += SANobjects.MCOverview.Find(x => x.id == em.ZOid).name;
+						this.E_lblZO.Text += " [MC]";
 						break;
 					}
 					case 1:
 					{
-						Label e_lblZO = this.E_lblZO;
-						e_lblZO.Text += SANobjects.krankenhäuser.Find((Krankenhaus x) => x.id == lbxItemEinsatzmittel2.ZOid).name;
-						e_lblZO.Text += " [KH]";
+						this.E_lblZO.Text += SANobjects.krankenhäuser.Find(x => x.id == em.ZOid).name;
+						this.E_lblZO.Text += " [KH]";
 						break;
 					}
 					case 2:
 					{
-						Label e_lblZO = this.E_lblZO;
-						e_lblZO.Text += lbxItemEinsatzmittel2.ZOtext;
+						this.E_lblZO.Text += em.ZOtext;
 						break;
 					}
 					}
@@ -343,7 +311,7 @@ namespace ObroTia
 			// attached to.
 			if (this.tbxID.Text == "[neu]")
 			{
-				MessageBox.Show("FEHLER\nDer Einsatz muss zuerst gespeichert werden damit Einsatzmittel hinzugefügt werden können. Drücken Sie dazu einfach F12 oder auf \"Einsatz speichern\".", "ObroTia " + SANobjects.Version.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("FEHLER\nDer Einsatz muss zuerst gespeichert werden damit Einsatzmittel hinzugefügt werden können. Drücken Sie dazu einfach F12 oder auf \"Einsatz speichern\".", "ObroTia " + SANobjects.Version, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 			string text = tcpIPconnectionID.ToString() + "°14°" + einsatz.id.ToString() + "°" + e.Data.GetData(DataFormats.Text) + "°" + now.Year.ToString() + "°" + now.Month.ToString() + "°" + now.Day.ToString() + "°" + now.Hour.ToString() + "°" + now.Minute.ToString() + "°" + now.Second.ToString() + "°";
@@ -358,49 +326,49 @@ namespace ObroTia
 		{
 			if (this.tbxID.Text == "" || this.tbxID.Text == "0")
 			{
-				MessageBox.Show("Es ist kein Einsatz geöffnet bzw. kein neuer Einsatz angelegt.", "ObroTia " + SANobjects.Version.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("Es ist kein Einsatz geöffnet bzw. kein neuer Einsatz angelegt.", "ObroTia " + SANobjects.Version, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 			if (this.tbxID.Text == "[neu]")
 			{
-				MessageBox.Show("FEHLER\nDer Einsatz muss zuerst gespeichert werden damit Patienten hinzugefügt werden können. Drücken Sie dazu einfach F12 oder auf \"Einsatz speichern\".", "ObroTia " + SANobjects.Version.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("FEHLER\nDer Einsatz muss zuerst gespeichert werden damit Patienten hinzugefügt werden können. Drücken Sie dazu einfach F12 oder auf \"Einsatz speichern\".", "ObroTia " + SANobjects.Version, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			EMzuweisenADD emzuweisenADD = new EMzuweisenADD();
-			emzuweisenADD.lblName.Text = "NEUER PATIENT";
+			EMzuweisenADD emAuswahl = new EMzuweisenADD();
+			emAuswahl.lblName.Text = "NEUER PATIENT";
 			// With exactly one unit on the mission, it is preselected as the first unit.
 			if (einsatz.einsatzmittel.Count() == 1)
 			{
-				emzuweisenADD.cobxEM1.SelectedItem = MainForm.dataEinsatzmittel.Find((lbxItemEinsatzmittel x) => x.id == einsatz.einsatzmittel[0]);
+				emAuswahl.cobxEM1.SelectedItem = dataEinsatzmittel.Find(x => x.id == einsatz.einsatzmittel[0]);
 			}
-			emzuweisenADD.ShowDialog();
-			if (emzuweisenADD.rmz != 1)
+			emAuswahl.ShowDialog();
+			if (emAuswahl.rmz != 1)
 			{
 				return;
 			}
-			List<int> list = new List<int>();
+			List<int> EMids = new List<int>();
 			// Each combo box may be empty. The cast or the access then throws and that slot is
 			// skipped, so the list holds 0 to 3 ids.
 			try
 			{
-				lbxItemEinsatzmittel lbxItemEinsatzmittel = (lbxItemEinsatzmittel)emzuweisenADD.cobxEM1.SelectedItem;
-				list.Add(lbxItemEinsatzmittel.id);
+				lbxItemEinsatzmittel em = (lbxItemEinsatzmittel)emAuswahl.cobxEM1.SelectedItem;
+				EMids.Add(em.id);
 			}
 			catch
 			{
 			}
 			try
 			{
-				lbxItemEinsatzmittel lbxItemEinsatzmittel2 = (lbxItemEinsatzmittel)emzuweisenADD.cobxEM2.SelectedItem;
-				list.Add(lbxItemEinsatzmittel2.id);
+				lbxItemEinsatzmittel em = (lbxItemEinsatzmittel)emAuswahl.cobxEM2.SelectedItem;
+				EMids.Add(em.id);
 			}
 			catch
 			{
 			}
 			try
 			{
-				lbxItemEinsatzmittel lbxItemEinsatzmittel3 = (lbxItemEinsatzmittel)emzuweisenADD.cobxEM3.SelectedItem;
-				list.Add(lbxItemEinsatzmittel3.id);
+				lbxItemEinsatzmittel em = (lbxItemEinsatzmittel)emAuswahl.cobxEM3.SelectedItem;
+				EMids.Add(em.id);
 			}
 			catch
 			{
@@ -419,7 +387,7 @@ namespace ObroTia
 			this.PatEdit.nudDiagnose.Value = 0m;
 			this.PatEdit.tbxDiagnoseFreitext.Text = "";
 			this.PatEdit.ShowDialog();
-			List<string> list2 = new List<string>();
+			List<string> sendListe = new List<string>();
 			if (this.PatEdit.rmc == 1)
 			{
 				Patient patient = this.PatEdit.patient;
@@ -442,29 +410,29 @@ namespace ObroTia
 				text = text + patient.info + "°";
 				// Ids of 0 or below count as "no unit". Unit ids are joined with '~', e.g. "3~8°".
 				// "KEM°" is sent when no unit remains.
-				List<int> list3 = list.FindAll((int x) => x > 0);
-				if (list3.Count > 0)
+				List<int> EMidsGesetzt = EMids.FindAll(x => x > 0);
+				if (EMidsGesetzt.Count > 0)
 				{
-					for (int i = 0; i < list3.Count - 1; i++)
+					for (int i = 0; i < EMidsGesetzt.Count - 1; i++)
 					{
-						text = text + list3[i].ToString() + "~";
+						text = text + EMidsGesetzt[i].ToString() + "~";
 					}
-					text = text + list3[list3.Count - 1].ToString() + "°";
+					text = text + EMidsGesetzt[EMidsGesetzt.Count - 1].ToString() + "°";
 				}
 				else
 				{
 					text += "KEM°";
 				}
-				list2.Add(text);
+				sendListe.Add(text);
 			}
-			if (list2.Count != 0)
+			if (sendListe.Count != 0)
 			{
 				string text = "";
-				for (int j = 0; j < list2.Count - 1; j++)
+				for (int j = 0; j < sendListe.Count - 1; j++)
 				{
-					text = text + list2[j] + "^";
+					text = text + sendListe[j] + "^";
 				}
-				text = text + list2[list2.Count - 1] + "*";
+				text = text + sendListe[sendListe.Count - 1] + "*";
 				sendstring(text);
 			}
 		}
@@ -497,9 +465,7 @@ namespace ObroTia
 			{
 				try
 				{
-					VScrollBar scrPatienten = this.scrPatienten;
-					int value = scrPatienten.Value;
-					scrPatienten.Value = value - 2;
+					this.scrPatienten.Value -= 2;
 				}
 				catch
 				{
@@ -509,9 +475,7 @@ namespace ObroTia
 			{
 				try
 				{
-					VScrollBar scrPatienten2 = this.scrPatienten;
-					int value = scrPatienten2.Value;
-					scrPatienten2.Value = value + 2;
+					this.scrPatienten.Value += 2;
 				}
 				catch
 				{
@@ -530,18 +494,18 @@ namespace ObroTia
 			{
 				return;
 			}
-			List<int> list = new List<int>();
-			lbxItemEinsatzmittel lbxItemEinsatzmittel = new lbxItemEinsatzmittel();
-			lbxItemEinsatzmittel lbxItemEinsatzmittel2 = new lbxItemEinsatzmittel();
-			lbxItemEinsatzmittel lbxItemEinsatzmittel3 = new lbxItemEinsatzmittel();
-			string text = "";
+			List<int> EMids = new List<int>();
+			lbxItemEinsatzmittel em1;
+			lbxItemEinsatzmittel em2;
+			lbxItemEinsatzmittel em3;
+			string versorger = "";
 			try
 			{
-				lbxItemEinsatzmittel = (lbxItemEinsatzmittel)this.zuweis.cobxEM1.SelectedItem;
-				if (lbxItemEinsatzmittel.id != 0)
+				em1 = (lbxItemEinsatzmittel)this.zuweis.cobxEM1.SelectedItem;
+				if (em1.id != 0)
 				{
-					list.Add(lbxItemEinsatzmittel.id);
-					text = text + lbxItemEinsatzmittel.name + "\n";
+					EMids.Add(em1.id);
+					versorger = versorger + em1.name + "\n";
 				}
 			}
 			catch
@@ -549,11 +513,11 @@ namespace ObroTia
 			}
 			try
 			{
-				lbxItemEinsatzmittel2 = (lbxItemEinsatzmittel)this.zuweis.cobxEM2.SelectedItem;
-				if (lbxItemEinsatzmittel2.id != 0)
+				em2 = (lbxItemEinsatzmittel)this.zuweis.cobxEM2.SelectedItem;
+				if (em2.id != 0)
 				{
-					list.Add(lbxItemEinsatzmittel2.id);
-					text = text + lbxItemEinsatzmittel2.name + "\n";
+					EMids.Add(em2.id);
+					versorger = versorger + em2.name + "\n";
 				}
 			}
 			catch
@@ -561,11 +525,11 @@ namespace ObroTia
 			}
 			try
 			{
-				lbxItemEinsatzmittel3 = (lbxItemEinsatzmittel)this.zuweis.cobxEM3.SelectedItem;
-				if (lbxItemEinsatzmittel3.id != 0)
+				em3 = (lbxItemEinsatzmittel)this.zuweis.cobxEM3.SelectedItem;
+				if (em3.id != 0)
 				{
-					list.Add(lbxItemEinsatzmittel3.id);
-					text = text + lbxItemEinsatzmittel3.name + "\n";
+					EMids.Add(em3.id);
+					versorger = versorger + em3.name + "\n";
 				}
 			}
 			catch
@@ -573,36 +537,36 @@ namespace ObroTia
 			}
 			// A count is never negative, so this check never returns. An empty selection is sent
 			// as "KEM°".
-			if (list.Count <= -1)
+			if (EMids.Count <= -1)
 			{
 				return;
 			}
 			// Requires a selected patient row; without one, SelectedItems[0] throws here.
-			lbxItemPatient lbxItemPatient = (lbxItemPatient)this.lviPatienten.SelectedItems[0].Tag;
+			lbxItemPatient patient = (lbxItemPatient)this.lviPatienten.SelectedItems[0].Tag;
 			// versorger holds the unit names separated by newlines and is shown through the row
 			// text.
-			lbxItemPatient.versorger = text;
-			this.lviPatienten.Items[this.lviPatienten.SelectedIndices[0]].Tag = lbxItemPatient;
-			this.lviPatienten.Items[this.lviPatienten.SelectedIndices[0]].Text = lbxItemPatient.ToString();
-			string text2 = tcpIPconnectionID.ToString() + "°28°";
-			text2 = text2 + this.tbxID.Text + "°";
-			text2 = text2 + lbxItemPatient.id.ToString() + "°";
-			if (list.Count > 0)
+			patient.versorger = versorger;
+			this.lviPatienten.Items[this.lviPatienten.SelectedIndices[0]].Tag = patient;
+			this.lviPatienten.Items[this.lviPatienten.SelectedIndices[0]].Text = patient.ToString();
+			string text = tcpIPconnectionID.ToString() + "°28°";
+			text = text + this.tbxID.Text + "°";
+			text = text + patient.id.ToString() + "°";
+			if (EMids.Count > 0)
 			{
-				for (int i = 0; i < list.Count - 1; i++)
+				for (int i = 0; i < EMids.Count - 1; i++)
 				{
-					text2 = text2 + list[i].ToString() + "~";
+					text = text + EMids[i].ToString() + "~";
 				}
-				text2 = text2 + list[list.Count - 1].ToString() + "°";
+				text = text + EMids[EMids.Count - 1].ToString() + "°";
 			}
 			else
 			{
-				text2 += "KEM°";
+				text += "KEM°";
 			}
-			text2 += "*";
+			text += "*";
 			try
 			{
-				sendstring(text2);
+				sendstring(text);
 			}
 			catch
 			{
@@ -790,16 +754,16 @@ namespace ObroTia
 			int Tid = -1;
 			try
 			{
-				string[] array = ((Panel)this.contextTeams.SourceControl).Name.ToString().Split(new char[]{'°'});
-				Tid = int.Parse(array[0]);
+				string[] tids = ((Panel)this.contextTeams.SourceControl).Name.Split('°');
+				Tid = int.Parse(tids[0]);
 			}
 			catch
 			{
 			}
 			try
 			{
-				string[] array = ((Label)this.contextTeams.SourceControl).Name.ToString().Split(new char[]{'°'});
-				Tid = int.Parse(array[0]);
+				string[] tids = ((Label)this.contextTeams.SourceControl).Name.Split('°');
+				Tid = int.Parse(tids[0]);
 			}
 			catch
 			{
@@ -807,7 +771,7 @@ namespace ObroTia
 			if (Tid != -1)
 			{
 				// Find returns null for an unknown id, and reading status would then throw.
-				Einsatzmittel einsatzmittel = SANobjects.einsatzmittel.Find((Einsatzmittel x) => x.id == Tid);
+				Einsatzmittel einsatzmittel = SANobjects.einsatzmittel.Find(x => x.id == Tid);
 				// Each status enables its own set of status entries. Statuses not listed here,
 				// such as 5, keep the states from the previous opening.
 				if (einsatzmittel.status == 1 || einsatzmittel.status == 2)
@@ -924,34 +888,27 @@ namespace ObroTia
 		/// </summary>
 		private void contextTeamsEinsatz_Click(object sender, EventArgs e)
 		{
-			int num = -1;
+			int Tid = -1;
 			try
 			{
-				string[] array = ((Panel)this.contextTeams.SourceControl).Name.ToString().Split(new char[]{'°'});
-				num = int.Parse(array[0]);
+				string[] tids = ((Panel)this.contextTeams.SourceControl).Name.Split('°');
+				Tid = int.Parse(tids[0]);
 			}
 			catch
 			{
 			}
 			try
 			{
-				string[] array = ((Label)this.contextTeams.SourceControl).Name.ToString().Split(new char[]{'°'});
-				num = int.Parse(array[0]);
+				string[] tids = ((Label)this.contextTeams.SourceControl).Name.Split('°');
+				Tid = int.Parse(tids[0]);
 			}
 			catch
 			{
 			}
-			if (num != -1)
+			if (Tid != -1)
 			{
-				sendstring(string.Concat(new string[]
-				{
-					tcpIPconnectionID.ToString(),
-					"°29°",
-					num.ToString(),
-					"°*"
-				}));
+				sendstring(tcpIPconnectionID.ToString() + "°29°" + Tid.ToString() + "°*");
 			}
 		}
-		#endregion
 	}
 }
