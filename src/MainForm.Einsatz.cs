@@ -17,7 +17,7 @@ namespace ObroTia
     public partial class MainForm : Form
     {
         // Benutzeroberfläche und Funktionen zu diensten
-        #region Beutzeroberfläche und Funktionen zu diensten
+        #region Benutzeroberfläche und Funktionen zu diensten
         private void panTeamsMC20_SizeChanged(object sender, EventArgs e)
         {
             scrTeams2.Height = panTeamsMC20.Height;
@@ -49,10 +49,10 @@ namespace ObroTia
         {
             if (lviPatienten.SelectedItems.Count != 0)
             {
-                lbxItemPatient ZWpat = new lbxItemPatient();
+                lbxItemPatient ZWpat;
                 try
                 {
-                    ZWpat = (ObroTia.lbxItemPatient)this.lviPatienten.SelectedItems[0].Tag;
+                    ZWpat = (lbxItemPatient)this.lviPatienten.SelectedItems[0].Tag;
                 }
                 catch
                 {
@@ -61,7 +61,7 @@ namespace ObroTia
 
 
                 sendstring(tcpIPconnectionID.ToString() + "°18°" + ZWpat.id.ToString() + "°" + einsatz.id.ToString() + "°*");
-                if (ZWpat.status == true)
+                if (ZWpat.status)
                 {
                     PatEdit.entlassen = true;
                 }
@@ -86,16 +86,14 @@ namespace ObroTia
                         zwpat.info + "°*");
                     try
                     {
-                        lbxItemPatient patzw = new lbxItemPatient();
-                        patzw = (lbxItemPatient)this.lviPatienten.SelectedItems[0].Tag;
+                        lbxItemPatient patzw = (lbxItemPatient)this.lviPatienten.SelectedItems[0].Tag;
                         patzw.name = zwpat.name;
                         patzw.vorname = zwpat.vorname;
                         patzw.schlüssel = zwpat.schlüssel;
                         this.lviPatienten.Items[this.lviPatienten.SelectedIndices[0]].Tag = patzw;
                         this.lviPatienten.Items[this.lviPatienten.SelectedIndices[0]].Text = patzw.ToString();
 
-                        lbxItemPatient patient = new lbxItemPatient();
-                        patient = (lbxItemPatient)this.lviPatienten.SelectedItems[0].Tag;
+                        lbxItemPatient patient = (lbxItemPatient)this.lviPatienten.SelectedItems[0].Tag;
                         P_lblNAME.Text = patient.name + ", " + patient.vorname;
                         P_lblID.Text = "ID: " + patient.id.ToString();
                         try
@@ -185,7 +183,7 @@ namespace ObroTia
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (tbxID.ReadOnly == false)
+                if (!tbxID.ReadOnly)
                 {
                     e.Handled = true;
                     e.SuppressKeyPress = true;
@@ -311,12 +309,12 @@ namespace ObroTia
                             List<string> sendListe = new List<string>();
                             for (int i = 0; i < selEinsatzmittel.Count; i++)
                             {
-                                bool flg1 = true;
+                                bool disponieren = true;
                                 if (selEinsatzmittel[i].SubItems[2].Text == "6") // außer Dienst
                                 {
                                     if (MessageBox.Show("Das Einsatzmittel ist außer Dienst.\n\nWollen Sie das Einsatzmittel aktivieren und zu diesem Einsatz disponieren?", "ObroTia " + SANobjects.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.No)
                                     {
-                                        flg1 = false;
+                                        disponieren = false;
                                     }
                                 }
                                 if (selEinsatzmittel[i].SubItems[2].Text != "1" && selEinsatzmittel[i].SubItems[2].Text != "2" && selEinsatzmittel[i].SubItems[2].Text != "8") // ungleich abgemeldet
@@ -324,10 +322,10 @@ namespace ObroTia
                                     // Das Einsatzmittel ist noch nicht dispositionsfähig und wird bereits in einem anderen Einsatz geführt.
                                     if (MessageBox.Show("Das Einsatzmittel ist noch einem anderen Einsatz zugeordnet.\n\nWollen Sie das Einsatzmittel aus dem anderen Einsatz entlassen und zu diesem disponieren?", "ObroTia " + SANobjects.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.No)
                                     {
-                                        flg1 = false;
+                                        disponieren = false;
                                     }
                                 }
-                                if (flg1 == true)
+                                if (disponieren)
                                 {
                                     send = tcpIPconnectionID.ToString() + "°14°" + tbxID.Text + "°" + selEinsatzmittel[i].Name + "°";
                                     send += dt.Year.ToString() + "°";
@@ -336,7 +334,7 @@ namespace ObroTia
                                     send += dt.Hour.ToString() + "°";
                                     send += dt.Minute.ToString() + "°";
                                     send += dt.Second.ToString() + "°";
-                                    sendListe.Add(send.ToString());
+                                    sendListe.Add(send);
                                 }
                             }
 
@@ -377,7 +375,7 @@ namespace ObroTia
             }
             else
             {
-                lbxItemEinsatzmittel em = new lbxItemEinsatzmittel();
+                lbxItemEinsatzmittel em;
                 try
                 {
                     em = dataEinsatzmittel.Find(item => item.id.ToString() == lviEinsatzmittel.SelectedItems[0].Name);
@@ -668,7 +666,7 @@ namespace ObroTia
 
         private void tbxID_Leave(object sender, EventArgs e)
         {
-            if (tbxID.ReadOnly == false)
+            if (!tbxID.ReadOnly)
             {
                 tbxID.Text = einsatz.id.ToString();
             }
