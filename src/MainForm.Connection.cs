@@ -19,8 +19,7 @@ namespace ObroTia
     {
         public static void sendstring(string s)
         {
-            Byte[] output = new byte[1];
-            output = Encoding.Default.GetBytes(s);
+            byte[] output = Encoding.Default.GetBytes(s);
             int size = StreamSizing(output);
             output[0] = (byte)size;
             StreamMutex.WaitOne();
@@ -188,11 +187,11 @@ namespace ObroTia
             }
             loginForm.iplock = true;
             Byte[] data      = new Byte[256];
-            String tempChar  = "";
+            String text      = "";
             //erhalten der Verbindungsnummer
             Stream.Read(data, 0, data.Length);
-            tempChar = Encoding.Default.GetString(data);
-            Int32.TryParse(tempChar, out tcpIPconnectionID);
+            text = Encoding.Default.GetString(data);
+            Int32.TryParse(text, out tcpIPconnectionID);
             //abschicken der externen Verbindung
             data = new byte[1];
             data[0] = 1;
@@ -226,21 +225,21 @@ namespace ObroTia
                 //Check ob Name erhältlich
                 data = new Byte[256];
                 Stream.Read(data, 0, data.Length);
-                tempChar = bytetostring(data);
-                if (tempChar == "Y") { ok = true; }
-                if (tempChar == "U") { loginForm.infotext = "ANMELDUNG FEHLGESCHLAGEN\n\nDer eingegebene Benutzername ist nicht vorhanden \noder wird schon verwendet."; loginForm.ShowDialog(); if (loginForm.closeapp) { Close(); return; } }
-                if (tempChar == "P") { loginForm.infotext = "ANMELDUNG FEHLGESCHLAGEN\n\nDas eingegebene Passwort ist falsch."; loginForm.ShowDialog(); if (loginForm.closeapp) { Close(); return; } }
+                text = bytetostring(data);
+                if (text == "Y") { ok = true; }
+                if (text == "U") { loginForm.infotext = "ANMELDUNG FEHLGESCHLAGEN\n\nDer eingegebene Benutzername ist nicht vorhanden \noder wird schon verwendet."; loginForm.ShowDialog(); if (loginForm.closeapp) { Close(); return; } }
+                if (text == "P") { loginForm.infotext = "ANMELDUNG FEHLGESCHLAGEN\n\nDas eingegebene Passwort ist falsch."; loginForm.ShowDialog(); if (loginForm.closeapp) { Close(); return; } }
             }
             data = new Byte[256];
             Stream.Read(data, 0, data.Length);
             tcpUser = bytetostring(data);
             //Abfrage Gesamtliste
-            tempChar = tcpIPconnectionID + "°2°*";
-            data = Encoding.Default.GetBytes(tempChar);
+            text = tcpIPconnectionID + "°2°*";
+            data = Encoding.Default.GetBytes(text);
             int size = StreamSizing(data);
             Byte[] size_byte = new byte[1];
             size_byte[0] = (byte)size;
-            data = Encoding.Default.GetBytes(tempChar.PadRight(size * 1024, '\0'));
+            data = Encoding.Default.GetBytes(text.PadRight(size * 1024, '\0'));
             Stream.BeginRead(tcpByte, 0, 1, new AsyncCallback(newServerInput), null);
             Stream.Write(size_byte, 0, 1);
             Stream.Write(data, 0, data.Length);
@@ -298,8 +297,7 @@ namespace ObroTia
 
             if (Karte.shown)
             {
-                int temp = Karte.rmc;
-                if (temp == 1)
+                if (Karte.rmc == 1)
                 {       
                         BringToFront();
                         tabMain.SelectedTab = tabMedicalCenter;
@@ -662,8 +660,8 @@ namespace ObroTia
         {
             int id = -1;
             int idIndex = -1;
-            try { Int32.TryParse(((System.Windows.Forms.Panel)sender).Name.ToString().Split('°')[0], out id); } catch { }
-            try { Int32.TryParse(((System.Windows.Forms.Label)sender).Name.ToString().Split('°')[0], out id); } catch { }
+            try { Int32.TryParse(((System.Windows.Forms.Panel)sender).Name.Split('°')[0], out id); } catch { }
+            try { Int32.TryParse(((System.Windows.Forms.Label)sender).Name.Split('°')[0], out id); } catch { }
             idIndex = SANobjects.einsatzmittel.FindIndex(x => x.id == id);
             if (SANobjects.einsatzmittel[idIndex].extended)
             {

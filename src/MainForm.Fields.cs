@@ -23,7 +23,7 @@ namespace ObroTia
 
         public void addEM(lbxItemEinsatzmittel em)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { addEM(em); });
                 return;
@@ -67,7 +67,7 @@ namespace ObroTia
         }
         public void addPAT(lbxItemPatient p)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { addPAT(p); });
                 return;
@@ -79,7 +79,7 @@ namespace ObroTia
         }
         public void addEid(string eid)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { addEid(eid); });
                 return;
