@@ -12,7 +12,7 @@ namespace ObroTia
     /// </summary>
     public class EMzuweisen : Form
     {
-        private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer)null;
+        private System.ComponentModel.IContainer components = null;
         private Label label3;
         private Label lblVersion;
         private Label label1;
@@ -34,7 +34,7 @@ namespace ObroTia
             this.InitializeComponent();
             this.pictSpeichern.Top = 10;
             this.pictSpeichern.Left = 15;
-            this.btnSpeichern.Controls.Add((Control)this.pictSpeichern);
+            this.btnSpeichern.Controls.Add(this.pictSpeichern);
         }
 
         private void EMzuweisen_Load(object sender, EventArgs e)
@@ -49,28 +49,28 @@ namespace ObroTia
             this.cobxEM1.Items.Clear();
             this.cobxEM2.Items.Clear();
             this.cobxEM3.Items.Clear();
-            this.cobxEM1.Items.Add((object)this.leer);
-            this.cobxEM2.Items.Add((object)this.leer);
-            this.cobxEM3.Items.Add((object)this.leer);
+            this.cobxEM1.Items.Add(this.leer);
+            this.cobxEM2.Items.Add(this.leer);
+            this.cobxEM3.Items.Add(this.leer);
             for (int index = 0; index < MainForm.dataEinsatzmittel.Count; ++index)
             {
-                this.cobxEM1.Items.Add((object)MainForm.dataEinsatzmittel[index]);
-                this.cobxEM2.Items.Add((object)MainForm.dataEinsatzmittel[index]);
-                this.cobxEM3.Items.Add((object)MainForm.dataEinsatzmittel[index]);
+                this.cobxEM1.Items.Add(MainForm.dataEinsatzmittel[index]);
+                this.cobxEM2.Items.Add(MainForm.dataEinsatzmittel[index]);
+                this.cobxEM3.Items.Add(MainForm.dataEinsatzmittel[index]);
             }
             // versorger holds unit names separated by '\n'; the first three lines go to boxes 1 to
             // 3 in order and further lines are read but ignored.
             byte[] bytes = Encoding.Default.GetBytes(MainForm.ÜVpatient.versorger);
-            int index1 = 0;
-            int num = 0;
+            int position = 0;
+            int zeile = 0;
             // An empty versorger gives no bytes, so nothing is preselected and all boxes stay
             // unselected.
-            while (index1 < bytes.Length)
+            while (position < bytes.Length)
             {
-                // index1 advances past each '\n', so a trailing newline ends the loop without an
+                // position advances past each '\n', so a trailing newline ends the loop without an
                 // extra empty line.
-                string str = this.selectString(bytes, index1, '\n', out index1);
-                switch (num)
+                string str = this.selectString(bytes, position, '\n', out position);
+                switch (zeile)
                 {
                     case 0:
                         try
@@ -78,7 +78,7 @@ namespace ObroTia
                             // Find returns null for a name not in the list, leaving the box
                             // without a selection; the catch swallows any failure so loading
                             // continues.
-                            this.cobxEM1.SelectedItem = (object)MainForm.dataEinsatzmittel.Find((Predicate<lbxItemEinsatzmittel>)(x => x.name == str));
+                            this.cobxEM1.SelectedItem = MainForm.dataEinsatzmittel.Find(x => x.name == str);
                             break;
                         }
                         catch
@@ -90,7 +90,7 @@ namespace ObroTia
                         {
                             // Assigning SelectedItem fires the duplicate check, so a name repeated
                             // in an earlier line leaves this box cleared.
-                            this.cobxEM2.SelectedItem = (object)MainForm.dataEinsatzmittel.Find((Predicate<lbxItemEinsatzmittel>)(x => x.name == str));
+                            this.cobxEM2.SelectedItem = MainForm.dataEinsatzmittel.Find(x => x.name == str);
                             break;
                         }
                         catch
@@ -100,7 +100,7 @@ namespace ObroTia
                     case 2:
                         try
                         {
-                            this.cobxEM3.SelectedItem = (object)MainForm.dataEinsatzmittel.Find((Predicate<lbxItemEinsatzmittel>)(x => x.name == str));
+                            this.cobxEM3.SelectedItem = MainForm.dataEinsatzmittel.Find(x => x.name == str);
                             break;
                         }
                         catch
@@ -108,26 +108,26 @@ namespace ObroTia
                             break;
                         }
                 }
-                ++num;
+                ++zeile;
             }
         }
 
         private void cobxEM1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // A unit already chosen in another box clears this box; the placeholder may repeat.
-            if (this.cobxEM1.SelectedItem != (object)this.leer && (this.cobxEM1.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM1.SelectedItem == this.cobxEM3.SelectedItem))
+            if (this.cobxEM1.SelectedItem != this.leer && (this.cobxEM1.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM1.SelectedItem == this.cobxEM3.SelectedItem))
                 this.cobxEM1.SelectedIndex = -1;
         }
 
         private void cobxEM2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cobxEM2.SelectedItem != (object)this.leer && (this.cobxEM1.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM2.SelectedItem == this.cobxEM3.SelectedItem))
+            if (this.cobxEM2.SelectedItem != this.leer && (this.cobxEM1.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM2.SelectedItem == this.cobxEM3.SelectedItem))
                 this.cobxEM2.SelectedIndex = -1;
         }
 
         private void cobxEM3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cobxEM3.SelectedItem != (object)this.leer && (this.cobxEM3.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM1.SelectedItem == this.cobxEM3.SelectedItem))
+            if (this.cobxEM3.SelectedItem != this.leer && (this.cobxEM3.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM1.SelectedItem == this.cobxEM3.SelectedItem))
                 this.cobxEM3.SelectedIndex = -1;
         }
 
@@ -143,16 +143,16 @@ namespace ObroTia
         /// </summary>
         private string selectString(byte[] InputBuffer, int bufferint, char breaker, out int returnbufferint)
         {
-            byte[] numArray = new byte[1048576];
+            byte[] puffer = new byte[1048576];
             int index = 0;
-            while (bufferint < InputBuffer.Length && (int)InputBuffer[bufferint] != (int)breaker)
+            while (bufferint < InputBuffer.Length && InputBuffer[bufferint] != breaker)
             {
-                numArray[index] = InputBuffer[bufferint];
+                puffer[index] = InputBuffer[bufferint];
                 ++bufferint;
                 ++index;
             }
             ++bufferint;
-            string str = Encoding.Default.GetString(numArray);
+            string str = Encoding.Default.GetString(puffer);
             returnbufferint = bufferint;
             return str.Replace("\0", string.Empty);
         }
@@ -252,16 +252,16 @@ namespace ObroTia
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(327, 281);
-            this.Controls.Add((Control)this.lblName);
-            this.Controls.Add((Control)this.lblID);
-            this.Controls.Add((Control)this.pictSpeichern);
-            this.Controls.Add((Control)this.btnSpeichern);
-            this.Controls.Add((Control)this.cobxEM3);
-            this.Controls.Add((Control)this.cobxEM2);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.cobxEM1);
-            this.Controls.Add((Control)this.label3);
-            this.Controls.Add((Control)this.lblVersion);
+            this.Controls.Add(this.lblName);
+            this.Controls.Add(this.lblID);
+            this.Controls.Add(this.pictSpeichern);
+            this.Controls.Add(this.btnSpeichern);
+            this.Controls.Add(this.cobxEM3);
+            this.Controls.Add(this.cobxEM2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cobxEM1);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.lblVersion);
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -11,7 +11,7 @@ namespace ObroTia
     /// </summary>
     public class EMzuweisenADD : Form
     {
-        private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer)null;
+        private System.ComponentModel.IContainer components = null;
         private Label label3;
         private Label lblVersion;
         private Label label1;
@@ -39,25 +39,25 @@ namespace ObroTia
             this.pictSpeichern.Left = 15;
             // Reparenting the icon onto the button keeps it over the button face; its coordinates
             // then become relative to the button.
-            this.btnSpeichern.Controls.Add((Control)this.pictSpeichern);
+            this.btnSpeichern.Controls.Add(this.pictSpeichern);
             this.cobxEM1.Items.Clear();
             this.cobxEM2.Items.Clear();
             this.cobxEM3.Items.Clear();
             // The placeholder goes first so index 0 always means "no unit".
-            this.cobxEM1.Items.Add((object)this.leer);
-            this.cobxEM2.Items.Add((object)this.leer);
-            this.cobxEM3.Items.Add((object)this.leer);
+            this.cobxEM1.Items.Add(this.leer);
+            this.cobxEM2.Items.Add(this.leer);
+            this.cobxEM3.Items.Add(this.leer);
             // All three boxes hold the same object references, so the duplicate checks can use
             // reference equality.
             for (int index = 0; index < MainForm.dataEinsatzmittel.Count; ++index)
             {
-                this.cobxEM1.Items.Add((object)MainForm.dataEinsatzmittel[index]);
-                this.cobxEM2.Items.Add((object)MainForm.dataEinsatzmittel[index]);
-                this.cobxEM3.Items.Add((object)MainForm.dataEinsatzmittel[index]);
+                this.cobxEM1.Items.Add(MainForm.dataEinsatzmittel[index]);
+                this.cobxEM2.Items.Add(MainForm.dataEinsatzmittel[index]);
+                this.cobxEM3.Items.Add(MainForm.dataEinsatzmittel[index]);
             }
         }
 
-        private void EMzuweisen_Load(object sender, EventArgs e)
+        private void EMzuweisenADD_Load(object sender, EventArgs e)
         {
             this.Text = "ObroTia " + SANobjects.Version + " [EINSATZDISPOSITION]";
             this.lblVersion.Text = "ObroTia " + SANobjects.Version;
@@ -68,19 +68,19 @@ namespace ObroTia
         {
             // Picking a unit already chosen in another box clears this box (index -1) instead of
             // allowing a duplicate; the placeholder is exempt.
-            if (this.cobxEM1.SelectedItem != (object)this.leer && (this.cobxEM1.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM1.SelectedItem == this.cobxEM3.SelectedItem))
+            if (this.cobxEM1.SelectedItem != this.leer && (this.cobxEM1.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM1.SelectedItem == this.cobxEM3.SelectedItem))
                 this.cobxEM1.SelectedIndex = -1;
         }
 
         private void cobxEM2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cobxEM2.SelectedItem != (object)this.leer && (this.cobxEM1.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM2.SelectedItem == this.cobxEM3.SelectedItem))
+            if (this.cobxEM2.SelectedItem != this.leer && (this.cobxEM1.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM2.SelectedItem == this.cobxEM3.SelectedItem))
                 this.cobxEM2.SelectedIndex = -1;
         }
 
         private void cobxEM3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cobxEM3.SelectedItem != (object)this.leer && (this.cobxEM3.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM1.SelectedItem == this.cobxEM3.SelectedItem))
+            if (this.cobxEM3.SelectedItem != this.leer && (this.cobxEM3.SelectedItem == this.cobxEM2.SelectedItem || this.cobxEM1.SelectedItem == this.cobxEM3.SelectedItem))
                 this.cobxEM3.SelectedIndex = -1;
         }
 
@@ -97,17 +97,17 @@ namespace ObroTia
         /// </summary>
         private string selectString(byte[] InputBuffer, int bufferint, char breaker, out int returnbufferint)
         {
-            byte[] numArray = new byte[1048576];
+            byte[] puffer = new byte[1048576];
             int index = 0;
-            while (bufferint < InputBuffer.Length && (int)InputBuffer[bufferint] != (int)breaker)
+            while (bufferint < InputBuffer.Length && InputBuffer[bufferint] != breaker)
             {
-                numArray[index] = InputBuffer[bufferint];
+                puffer[index] = InputBuffer[bufferint];
                 ++bufferint;
                 ++index;
             }
             ++bufferint;
             // Decodes the whole buffer; the unused zero bytes are removed by the Replace below.
-            string str = Encoding.Default.GetString(numArray);
+            string str = Encoding.Default.GetString(puffer);
             returnbufferint = bufferint;
             return str.Replace("\0", string.Empty);
         }
@@ -200,21 +200,21 @@ namespace ObroTia
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(327, 261);
-            this.Controls.Add((Control)this.lblName);
-            this.Controls.Add((Control)this.pictSpeichern);
-            this.Controls.Add((Control)this.btnSpeichern);
-            this.Controls.Add((Control)this.cobxEM3);
-            this.Controls.Add((Control)this.cobxEM2);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.cobxEM1);
-            this.Controls.Add((Control)this.label3);
-            this.Controls.Add((Control)this.lblVersion);
+            this.Controls.Add(this.lblName);
+            this.Controls.Add(this.pictSpeichern);
+            this.Controls.Add(this.btnSpeichern);
+            this.Controls.Add(this.cobxEM3);
+            this.Controls.Add(this.cobxEM2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cobxEM1);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.lblVersion);
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "EMzuweisenADD";
             this.Text = "ObroTia 2.1.1 [EINSATZDISPOSITION]";
-            this.Load += new EventHandler(this.EMzuweisen_Load);
+            this.Load += new EventHandler(this.EMzuweisenADD_Load);
             ((System.ComponentModel.ISupportInitialize)this.pictSpeichern).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

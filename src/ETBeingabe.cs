@@ -12,7 +12,7 @@ namespace ObroTia
     public class ETBeingabe : Form
     {
         public DateTime time;
-        private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer)null;
+        private System.ComponentModel.IContainer components = null;
         private Label label2;
         private Label lblVersion;
         private PictureBox pictSave;
@@ -29,7 +29,7 @@ namespace ObroTia
             this.InitializeComponent();
             this.pictSave.Top = 10;
             this.pictSave.Left = 15;
-            this.btnSave.Controls.Add((Control)this.pictSave);
+            this.btnSave.Controls.Add(this.pictSave);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace ObroTia
                 MainForm.sendstring(MainForm.tcpIPconnectionID.ToString() + "°39°" + this.tbxID.Text + "°" + ETBeingabe.clean(this.tbxBemerkung.Text) + "°*");
                 // Convert.ToInt32 throws if tbxID is not numeric, and Find returns null when no
                 // entry has that id.
-                SANobjects.ETB.Find((Predicate<ETB>)(x => x.id == Convert.ToInt32(this.tbxID.Text))).bemerkung = this.tbxBemerkung.Text;
+                SANobjects.ETB.Find(x => x.id == Convert.ToInt32(this.tbxID.Text)).bemerkung = this.tbxBemerkung.Text;
             }
             this.Close();
         }
@@ -73,7 +73,7 @@ namespace ObroTia
         /// </summary>
         private void ETBeingabe_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar == 176)
+            if (e.KeyChar == '°')
                 e.Handled = true;
             if (e.KeyChar == '*')
                 e.Handled = true;
@@ -140,13 +140,13 @@ namespace ObroTia
             this.tbxAutor.Size = new Size(466, 20);
             this.tbxAutor.TabIndex = 67;
             this.tbxBemerkung.Location = new Point(12, 219);
-            this.tbxBemerkung.MaxLength = (int)byte.MaxValue;
+            this.tbxBemerkung.MaxLength = 255;
             this.tbxBemerkung.Multiline = true;
             this.tbxBemerkung.Name = "tbxBemerkung";
             this.tbxBemerkung.Size = new Size(466, 54);
             this.tbxBemerkung.TabIndex = 68;
             this.tbxEintrag.Location = new Point(12, 119);
-            this.tbxEintrag.MaxLength = (int)byte.MaxValue;
+            this.tbxEintrag.MaxLength = 255;
             this.tbxEintrag.Multiline = true;
             this.tbxEintrag.Name = "tbxEintrag";
             this.tbxEintrag.ReadOnly = true;
@@ -172,16 +172,16 @@ namespace ObroTia
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(490, 341);
-            this.Controls.Add((Control)this.pictSave);
-            this.Controls.Add((Control)this.btnSave);
-            this.Controls.Add((Control)this.tbxEintrag);
-            this.Controls.Add((Control)this.tbxBemerkung);
-            this.Controls.Add((Control)this.tbxAutor);
-            this.Controls.Add((Control)this.tbxAuto);
-            this.Controls.Add((Control)this.tbxTime);
-            this.Controls.Add((Control)this.tbxID);
-            this.Controls.Add((Control)this.label2);
-            this.Controls.Add((Control)this.lblVersion);
+            this.Controls.Add(this.pictSave);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.tbxEintrag);
+            this.Controls.Add(this.tbxBemerkung);
+            this.Controls.Add(this.tbxAutor);
+            this.Controls.Add(this.tbxAuto);
+            this.Controls.Add(this.tbxTime);
+            this.Controls.Add(this.tbxID);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblVersion);
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.KeyPreview = true;
             this.MaximizeBox = false;
