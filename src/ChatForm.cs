@@ -12,7 +12,7 @@ namespace ObroTia
         /// True only while the window is open. It is set in Chat_Load and cleared on both closing
         /// and closed.
         /// </summary>
-        public bool shown = new bool();
+        public bool shown;
 
         public Chat()
         {

@@ -130,7 +130,7 @@ namespace ObroTia
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ObroTia " + SANobjects.Version;
-            this.Load += new System.EventHandler(this.AbschnittÄndern_Load);
+            this.Load += new System.EventHandler(this.Transportziel_Load);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Transportziel_KeyPress);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);

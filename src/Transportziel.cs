@@ -6,11 +6,11 @@ namespace ObroTia
     public partial class Transportziel : Form
     {
         public DateTime time;
-        public int Eid = new int();
-        public int EMid = new int();
-        public int Status = new int();
+        public int Eid;
+        public int EMid;
+        public int Status;
 
-        public int rmc = new int();
+        public int rmc;
 
         public Transportziel()
         {
@@ -81,7 +81,7 @@ namespace ObroTia
             this.Close();
         }
 
-        private void AbschnittÄndern_Load(object sender, EventArgs e)
+        private void Transportziel_Load(object sender, EventArgs e)
         {
             this.Text = "ObroTia " + SANobjects.Version;
             // Stays disabled until a destination is chosen, so status 7 cannot be sent without
