@@ -399,7 +399,7 @@ namespace ObroTia
                 panTeamsMC10.Height = gbxTeam.Height -24;
                 panTeamsMC10.Left = 6;
                 panTeamsMC10.Width = (gbxTeam.Width - 12);
-                rows = 1;
+                spalten = 1;
             }
             else
             {
@@ -410,7 +410,7 @@ namespace ObroTia
                 panTeamsMC20.Height = gbxTeam.Height - 25;
                 panTeamsMC20.Left = panTeamsMC10.Right + 8;
                 panTeamsMC20.Width = ((gbxTeam.Width - 20) / 2);
-                rows = 2;
+                spalten = 2;
             }
             TeamsMCUpdate();
             panTeamsMC11.Location = new System.Drawing.Point(0, 0);
@@ -691,7 +691,7 @@ namespace ObroTia
                 if (SANobjects.MCOverview.ElementAt(index).extended)
                 {
                     SANobjects.MCOverview.ElementAt(index).extended = false;
-                    if(rows == 2) { panTeamsMC21.Location = new System.Drawing.Point(0, 0); }
+                    if(spalten == 2) { panTeamsMC21.Location = new System.Drawing.Point(0, 0); }
                     else { panTeamsMC11.Location = new System.Drawing.Point(0, 0); }
                     SANobjects.MCExtended.Remove(id);
                 }

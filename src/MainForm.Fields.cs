@@ -16,7 +16,7 @@ namespace ObroTia
         public static List<lbxItemEinsatzmittel> dataEinsatzmittel = new List<lbxItemEinsatzmittel>();
         public static List<lbxItemPatient> dataPatient = new List<lbxItemPatient>();
         public static lbxItemPatient ÜVpatient;
-        int rows;
+        int spalten;
         int lEid;
         PatientenzuweisungAnzeige PATf = new PatientenzuweisungAnzeige();
         TransportzielAnzeige TZf = new TransportzielAnzeige();

@@ -18,7 +18,7 @@ namespace ObroTia
         /// <summary>
         /// Rebuilds the whole board from scratch on every call: units that are shown and assigned
         /// to a section (abschnitt &gt; 0), with a black header row at each change of section, then
-        /// the MANV hospital overview. With one row both lists stack in panTeamsMC11. With two rows
+        /// the MANV hospital overview. With one column both lists stack in panTeamsMC11. With two columns
         /// the units go into panTeamsMC11 and the overview into panTeamsMC21. Each panel's height
         /// is sized beforehand so its scrollbar range matches the content that will be drawn.
         /// </summary>
@@ -89,7 +89,7 @@ namespace ObroTia
 
             //ggf. Panel an richtige Höhe anpassen
             #region TEAMS 1
-            if (this.rows == 1)
+            if (this.spalten == 1)
             {
                 var gesamt = teamsNedded + mcoverNedded;
                 // In one-row mode both lists share panTeamsMC11, so their combined height decides
@@ -817,7 +817,7 @@ namespace ObroTia
             }
             #endregion
             #region TEAMS 2
-            else if (this.rows == 2)
+            else if (this.spalten == 2)
             {
                 // In two-row mode each column is sized and scrolled on its own: units against
                 // panTeamsMC10/scrTeams1, and the overview against panTeamsMC20/scrTeams2.

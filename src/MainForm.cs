@@ -78,8 +78,8 @@ namespace ObroTia
                     }
                 }
                 // One-column layout: units and then sites are stacked in panTeamsMC11 with a
-                // shared y offset. Values of rows other than 1 or 2 leave the panels unchanged.
-                if (rows == 1)
+                // shared y offset. Values of spalten other than 1 or 2 leave the panels unchanged.
+                if (spalten == 1)
                 {
                     // y is the top of the next row inside panTeamsMC11 and is advanced after every
                     // row that is drawn.
@@ -762,7 +762,7 @@ namespace ObroTia
                         num9++;
                     }
                 }
-                else if (rows == 2)
+                else if (spalten == 2)
                 {
                     // Two-column layout: units go into panTeamsMC11 and sites into panTeamsMC21.
                     // Each column has its own y offset (num14, num15) and its own scrollbar.
