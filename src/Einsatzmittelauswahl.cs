@@ -22,14 +22,14 @@ namespace ObroTia
             this.Text = "ObroTia " + SANobjects.Version + " [EINSATZDISPOSITION]";
             lblVersion.Text = "ObroTia " + SANobjects.Version;
             rmc = 0;
-            sort();
+            listeFüllen();
         }
 
         /// <summary>
         /// Fills the list with all units, or with the current section's units when rbEA is checked
         /// and a section is set (EAid is not -1).
         /// </summary>
-        private void sort()
+        private void listeFüllen()
         {
             List<Einsatzmittel> list = SANobjects.einsatzmittel;
             if (rbEA.Checked && MainForm.EAid != -1)
@@ -54,12 +54,12 @@ namespace ObroTia
 
         private void rbAlle_CheckedChanged(object sender, EventArgs e)
         {
-            sort();
+            listeFüllen();
         }
 
         private void rbEA_CheckedChanged(object sender, EventArgs e)
         {
-            sort();
+            listeFüllen();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
