@@ -39,7 +39,7 @@ string[] rows = tableString.Split('^');// gib Tabelle nach '^' in Zeilen aufgete
 // Bearbeite Tabelle
 int command = -1;
 List<string> tcpIPsend = new List<string>();
-for (int i = 0; i < Enumerable.Count(rows); i++)// Bearbeite jede Zeile
+for (int i = 0; i < rows.Length; i++)// Bearbeite jede Zeile
 {
 string[] dataRows = rows[i].Split('°');
 try
@@ -230,7 +230,7 @@ EM.melder = dataRows[9];
 string[] idstrings = dataRows[10].Split('~');
 if (idstrings[0] != "KM")
 {
-for (int n = 0; n < Enumerable.Count(idstrings); n++)
+for (int n = 0; n < idstrings.Length; n++)
 EM.Member.Add(Int32.Parse(idstrings[n]));
 }
 break;
@@ -248,7 +248,7 @@ MC.PLÄTZEgrün = Int32.Parse(dataRows[7]);
 string[] idlist = dataRows[8].Split('~');
 if (idlist[0] != "KM")
 {
-for (int n = 0; n < Enumerable.Count(idlist); n++)
+for (int n = 0; n < idlist.Length; n++)
 MC.Member.Add(Int32.Parse(idlist[n]));
 }
 break;
@@ -428,7 +428,7 @@ break;
 #endregion
 #region *Kommando 101* // Empfängt Übersicht Patienten
 case 101:
-int art1 = Int32.Parse(dataRows[1]);
+int artPatienten = Int32.Parse(dataRows[1]);
 OverviewPatient tOPat = new OverviewPatient();
 tOPat.id = Int32.Parse(dataRows[2]);
 tOPat.name = dataRows[3];
@@ -437,16 +437,16 @@ tOPat.triage = Int32.Parse(dataRows[5]);
 tOPat.schlüssel = Int32.Parse(dataRows[6]);
 tOPat.status = Int32.Parse(dataRows[7]);
 tOPat.aufenthalt = dataRows[8];
-if(art1 == 1 || art1 == 4)
+if(artPatienten == 1 || artPatienten == 4)
 SANobjects.PatOverview.Clear();
 SANobjects.PatOverview.Add(tOPat);
-if(art1 == 3 || art1 == 4)
+if(artPatienten == 3 || artPatienten == 4)
 PatientenUpdate();
 break;
 #endregion
 #region *Kommando 102* // Empfängt Übersicht Teams
 case 102:
-int art2 =Int32.Parse(dataRows[1]);
+int artTeams =Int32.Parse(dataRows[1]);
 Einsatzmittel FS = new Einsatzmittel();
 FS.id = Convert.ToInt32(dataRows[2]);
 FS.status = Convert.ToInt32(dataRows[3]);
@@ -460,9 +460,9 @@ FS.issi = dataRows[10];
 FS.melder = dataRows[11];
 FS.abschnitt = Int32.Parse(dataRows[12]);
 string[] PatIDS = dataRows[13].Split('~');
-if (Enumerable.Count(PatIDS) > 1)
+if (PatIDS.Length > 1)
 {
-for (int n = 0; n < Enumerable.Count(PatIDS); n += 2)
+for (int n = 0; n < PatIDS.Length; n += 2)
 {
 OverviewPatient OPat = new OverviewPatient();
 OPat.id = Int32.Parse(PatIDS[n]);
@@ -479,10 +479,10 @@ if (SANobjects.TeamExtended.FindIndex(x => x == FS.id) != -1)
 FS.extended = true;
 if(EAid == FS.abschnitt || EAid == -1)
 FS.shown = true;
-if (art2 == 1 || art2 == 4)
+if (artTeams == 1 || artTeams == 4)
 SANobjects.einsatzmittel.Clear();
 SANobjects.einsatzmittel.Add(FS);
-if (art2 == 3 || art2 == 4)
+if (artTeams == 3 || artTeams == 4)
 {
 TeamsMCUpdate();
 EinsatzmittelMarkerUpdate();
@@ -493,7 +493,7 @@ break;
 #endregion
 #region *Kommando 103* // Empfängt Übersicht Einsätze
 case 103:
-int art3 = Int32.Parse(dataRows[1]);
+int artEinsätze = Int32.Parse(dataRows[1]);
 OverviewEinsatz tOEin = new OverviewEinsatz();
 tOEin.id = Int32.Parse(dataRows[2]);
 tOEin.objekt = dataRows[3];
@@ -507,10 +507,10 @@ tOEin.stichwort = dataRows[10];
 tOEin.info = dataRows[11];
 tOEin.xPos = Convert.ToDouble(dataRows[12]);
 tOEin.yPos = Convert.ToDouble(dataRows[13]);
-if(art3 == 1 || art3 == 4)
+if(artEinsätze == 1 || artEinsätze == 4)
 SANobjects.EinsatzOverview.Clear();
 SANobjects.EinsatzOverview.Add(tOEin);
-if(art3 == 3 || art3 == 4)
+if(artEinsätze == 3 || artEinsätze == 4)
 {
 EinsatzListUpdate();
 EinsatzMarkerUpdate();
@@ -519,7 +519,7 @@ break;
 #endregion
 #region *Kommando 104* // Empfängt Übersicht Medizentren
 case 104:
-int art4 = Int32.Parse(dataRows[1]);
+int artMC = Int32.Parse(dataRows[1]);
 MedicalCenter MModules = new MedicalCenter();
 MModules.id = Int32.Parse(dataRows[2]);
 MModules.name = dataRows[3];
@@ -531,9 +531,9 @@ MModules.PLÄTZEgelb = Int32.Parse(dataRows[8]);
 MModules.PLÄTZEgrün = Int32.Parse(dataRows[9]);
 MModules.qualifikation = Int32.Parse(dataRows[10]);
 string[] MCPatientsAddon = dataRows[11].Split('~');
-if (Enumerable.Count(MCPatientsAddon) > 1)
+if (MCPatientsAddon.Length > 1)
 {
-for (int n = 0; n < Enumerable.Count(MCPatientsAddon); n += 7)
+for (int n = 0; n < MCPatientsAddon.Length; n += 7)
 {
 Patient MCPat = new Patient();
 MCPat.id = Int32.Parse(MCPatientsAddon[n]);
@@ -550,7 +550,7 @@ MModules.xPos = Convert.ToDouble(dataRows[12]);
 MModules.yPos = Convert.ToDouble(dataRows[13]);
 if (SANobjects.MCExtended.FindIndex(x => x == MModules.id) != -1)
 MModules.extended = true;
-if (art4 == 1 || art4 == 4)
+if (artMC == 1 || artMC == 4)
 {
 SANobjects.versorgung.Clear();
 SANobjects.MCOverview.Clear();
@@ -578,7 +578,7 @@ tmc.patient.Add(nPat);
 SANobjects.MCOverview.Add(tmc);
 }
 }
-if (art4 == 3 || art4 == 4)
+if (artMC == 3 || artMC == 4)
 {
 TeamsMCUpdate();
 MedicalCenterUpdate();
@@ -609,7 +609,7 @@ break;
 #endregion
 #region *Kommando 105* // Empfängt Kartenmarker
 case 105:
-int art5 = Int32.Parse(dataRows[1]);
+int artMarker = Int32.Parse(dataRows[1]);
 GISmarker k = new GISmarker();
 k.id = Convert.ToInt32(dataRows[2]);
 k.pos.Lat = Convert.ToDouble(dataRows[3]);
@@ -617,7 +617,7 @@ k.pos.Lng = Convert.ToDouble(dataRows[4]);
 k.kategorie = Convert.ToInt32(dataRows[5]);
 k.text = dataRows[6];
 k.verfasser = dataRows[7];
-if (art5 == 1 || art5 == 4)
+if (artMarker == 1 || artMarker == 4)
 SANobjects.GISmarker.Clear();
 SANobjects.GISmarker.Add(k);
 break;
@@ -645,7 +645,7 @@ break;
 #endregion
 #region *Kommando 108* // Empfängt Übersicht Transporte
 case 108:
-int art6 = Int32.Parse(dataRows[1]);
+int artTransporte = Int32.Parse(dataRows[1]);
 Transport TransTrans = new Transport();
 TransTrans.Tid = Int32.Parse(dataRows[2]);
 TransTrans.typ = Int32.Parse(dataRows[3]);
@@ -669,16 +669,16 @@ TransTrans.KTWid = Int32.Parse(dataRows[20]);
 TransTrans.Taxi = bool.Parse(dataRows[21]);
 TransTrans.Qualifikation = Int32.Parse(dataRows[22]);
 TransTrans.Eid = Int32.Parse(dataRows[23]);
-if (art6 == 1 || art6 == 4)
+if (artTransporte == 1 || artTransporte == 4)
 SANobjects.transport.Clear();
 SANobjects.transport.Add(TransTrans);
-if(art6 == 3 || art6 == 4)
+if(artTransporte == 3 || artTransporte == 4)
 TransportUpdate();
 break;
 #endregion
 #region *Kommando 112* // Empfängt Einsatzkräfte
 case 112:
-int art7 = Int32.Parse(dataRows[1]);
+int artKräfte = Int32.Parse(dataRows[1]);
 Personal FE = new Personal();
 FE.id = Convert.ToInt32(dataRows[2]);
 FE.name = dataRows[3];
@@ -692,7 +692,7 @@ FE.TELprivat = dataRows[10];
 FE.TELmobil = dataRows[11];
 FE.TELdienst = dataRows[12];
 FE.info = dataRows[13];
-if (art7 == 1 || art7 == 4)
+if (artKräfte == 1 || artKräfte == 4)
 SANobjects.einsatzkräfte.Clear();
 SANobjects.einsatzkräfte.Add(FE);
 break;
