@@ -657,7 +657,7 @@ namespace ObroTia
 			this.M_lblFPlätze2.Text = this.M_lbxGelb.Items.Count.ToString();
 			this.M_lblPlätze3.Text = medicalCenter.PLÄTZEgrün.ToString();
 			this.M_lblFPlätze3.Text = this.m_lbxGrün.Items.Count.ToString();
-			this.selectedMCid = ((MedicalCenter)this.M_lbxMC.SelectedItem).id;
+			this.selectedMCid = medicalCenter.id;
 		}
 
 		/// <summary>
