@@ -13,22 +13,22 @@ namespace ObroTia
         static Mutex StreamMutex = new Mutex();
         public static Einsatz einsatz = new Einsatz();
         public static int EAid = -1;
-        public static List<lbxItemEinsatzmittel> dataEinsazmittel = new List<lbxItemEinsatzmittel>();
+        public static List<lbxItemEinsatzmittel> dataEinsatzmittel = new List<lbxItemEinsatzmittel>();
         public static List<lbxItemPatient> dataPatient = new List<lbxItemPatient>();
         public static lbxItemPatient ÜVpatient;
-        int rows;
+        int spalten;
         int lEid;
         PatientenzuweisungAnzeige PATf = new PatientenzuweisungAnzeige();
         TransportzielAnzeige TZf = new TransportzielAnzeige();
 
         public void addEM(lbxItemEinsatzmittel em)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { addEM(em); });
                 return;
             }
-            dataEinsazmittel.Add(em);
+            dataEinsatzmittel.Add(em);
             ListViewItem item = new ListViewItem();
             item.Name = em.id.ToString();
             item.Text = em.name + " [" + em.funkruf + "]";
@@ -67,7 +67,7 @@ namespace ObroTia
         }
         public void addPAT(lbxItemPatient p)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { addPAT(p); });
                 return;
@@ -79,7 +79,7 @@ namespace ObroTia
         }
         public void addEid(string eid)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { addEid(eid); });
                 return;
