@@ -26,7 +26,7 @@ namespace ObroTia
             btnSpeichern.Controls.Add(pictSpeichern);
         }
 
-        private void PatientEdit_Load(object sender, EventArgs e)
+        private void Patientenansicht_Load(object sender, EventArgs e)
         {
             Text = "ObroTia " + SANobjects.Version + " [PATIENTENMANAGEMENT]";
             lblVersion.Text = "ObroTia " + SANobjects.Version;
@@ -134,8 +134,8 @@ namespace ObroTia
         private void cobxTriage_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index 0 is red, 1 is yellow and 2 is green, matching the order of the entries added
-            // in PatientEdit_Load. With no selection the marker turns black and the hint label
-            // shows again.
+            // in Patientenansicht_Load. With no selection the marker turns black and the hint
+            // label shows again.
             switch (cobxTriage.SelectedIndex)
             {
                 case 0:
@@ -181,7 +181,7 @@ namespace ObroTia
             Close();
         }
 
-        private void PatientEdit_FormClosing(object sender, FormClosingEventArgs e)
+        private void Patientenansicht_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The discard warning appears only when lid is not -1. Answering No cancels the close.
             if (lid != -1)
@@ -590,8 +590,8 @@ namespace ObroTia
             MinimumSize = new System.Drawing.Size(836, 387);
             Name = "Patientenansicht";
             Text = "ObroTia 2.1.1 [EINSATZDISPOSITION]";
-            FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.PatientEdit_FormClosing);
-            Load += new System.EventHandler(this.PatientEdit_Load);
+            FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Patientenansicht_FormClosing);
+            Load += new System.EventHandler(this.Patientenansicht_Load);
             KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Patientenansicht_KeyPress);
             ((System.ComponentModel.ISupportInitialize)nudDiagnose).EndInit();
             ((System.ComponentModel.ISupportInitialize)pictSpeichern).EndInit();

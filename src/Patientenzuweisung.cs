@@ -155,7 +155,7 @@ namespace ObroTia
             this.Close();
         }
 
-        private void AbschnittÄndern_Load(object sender, EventArgs e)
+        private void Patientenzuweisung_Load(object sender, EventArgs e)
         {
             this.Text = "ObroTia" + SANobjects.Version;
 
@@ -186,12 +186,12 @@ namespace ObroTia
             this.Patienten = new List<Patient>();
         }
 
-        private void cobxZOtyp_SelectedIndexChanged(object sender, EventArgs e)
+        private void cobxP1_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void cobxZO_SelectedIndexChanged(object sender, EventArgs e)
+        private void cobxP3_SelectedIndexChanged(object sender, EventArgs e)
         {
             btnZuweisen.Enabled = true;
         }
@@ -328,7 +328,7 @@ namespace ObroTia
             this.cobxP1.Name = "cobxP1";
             this.cobxP1.Size = new Size(361, 21);
             this.cobxP1.TabIndex = 96;
-            this.cobxP1.SelectedIndexChanged += new EventHandler(this.cobxZOtyp_SelectedIndexChanged);
+            this.cobxP1.SelectedIndexChanged += new EventHandler(this.cobxP1_SelectedIndexChanged);
             // 
             // cobxP3
             // 
@@ -338,7 +338,7 @@ namespace ObroTia
             this.cobxP3.Name = "cobxP3";
             this.cobxP3.Size = new Size(361, 21);
             this.cobxP3.TabIndex = 102;
-            this.cobxP3.SelectedIndexChanged += new EventHandler(this.cobxZO_SelectedIndexChanged);
+            this.cobxP3.SelectedIndexChanged += new EventHandler(this.cobxP3_SelectedIndexChanged);
             // 
             // cobxP2
             // 
@@ -389,7 +389,7 @@ namespace ObroTia
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "ObroTia " + SANobjects.Version;
-            this.Load += new EventHandler(this.AbschnittÄndern_Load);
+            this.Load += new EventHandler(this.Patientenzuweisung_Load);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

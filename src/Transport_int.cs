@@ -82,7 +82,7 @@ namespace ObroTia
             }
         }
 
-        private void Transport_ext_Load(object sender, EventArgs e)
+        private void Transport_int_Load(object sender, EventArgs e)
         {
             Text = "ObroTia " + SANobjects.Version + " [EINSATZDISPOSITION]";
             lblVersion.Text = "ObroTia " + SANobjects.Version;
@@ -821,7 +821,7 @@ namespace ObroTia
             this.MinimumSize = new System.Drawing.Size(682, 483);
             this.Name = "Transport_int";
             this.Text = "Transport_int";
-            this.Load += new System.EventHandler(this.Transport_ext_Load);
+            this.Load += new System.EventHandler(this.Transport_int_Load);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Transport_int_KeyPress);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

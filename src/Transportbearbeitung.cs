@@ -36,7 +36,7 @@ namespace ObroTia
             btnEdit.Controls.Add(pictEdit);
         }
 
-        private void Transportanforderung_Load(object sender, EventArgs e)
+        private void Transportbearbeitung_Load(object sender, EventArgs e)
         {
             this.Text = "ObroTia " + SANobjects.Version + " [EINSATZDISPOSITION]";
             lblVersion.Text = "ObroTia " + SANobjects.Version;
@@ -214,7 +214,7 @@ namespace ObroTia
             this.MinimumSize = new Size(682, 412);
             this.Name = "Transportbearbeitung";
             this.Text = "ObroTia 2.1.1 [EINSATZDISPOSITION]";
-            this.Load += new EventHandler(this.Transportanforderung_Load);
+            this.Load += new EventHandler(this.Transportbearbeitung_Load);
             ((ISupportInitialize)(this.pictEdit)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
