@@ -13,7 +13,7 @@ namespace ObroTia
 
         #region Controls
 
-        private IContainer components = (IContainer) null;
+        private IContainer components = null;
         private Label label2;
         private Label lblVersion;
         public ComboBox cobxAnfahrt;
@@ -63,29 +63,29 @@ namespace ObroTia
             // (10, 15) and replace the form coordinates set by the designer.
             this.pictTbestellt.Top = 10;
             this.pictTbestellt.Left = 15;
-            this.btnTbestellt.Controls.Add((Control)this.pictTbestellt);
+            this.btnTbestellt.Controls.Add(this.pictTbestellt);
 
             this.pictRMs4.Top = 10;
             this.pictRMs4.Left = 15;
-            this.btnRMs4.Controls.Add((Control)this.pictRMs4);
+            this.btnRMs4.Controls.Add(this.pictRMs4);
 
             this.pictRMs7.Top = 10;
             this.pictRMs7.Left = 15;
-            this.btnRMs7.Controls.Add((Control)this.pictRMs7);
+            this.btnRMs7.Controls.Add(this.pictRMs7);
 
             this.pictSave.Top = 10;
             this.pictSave.Left = 15;
-            this.btnSave.Controls.Add((Control)this.pictSave);
+            this.btnSave.Controls.Add(this.pictSave);
             
             // The lists are filled once, at construction, from the shared SANobjects collections;
             // later changes to those lists do not reach an open form.
             for (int index = 0; index < SANobjects.versorgung.Count; ++index)
             {
-              int num = (int) this.cobxAnfahrt.Items.Add((object) SANobjects.versorgung[index]);
+              this.cobxAnfahrt.Items.Add(SANobjects.versorgung[index]);
             }
             for (int index = 0; index < SANobjects.krankenhäuser.Count; ++index)
             {
-              int num = (int) this.cobxZiel.Items.Add((object) SANobjects.krankenhäuser[index]);
+              this.cobxZiel.Items.Add(SANobjects.krankenhäuser[index]);
             }
             for (int index = 0; index < SANobjects.rettungsmittel.Count; ++index)
             {
@@ -94,19 +94,19 @@ namespace ObroTia
               switch (SANobjects.rettungsmittel[index].medQualifikation)
               {
                 case 1:
-                  int num1 = (int) this.cobxRTH.Items.Add((object) SANobjects.rettungsmittel[index]);
+                  this.cobxRTH.Items.Add(SANobjects.rettungsmittel[index]);
                   continue;
                 case 2:
-                  int num2 = (int) this.cobxNAW.Items.Add((object) SANobjects.rettungsmittel[index]);
+                  this.cobxNAW.Items.Add(SANobjects.rettungsmittel[index]);
                   continue;
                 case 3:
-                  int num3 = (int) this.cobxNEF.Items.Add((object) SANobjects.rettungsmittel[index]);
+                  this.cobxNEF.Items.Add(SANobjects.rettungsmittel[index]);
                   continue;
                 case 4:
-                  int num4 = (int) this.cobxRTW.Items.Add((object) SANobjects.rettungsmittel[index]);
+                  this.cobxRTW.Items.Add(SANobjects.rettungsmittel[index]);
                   continue;
                 case 5:
-                  int num5 = (int) this.cobxKTW.Items.Add((object) SANobjects.rettungsmittel[index]);
+                  this.cobxKTW.Items.Add(SANobjects.rettungsmittel[index]);
                   continue;
                 default:
                   continue;
@@ -429,7 +429,7 @@ namespace ObroTia
             this.panTbestellt.BackColor = System.Drawing.Color.Red;
             // PerformClick does nothing on a disabled button, so Save is enabled first. Every step
             // button therefore sends the full order with the new status and closes the form.
-            this.t.status = (byte)2;
+            this.t.status = 2;
             this.btnSave.Enabled = true;
             this.btnSave.PerformClick();
         }
@@ -440,7 +440,7 @@ namespace ObroTia
             this.panRMs4.BackColor = System.Drawing.Color.Green;
             // Status 3; the earlier step's marker is coloured as well, so the markers stay
             // consistent even when a step is skipped.
-            this.t.status = (byte)3;
+            this.t.status = 3;
             this.btnSave.Enabled = true;
             this.btnSave.PerformClick();
         }
@@ -451,7 +451,7 @@ namespace ObroTia
             this.panRMs4.BackColor = System.Drawing.Color.Green;
             this.panRMs7.BackColor = System.Drawing.Color.Green;
             // Status 10; all three step markers are coloured.
-            this.t.status = (byte)10;
+            this.t.status = 10;
             this.btnSave.Enabled = true;
             this.btnSave.PerformClick();
         }
@@ -812,44 +812,44 @@ namespace ObroTia
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(666, 444);
-            this.Controls.Add((Control) this.panRMs7);
-            this.Controls.Add((Control) this.panRMs4);
-            this.Controls.Add((Control) this.panTbestellt);
-            this.Controls.Add((Control) this.pictSave);
-            this.Controls.Add((Control) this.btnSave);
-            this.Controls.Add((Control) this.pictRMs4);
-            this.Controls.Add((Control) this.btnRMs4);
-            this.Controls.Add((Control) this.pictRMs7);
-            this.Controls.Add((Control) this.btnRMs7);
-            this.Controls.Add((Control) this.tbxTaxi);
-            this.Controls.Add((Control) this.cobxKTW);
-            this.Controls.Add((Control) this.cobxRTW);
-            this.Controls.Add((Control) this.cobxNEF);
-            this.Controls.Add((Control) this.cobxNAW);
-            this.Controls.Add((Control) this.cobxRTH);
-            this.Controls.Add((Control) this.cobxAnfahrt);
-            this.Controls.Add((Control) this.label16);
-            this.Controls.Add((Control) this.cbxInfo);
-            this.Controls.Add((Control) this.label9);
-            this.Controls.Add((Control) this.cobxZiel);
-            this.Controls.Add((Control) this.cbxSoSi);
-            this.Controls.Add((Control) this.pictTbestellt);
-            this.Controls.Add((Control) this.btnTbestellt);
-            this.Controls.Add((Control) this.label1);
-            this.Controls.Add((Control) this.cbxRTH);
-            this.Controls.Add((Control) this.E_lblDiagnose);
-            this.Controls.Add((Control) this.cbxNAW);
-            this.Controls.Add((Control) this.E_lblSignal);
-            this.Controls.Add((Control) this.cbxNEF);
-            this.Controls.Add((Control) this.E_lblGebDat);
-            this.Controls.Add((Control) this.cbxRTW);
-            this.Controls.Add((Control) this.E_lblName);
-            this.Controls.Add((Control) this.cbxTaxi);
-            this.Controls.Add((Control) this.E_lblPid);
-            this.Controls.Add((Control) this.cbxKTW);
-            this.Controls.Add((Control) this.label3);
-            this.Controls.Add((Control) this.label2);
-            this.Controls.Add((Control) this.lblVersion);
+            this.Controls.Add(this.panRMs7);
+            this.Controls.Add(this.panRMs4);
+            this.Controls.Add(this.panTbestellt);
+            this.Controls.Add(this.pictSave);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.pictRMs4);
+            this.Controls.Add(this.btnRMs4);
+            this.Controls.Add(this.pictRMs7);
+            this.Controls.Add(this.btnRMs7);
+            this.Controls.Add(this.tbxTaxi);
+            this.Controls.Add(this.cobxKTW);
+            this.Controls.Add(this.cobxRTW);
+            this.Controls.Add(this.cobxNEF);
+            this.Controls.Add(this.cobxNAW);
+            this.Controls.Add(this.cobxRTH);
+            this.Controls.Add(this.cobxAnfahrt);
+            this.Controls.Add(this.label16);
+            this.Controls.Add(this.cbxInfo);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.cobxZiel);
+            this.Controls.Add(this.cbxSoSi);
+            this.Controls.Add(this.pictTbestellt);
+            this.Controls.Add(this.btnTbestellt);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cbxRTH);
+            this.Controls.Add(this.E_lblDiagnose);
+            this.Controls.Add(this.cbxNAW);
+            this.Controls.Add(this.E_lblSignal);
+            this.Controls.Add(this.cbxNEF);
+            this.Controls.Add(this.E_lblGebDat);
+            this.Controls.Add(this.cbxRTW);
+            this.Controls.Add(this.E_lblName);
+            this.Controls.Add(this.cbxTaxi);
+            this.Controls.Add(this.E_lblPid);
+            this.Controls.Add(this.cbxKTW);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblVersion);
             this.Icon = (Icon) resources.GetObject("$this.Icon");
             this.KeyPreview = true;
             this.MaximizeBox = false;
