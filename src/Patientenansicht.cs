@@ -199,8 +199,8 @@ namespace ObroTia
         {
             // Every list entry is a Diagnoseschlüssel, including the placeholder, so the cast
             // holds for any selected entry.
-            var b = (Diagnoseschlüssel)cobxDiagnose.SelectedItem;
-            nudDiagnose.Value = b.id;
+            var data = (Diagnoseschlüssel)cobxDiagnose.SelectedItem;
+            nudDiagnose.Value = data.id;
         }
 
         private void nudDiagnose_ValueChanged(object sender, EventArgs e)
@@ -235,21 +235,21 @@ namespace ObroTia
             {
                 if (!tbxGeburtsdatum.Text.Contains("."))
                 {
-                    var l = tbxGeburtsdatum.Text;
-                    tbxGeburtsdatum.Text = Convert.ToString(l[0]) + Convert.ToString(l[1]) + "."
-                                           + Convert.ToString(l[2]) + Convert.ToString(l[3]) + ".";
+                    var datum = tbxGeburtsdatum.Text;
+                    tbxGeburtsdatum.Text = Convert.ToString(datum[0]) + Convert.ToString(datum[1]) + "."
+                                           + Convert.ToString(datum[2]) + Convert.ToString(datum[3]) + ".";
                     // The last two characters are read as the year. A value up to 20 gets the
                     // prefix 20, and anything higher gets 19, so "21" becomes 1921. If they are
                     // not a number, the input is left as typed.
-                    if (!int.TryParse(Convert.ToString(l[4]) + Convert.ToString(l[5]), out var b))
+                    if (!int.TryParse(Convert.ToString(datum[4]) + Convert.ToString(datum[5]), out var year))
                     {
-                        tbxGeburtsdatum.Text = l;
+                        tbxGeburtsdatum.Text = datum;
                         return;
                     }
-                    if (b <= 20)
-                        tbxGeburtsdatum.Text += "20" + b.ToString("00");
+                    if (year <= 20)
+                        tbxGeburtsdatum.Text += "20" + year.ToString("00");
                     else
-                        tbxGeburtsdatum.Text += "19" + b.ToString("00");
+                        tbxGeburtsdatum.Text += "19" + year.ToString("00");
                 }
             }
         }
@@ -267,7 +267,7 @@ namespace ObroTia
         private void Patientenansicht_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPreview is on, so these characters are blocked in every field of the form.
-            if (e.KeyChar == (char)176)
+            if (e.KeyChar == '°')
                 e.Handled = true;
             if (e.KeyChar == '*')
                 e.Handled = true;
@@ -286,7 +286,7 @@ namespace ObroTia
 
         private void InitializeComponent()
         {
-            var componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Patientenansicht));
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(Patientenansicht));
             panMTS = new System.Windows.Forms.Panel();
             lblTriage = new System.Windows.Forms.Label();
             cobxTriage = new System.Windows.Forms.ComboBox();
@@ -487,8 +487,7 @@ namespace ObroTia
             cobxDiagnose.SelectedIndexChanged += new System.EventHandler(this.cobxDiagnose_SelectedIndexChanged);
             cobxDiagnose.TextChanged += new System.EventHandler(this.cobxDiagnose_TextChanged);
             nudDiagnose.Location = new System.Drawing.Point(418, 166);
-            int[] array = { 199, 0, 0, 0 };
-            nudDiagnose.Maximum = new decimal(array);
+            nudDiagnose.Maximum = new decimal(new int[] { 199, 0, 0, 0 });
             nudDiagnose.Name = "nudDiagnose";
             nudDiagnose.Size = new System.Drawing.Size(81, 20);
             nudDiagnose.TabIndex = 60;
@@ -534,7 +533,7 @@ namespace ObroTia
             columnHeader5.Width = 131;
             pictSpeichern.BackColor = System.Drawing.Color.Transparent;
             pictSpeichern.Enabled = false;
-            pictSpeichern.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("pictSpeichern.Image")));
+            pictSpeichern.Image = ((System.Drawing.Image)(resources.GetObject("pictSpeichern.Image")));
             pictSpeichern.Location = new System.Drawing.Point(672, 502);
             pictSpeichern.Name = "pictSpeichern";
             pictSpeichern.Size = new System.Drawing.Size(30, 30);
@@ -583,7 +582,7 @@ namespace ObroTia
             Controls.Add(tbxVorname);
             Controls.Add(lblName);
             Controls.Add(tbxName);
-            Icon = ((System.Drawing.Icon)(componentResourceManager.GetObject("$this.Icon")));
+            Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             KeyPreview = true;
             MaximizeBox = false;
             MinimizeBox = false;
