@@ -229,7 +229,7 @@ namespace ObroTia
             {
                 // Only dd.MM.yyyy is accepted, so the six-digit short form must have been expanded
                 // on Leave before saving.
-                patient.geburtsdatum = DateTime.ParseExact(tbxGeburtsdatum.Text, "dd.MM.yyyy", System.Globalization.CultureInfo.CurrentCulture); ;
+                patient.geburtsdatum = DateTime.ParseExact(tbxGeburtsdatum.Text, "dd.MM.yyyy", System.Globalization.CultureInfo.CurrentCulture);
             }
             catch
             {
@@ -371,19 +371,19 @@ namespace ObroTia
         /// </summary>
         private void PatientEdit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 176)
+            if (e.KeyChar == '°')
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 42)
+            if (e.KeyChar == '*')
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 94)
+            if (e.KeyChar == '^')
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 126)
+            if (e.KeyChar == '~')
             {
                 e.Handled = true;
             }
