@@ -33,9 +33,6 @@ namespace ObroTia
             {
                 E_cobxZiel.Items.Add(SANobjects.krankenhäuser[i]);
             }
-
-            Rettungsmittel test = new Rettungsmittel();
-            test.funkruf = "-";
         }
 
         private void Transportanforderung_Load(object sender, System.EventArgs e)
@@ -69,7 +66,7 @@ namespace ObroTia
 
         private void rbIntern_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.rbIntern.Checked == true)
+            if (this.rbIntern.Checked)
             {
                 // panIntern is designed below panExtern on a tall form. It is moved onto
                 // panExtern's spot because Load shrinks the form so that only the upper panel area
@@ -82,7 +79,7 @@ namespace ObroTia
 
         private void rbExtern_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.rbExtern.Checked == true)
+            if (this.rbExtern.Checked)
             {
                 this.panIntern.Visible = false;
                 this.panExtern.Visible = true;
@@ -96,7 +93,7 @@ namespace ObroTia
         /// </summary>
         private void cbxTaxi_CheckedChanged(object sender, EventArgs e)
         {
-            if (cbxTaxi.Checked == true)
+            if (cbxTaxi.Checked)
             {
                 cbxSoSi.Checked = false;
             }
@@ -104,7 +101,7 @@ namespace ObroTia
 
         private void cbxRTH_CheckedChanged(object sender, EventArgs e)
         {
-            if (cbxRTH.Checked == true)
+            if (cbxRTH.Checked)
             {
                 cbxSoSi.Checked = true;
             }
@@ -112,7 +109,7 @@ namespace ObroTia
 
         private void cbxNAW_CheckedChanged(object sender, EventArgs e)
         {
-            if (cbxNAW.Checked == true)
+            if (cbxNAW.Checked)
             {
                 cbxSoSi.Checked = true;
             }
@@ -120,7 +117,7 @@ namespace ObroTia
 
         private void cbxNEF_CheckedChanged(object sender, EventArgs e)
         {
-            if(cbxNEF.Checked == true)
+            if(cbxNEF.Checked)
             {
                 cbxSoSi.Checked = true;
             }
@@ -128,7 +125,7 @@ namespace ObroTia
 
         private void cbxSoSi_CheckedChanged(object sender, EventArgs e)
         {
-            if (cbxSoSi.Checked == true)
+            if (cbxSoSi.Checked)
             {
                 cbxTaxi.Checked = false;
             }
@@ -138,105 +135,105 @@ namespace ObroTia
 
         private void E_btnEMzuweis_Click(object sender, EventArgs e)
         {
-            // External request, opcode 54. Every field is followed by char 176 and the message
-            // ends with char 42. Field order: connection id, opcode, Pid, pickup id, clinic id,
+            // External request, opcode 54. Every field is followed by '°' and the message ends
+            // with '*'. Field order: connection id, opcode, Pid, pickup id, clinic id,
             // informiert, SoSi, RTH, NAW, NEF, RTW, KTW, Taxi. The receiver reads the fields by
             // position, so their order must not change.
-            string senden = MainForm.tcpIPconnectionID.ToString() + "" + (char)176 + "54" + (char)176;
-            senden += this.Pid.ToString() + (char)176;
+            string senden = MainForm.tcpIPconnectionID.ToString() + "°54°";
+            senden += this.Pid.ToString() + "°";
             // Without a pickup point nothing is sent.
             if (E_cobxAnfahrt.SelectedItem == null)
             {
                 MessageBox.Show("Es ist kein Anfahrtspunkt ausgewählt.", "ObroTia " + SANobjects.Version, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
-            senden += ((MedicalCenter)E_cobxAnfahrt.SelectedItem).id.ToString() + (char)176;
+            senden += ((MedicalCenter)E_cobxAnfahrt.SelectedItem).id.ToString() + "°";
 
             //Wird eine Zielklinik angegeben, muss diese in die Nachricht mit aufgenommen werden. Wenn nicht wird die ID auf -1 gesetzt:
             try
             {
                 // With no clinic selected, SelectedItem is null and the cast throws. The catch
                 // sends -1 instead.
-                senden += ((Krankenhaus)E_cobxZiel.SelectedItem).id.ToString() + (char)176;
+                senden += ((Krankenhaus)E_cobxZiel.SelectedItem).id.ToString() + "°";
             }
             catch
             {
-                senden += "-1" + (char)176;
+                senden += "-1°";
             }
 
 
-            if (E_cbxInfo.Checked == true)
+            if (E_cbxInfo.Checked)
             {
-                senden += "true" + (char)176;
+                senden += "true°";
             }
             else
             {
-                senden += "false" + (char)176;
+                senden += "false°";
             }
 
-            if (this.cbxSoSi.Checked == true)
+            if (this.cbxSoSi.Checked)
             {
-                senden += "true" + (char)176;
+                senden += "true°";
             }
             else
             {
-                senden += "false" + (char)176;
+                senden += "false°";
             }
 
-            if (this.cbxRTH.Checked == true)
+            if (this.cbxRTH.Checked)
             {
-                senden += "true" + (char)176;
+                senden += "true°";
             }
             else
             {
-                senden += "false" + (char)176;
+                senden += "false°";
             }
 
-            if (this.cbxNAW.Checked == true)
+            if (this.cbxNAW.Checked)
             {
-                senden += "true" + (char)176;
+                senden += "true°";
             }
             else
             {
-                senden += "false" + (char)176;
+                senden += "false°";
             }
 
-            if (this.cbxNEF.Checked == true)
+            if (this.cbxNEF.Checked)
             {
-                senden += "true" + (char)176;
+                senden += "true°";
             }
             else
             {
-                senden += "false" + (char)176;
+                senden += "false°";
             }
 
-            if (this.cbxRTW.Checked == true)
+            if (this.cbxRTW.Checked)
             {
-                senden += "true" + (char)176;
+                senden += "true°";
             }
             else
             {
-                senden += "false" + (char)176;
+                senden += "false°";
             }
 
-            if (this.cbxKTW.Checked == true)
+            if (this.cbxKTW.Checked)
             {
-                senden += "true" + (char)176;
+                senden += "true°";
             }
             else
             {
-                senden += "false" + (char)176;
+                senden += "false°";
             }
 
-            if (this.cbxTaxi.Checked == true)
+            if (this.cbxTaxi.Checked)
             {
-                senden += "true" + (char)176;
-                senden += "" + (char)42;
+                senden += "true°";
+                senden += "*";
             }
             else
             {
-                senden += "false" + (char)176;
-                senden += "" + (char)42;
+                senden += "false°";
+                senden += "*";
             }
             MainForm.sendstring(senden);
 
@@ -249,74 +246,74 @@ namespace ObroTia
             // 1..8 is normally sent. Values 1 and 7 are never produced here.
             int qualifikation = -1;
 
-            if (rbNA.Checked == true)
+            if (rbNA.Checked)
             {
                 qualifikation = 2;
             }
-            else if (rbNS.Checked == true)
+            else if (rbNS.Checked)
             {
                 qualifikation = 3;
             }
-            else if (rbRA.Checked == true)
+            else if (rbRA.Checked)
             {
                 qualifikation = 4;
             }
-            else if (rbRS.Checked == true)
+            else if (rbRS.Checked)
             {
                 qualifikation = 5;
             }
-            else if (rbRH.Checked == true)
+            else if (rbRH.Checked)
             {
                 qualifikation = 6;
             }
-            else if (rbSan.Checked == true)
+            else if (rbSan.Checked)
             {
                 qualifikation = 8;
             }
 
             // Internal request, opcode 72. The message has connection id, opcode, Pid and start
-            // id, each followed by char 176. Then come target id, target text, informiert, SoSi
-            // and qualification, and it ends with char 42.
-            string senden = MainForm.tcpIPconnectionID.ToString() + "" + (char)176 + "72" + (char)176;
-            senden += this.Pid.ToString() + (char)176;
+            // id, each followed by '°'. Then come target id, target text, informiert, SoSi and
+            // qualification, and it ends with '*'.
+            string senden = MainForm.tcpIPconnectionID.ToString() + "°72°";
+            senden += this.Pid.ToString() + "°";
             // This only runs after a start is picked, because I_btnEMzuweis stays disabled until
             // I_cobxStart has a selection.
-            senden += ((MedicalCenter)I_cobxStart.SelectedItem).id.ToString() + (char)176;
+            senden += ((MedicalCenter)I_cobxStart.SelectedItem).id.ToString() + "°";
 
             //Wird eine Zielklinik angegeben, muss diese in die Nachricht mit aufgenommen werden. Wenn nicht wird die ID auf -1 gesetzt:
             try
             {
                 // If nothing is selected, SelectedItem is null and the cast throws. The catch then
                 // sends -1 as the "no target" id.
-                senden += ((MedicalCenter)I_cobxZiel.SelectedItem).id.ToString() + (char)176;
+                senden += ((MedicalCenter)I_cobxZiel.SelectedItem).id.ToString() + "°";
             }
             catch
             {
-                senden += "-1" + (char)176;
+                senden += "-1°";
             }
             // I_cobxZiel is editable, so its typed text is sent even when no list entry is
             // selected. In that case the id above is -1.
-            senden += ETBeingabe.clean(this.I_cobxZiel.Text) + (char)176;
+            senden += ETBeingabe.clean(this.I_cobxZiel.Text) + "°";
 
-            if (I_cbxInfo.Checked == true)
+            if (I_cbxInfo.Checked)
             {
-                senden += "true" + (char)176;
+                senden += "true°";
             }
             else
             {
-                senden += "false" + (char)176;
+                senden += "false°";
             }
 
-            if (this.I_cbxSoSi.Checked == true)
+            if (this.I_cbxSoSi.Checked)
             {
-                senden += "true" + (char)176;
+                senden += "true°";
             }
             else
             {
-                senden += "false" + (char)176;
+                senden += "false°";
             }
-            senden += qualifikation.ToString() + (char)176;
-            senden += "" + (char)42;
+            senden += qualifikation.ToString() + "°";
+            senden += "*";
 
             MainForm.sendstring(senden);
             Close();
@@ -335,25 +332,25 @@ namespace ObroTia
 
 
         /// <summary>
-        /// KeyPreview routes every key press here first. Chars 176 and 42 are the field and message
+        /// KeyPreview routes every key press here first. '°' and '*' are the field and message
         /// delimiters, so typing them into the editable target box would break the message framing.
-        /// 94 and 126 are blocked as well.
+        /// '^' and '~' are blocked as well.
         /// </summary>
         private void Transportanforderung_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)176)
+            if (e.KeyChar == '°')
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == (char)42)
+            if (e.KeyChar == '*')
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == (char)94)
+            if (e.KeyChar == '^')
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == (char)126)
+            if (e.KeyChar == '~')
             {
                 e.Handled = true;
             }
