@@ -103,38 +103,38 @@ namespace ObroTia
         /// </summary>
         public void sort()
         {
-            List<Einsatzmittel> list = SANobjects.einsatzmittel;
+            List<Einsatzmittel> nachStatus = SANobjects.einsatzmittel;
 
             if (chkFreie.Checked)
             {
-                list = SANobjects.einsatzmittel.FindAll(x => x.status == 1 || x.status == 2);
+                nachStatus = SANobjects.einsatzmittel.FindAll(x => x.status == 1 || x.status == 2);
             }
 
 
-            List<Einsatzmittel> list2 = list;
+            List<Einsatzmittel> nachTransport = nachStatus;
 
             if (cbxTransport.Checked)
             {
-                list2 = list.FindAll(x => x.transport);
+                nachTransport = nachStatus.FindAll(x => x.transport);
             }
 
 
-            List<Einsatzmittel> list3 = list2;
+            List<Einsatzmittel> nachAbschnitt = nachTransport;
             if (rbEA.Checked)
             {
                 if (MainForm.EAid != -1)
                 {
-                    list3 = list2.FindAll(x => x.abschnitt == MainForm.EAid);
+                    nachAbschnitt = nachTransport.FindAll(x => x.abschnitt == MainForm.EAid);
                 }
             }
-            List<Einsatzmittel> list4 = list3;
+            List<Einsatzmittel> nachQualifikation = nachAbschnitt;
 
 
             if (cbxQuali.Checked)
             {
                 // Qualification ids are compared numerically, so a unit passes when its id is at
                 // or below t.Qualifikation.
-                list4 = list3.FindAll(x => x.qualifikation <= t.Qualifikation);
+                nachQualifikation = nachAbschnitt.FindAll(x => x.qualifikation <= t.Qualifikation);
 
             }
 
@@ -142,16 +142,16 @@ namespace ObroTia
             // checked again.
             lvEinsatzmittel.Items.Clear();
 
-            for (int i = 0; i < list4.Count; i++)
+            for (int i = 0; i < nachQualifikation.Count; i++)
             {
                 var listViewItem = new ListViewItem();
 
-                listViewItem.Name = list4[i].id.ToString();
-                listViewItem.Text = list4[i].funkruf;
-                listViewItem.SubItems.Add(list4[i].typ);
-                listViewItem.SubItems.Add(list4[i].status.ToString());
-                listViewItem.SubItems.Add(MainForm.MEDqualifikationID2TXT_short(list4[i].qualifikation));
-                listViewItem.SubItems.Add(list4[i].transport.ToString());
+                listViewItem.Name = nachQualifikation[i].id.ToString();
+                listViewItem.Text = nachQualifikation[i].funkruf;
+                listViewItem.SubItems.Add(nachQualifikation[i].typ);
+                listViewItem.SubItems.Add(nachQualifikation[i].status.ToString());
+                listViewItem.SubItems.Add(MainForm.MEDqualifikationID2TXT_short(nachQualifikation[i].qualifikation));
+                listViewItem.SubItems.Add(nachQualifikation[i].transport.ToString());
                 lvEinsatzmittel.Items.Add(listViewItem);
             }
         }
@@ -233,23 +233,13 @@ namespace ObroTia
 
             string text = MainForm.tcpIPconnectionID.ToString() + "°68°";
             text = text + this.t.Tid.ToString() + "°";
-            text = String.Concat(new Object[]
-				{
-					text,
-					((MedicalCenter)cobxAnfahrt.SelectedItem).id,
-					"°"
-				});
+            text = text + ((MedicalCenter)cobxAnfahrt.SelectedItem).id + "°";
             // cobxZiel allows free text, so SelectedItem may be null when the destination was
             // typed; the cast then throws and "-1" is sent as the facility id, with the typed name
             // following in the next field.
             try
             {
-                text = String.Concat(new Object[]
-					{
-						text,
-						((MedicalCenter)cobxZiel.SelectedItem).id,
-						"°"
-					});
+                text = text + ((MedicalCenter)cobxZiel.SelectedItem).id + "°";
             }
             catch
             {
@@ -333,20 +323,10 @@ namespace ObroTia
             }
             var text = MainForm.tcpIPconnectionID.ToString() + "°68°";
             text = text + this.t.Tid.ToString() + "°";
-            text = String.Concat(new Object[]
-				{
-					text,
-					((MedicalCenter)cobxAnfahrt.SelectedItem).id,
-					"°"
-				});
+            text = text + ((MedicalCenter)cobxAnfahrt.SelectedItem).id + "°";
             try
             {
-                text = String.Concat(new Object[]
-					{
-						text,
-						((MedicalCenter)cobxZiel.SelectedItem).id,
-						"°"
-					});
+                text = text + ((MedicalCenter)cobxZiel.SelectedItem).id + "°";
             }
             catch
             {
