@@ -75,7 +75,6 @@ namespace ObroTia
             // 1
             try
             {
-                String.Concat(MainForm.tcpIPconnectionID.ToString(), "°55°");
                 // An empty slot has a null SelectedItem; reading id then throws, the catch skips
                 // the slot and the other slots still go out.
                 lbxItemPatient p1 = (lbxItemPatient)cobxP1.SelectedItem;
@@ -94,7 +93,6 @@ namespace ObroTia
             // 2
             try
             {
-                String.Concat(MainForm.tcpIPconnectionID.ToString(), "°55°");
                 lbxItemPatient p2 = (lbxItemPatient)cobxP2.SelectedItem;
                 if (p2.id != -1)
                 {
@@ -109,7 +107,6 @@ namespace ObroTia
             // 3
             try
             {
-                String.Concat(MainForm.tcpIPconnectionID.ToString(), "°55°");
                 lbxItemPatient p3 = (lbxItemPatient)cobxP3.SelectedItem;
                 if (p3.id != -1)
                 {
@@ -124,7 +121,6 @@ namespace ObroTia
             // 4
             try
             {
-                String.Concat(MainForm.tcpIPconnectionID.ToString(), "°55°");
                 lbxItemPatient p4 = (lbxItemPatient)cobxP4.SelectedItem;
                 if (p4.id != -1)
                 {
