@@ -17,7 +17,7 @@ namespace ObroTia
         /// </summary>
         public void intTransportEdit(Transport t, Patient p)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { intTransportEdit(t,p); });
                 return;
@@ -81,7 +81,7 @@ namespace ObroTia
         /// </summary>
         public void extTransportEdit(Transport t, Patient p)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { extTransportEdit(t,p); });
                 return;
@@ -155,7 +155,7 @@ namespace ObroTia
         /// </summary>
         public void TransportUpdate()
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { TransportUpdate(); });
                 return;
@@ -337,7 +337,7 @@ namespace ObroTia
         public bool Eupdatecheck(int Eid)
         {
             bool ret = false;
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { ret = Eupdatecheck(Eid); });
             }
@@ -356,7 +356,7 @@ namespace ObroTia
         }
         public void Ptrans(lbxItemPatient p)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { Ptrans(p); });
                 return;
@@ -377,7 +377,7 @@ namespace ObroTia
         /// </summary>
         public void fehlendePatienten(int Eid, int EMid, DateTime Time, int Status)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { fehlendePatienten(Eid, EMid, Time, Status); });
                 return;
@@ -397,7 +397,7 @@ namespace ObroTia
         /// </summary>
         public void fehlenderZielort(int Eid, int EMid, DateTime Time, int Status)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { fehlenderZielort(Eid, EMid, Time, Status); });
                 return;
@@ -414,7 +414,7 @@ namespace ObroTia
         }
         public void infoTransport(Patient p)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { infoTransport(p); });
                 return;
@@ -437,7 +437,7 @@ namespace ObroTia
         }
         public void newTransport(Patient p)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { newTransport(p); });
                 return;
@@ -476,14 +476,14 @@ namespace ObroTia
         }
         public void MedicalcenterMarkerUpdate()
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { MedicalcenterMarkerUpdate(); });
                 return;
             }
             // Markers are redrawn only while the map is shown. Each redraw clears the layer first
             // so no duplicates build up.
-            if (Karte.shown == true)
+            if (Karte.shown)
             {
                 Karte.olMedicalcenter.Markers.Clear();
                 for (int x = 0; x < SANobjects.versorgung.Count; x++)
@@ -510,12 +510,12 @@ namespace ObroTia
         }
         public void EinsatzmittelMarkerUpdate()
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { EinsatzmittelMarkerUpdate(); });
                 return;
             }
-            if (Karte.shown == true)
+            if (Karte.shown)
             {
                 Karte.olEinsatzmittel.Markers.Clear();
                 for (int x = 0; x < SANobjects.einsatzmittel.Count; x++)
@@ -538,12 +538,12 @@ namespace ObroTia
         }
         public void EinsatzMarkerUpdate()
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { EinsatzMarkerUpdate(); });
                 return;
             }
-            if (Karte.shown == true)
+            if (Karte.shown)
             {
                 Karte.olEinsatz.Markers.Clear();
                 for (int x = 0; x < SANobjects.EinsatzOverview.Count; x++)
@@ -567,7 +567,7 @@ namespace ObroTia
         }
         public void SSupdate()
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { SSupdate(); });
                 return;
@@ -577,7 +577,7 @@ namespace ObroTia
         }
         public void ETBupdate()
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { ETBupdate(); });
                 return;
@@ -588,7 +588,7 @@ namespace ObroTia
                 ListViewItem item = new ListViewItem();
                 item.Text = SANobjects.ETB[x].id.ToString();
                 item.SubItems.Add(SANobjects.ETB[x].zeit.ToString("dd.MM.yyyy - HH:mm:ss"));
-                if (SANobjects.ETB[x].autoeintrag == true) { item.SubItems.Add("X"); }
+                if (SANobjects.ETB[x].autoeintrag) { item.SubItems.Add("X"); }
                 else { item.SubItems.Add(""); }
                 item.SubItems.Add(SANobjects.ETB[x].verfasser);
                 item.SubItems.Add(SANobjects.ETB[x].ereignis);
@@ -604,7 +604,7 @@ namespace ObroTia
         }
         public void MedicalCenterUpdate()
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { MedicalCenterUpdate(); });
                 return;
@@ -621,7 +621,7 @@ namespace ObroTia
         /// </summary>
         public void EAsync(Einsatzabschnitt item, int selector)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { EAsync(item,selector); });
                 return;
@@ -659,13 +659,13 @@ namespace ObroTia
         }
         public void PatEditLoad(Patient pat)
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { PatEditLoad(pat); });
                 return;
             }
             this.PatEdit.patient = pat;
-            this.PatEdit.lblID.Text = pat.id.ToString(); ;
+            this.PatEdit.lblID.Text = pat.id.ToString();
             this.PatEdit.tbxName.Text = pat.name;
             this.PatEdit.tbxVorname.Text = pat.vorname;
             this.PatEdit.tbxGeburtsdatum.Text = pat.geburtsdatum.ToString("dd.MM.yyyy");
@@ -687,7 +687,7 @@ namespace ObroTia
         /// </summary>
         public void EinsatzTextAkt()
         {
-            if (InvokeRequired == true)
+            if (InvokeRequired)
             {
                 Invoke((MethodInvoker)delegate { EinsatzTextAkt(); });
                 return;
