@@ -21,13 +21,13 @@ namespace ObroTia
                 // before the first '°'. Each cast throws on the other control type and the catch
                 // swallows it, so whichever try matches sets Tid. If neither matches, Tid stays -1
                 // and nothing is sent.
-                string[] tids = ((Panel)contextTeams.SourceControl).Name.ToString().Split('°');
+                string[] tids = ((Panel)contextTeams.SourceControl).Name.Split('°');
                 Tid = int.Parse(tids[0]);
             }
             catch { }
             try
             {
-                string[] tids = ((Label)contextTeams.SourceControl).Name.ToString().Split('°');
+                string[] tids = ((Label)contextTeams.SourceControl).Name.Split('°');
                 Tid = int.Parse(tids[0]);
             }
             catch { }
@@ -61,13 +61,13 @@ namespace ObroTia
             int Tid = -1;
             try
             {
-                string[] tids = ((Panel)contextTeams.SourceControl).Name.ToString().Split('°');
+                string[] tids = ((Panel)contextTeams.SourceControl).Name.Split('°');
                 Tid = int.Parse(tids[0]);
             }
             catch { }
             try
             {
-                string[] tids = ((Label)contextTeams.SourceControl).Name.ToString().Split('°');
+                string[] tids = ((Label)contextTeams.SourceControl).Name.Split('°');
                 Tid = int.Parse(tids[0]);
             }
             catch { }
@@ -96,8 +96,8 @@ namespace ObroTia
             int Tid = -1;
             // Short form of the Panel/Label id lookup. Statuses 3, 4, 5, 7, 8 and 9 are sent
             // without any confirmation.
-            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
-            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
 
             if (Tid != -1)
             {
@@ -113,8 +113,8 @@ namespace ObroTia
         {
             // Teamnummer einlesen
             int Tid = -1;
-            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
-            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
 
             if (Tid != -1)
             {
@@ -130,8 +130,8 @@ namespace ObroTia
         {
             // Teamnummer einlesen
             int Tid = -1;
-            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
-            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
             if (Tid != -1)
             {
                 DateTime dt = DateTime.Now;
@@ -146,8 +146,8 @@ namespace ObroTia
         {
             // Teamnummer einlesen
             int Tid = -1;
-            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
-            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
             if (Tid != -1)
             {
                 DateTime dt = DateTime.Now;
@@ -162,8 +162,8 @@ namespace ObroTia
         {
             // Teamnummer einlesen
             int Tid = -1;
-            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
-            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
             if (Tid != -1)
             {
 
@@ -179,8 +179,8 @@ namespace ObroTia
         {
             // Teamnummer einlesen
             int Tid = -1;
-            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
-            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
             if (Tid != -1)
             {
 
@@ -198,13 +198,13 @@ namespace ObroTia
             int Tid = -1;
             try
             {
-                string[] tids = ((Panel)contextTeams.SourceControl).Name.ToString().Split('°');
+                string[] tids = ((Panel)contextTeams.SourceControl).Name.Split('°');
                 Tid = int.Parse(tids[0]);
             }
             catch { }
             try
             {
-                string[] tids = ((Label)contextTeams.SourceControl).Name.ToString().Split('°');
+                string[] tids = ((Label)contextTeams.SourceControl).Name.Split('°');
                 Tid = int.Parse(tids[0]);
             }
             catch { }
@@ -238,8 +238,8 @@ namespace ObroTia
         {
             // Teamnummer einlesen
             int Tid = -1;
-            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
-            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.ToString().Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Panel)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
+            try { Tid = int.Parse(((Label)contextTeams.SourceControl).Name.Split('°')[0]); } catch { }
             if (Tid != -1)
             {
                 // An emergency (status 0) always needs confirmation, whatever the current status.
@@ -359,10 +359,7 @@ namespace ObroTia
                 if (PatList.Pid != -1)
                 {
                     // Patientstring Gen
-                    string patstring = "";
-
-                    Patient p = PatEdit.patient;
-                    patstring = tcpIPconnectionID.ToString() + "°31°";
+                    string patstring = tcpIPconnectionID.ToString() + "°31°";
                     patstring = patstring + tbxID.Text + "°";
                     // Message code 31: connectionID°31°incidentId°patientId°units°. Units are
                     // joined with '~', e.g. 4~7°, and "KEM°" is sent when none was chosen.
@@ -557,10 +554,7 @@ namespace ObroTia
             if (PatList.Pid != -1)
             {
                 // Patientstring Gen
-                string patstring = "";
-
-                Patient p = PatEdit.patient;
-                patstring = tcpIPconnectionID.ToString() + "°33°";
+                string patstring = tcpIPconnectionID.ToString() + "°33°";
                 // Message code 33 admits the picked patient into the selected medical centre.
                 patstring = patstring + ((MedicalCenter)M_lbxMC.SelectedItem).id.ToString() + "°";
                 patstring = patstring + PatList.Pid + "°";
@@ -665,7 +659,6 @@ namespace ObroTia
             // Erstellung einer Array in der die Sendstrings abgelegt werden (siehe Funktion PAtMedZuweisADD)
             List<string> sendlist = new List<string>();
 
-            Patient p = PatEdit.patient;
             // Patientstring Gen
             string patstring = tcpIPconnectionID.ToString() + "°33°";
             // This uses the same code 33 as admitting from the patient list. Without a medical
