@@ -271,17 +271,17 @@ namespace ObroTia
             }
 
             // The drag text is "unitId°status°…". Index 1 must exist, or the next line throws.
-            string[] dataNormal = e.Data.GetData(DataFormats.Text).ToString().Split('°');
+            string[] einsatzmittelDaten = e.Data.GetData(DataFormats.Text).ToString().Split('°');
 
             // An off-duty unit (6) gets this prompt and then the next one too, because 6 is not in
             // the free list 1, 2, 8.
-            if (dataNormal[1] == "6")
+            if (einsatzmittelDaten[1] == "6")
             {
                 if (MessageBox.Show("Das Einsatzmittel ist außer Dienst.\n\nWollen Sie das Einsatzmittel aktivieren und zu diesem Einsatz disponieren?", "ObroTia " + SANobjects.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                     return;
             }
 
-            if (dataNormal[1] != "1" && dataNormal[1] != "2" && dataNormal[1] != "8")
+            if (einsatzmittelDaten[1] != "1" && einsatzmittelDaten[1] != "2" && einsatzmittelDaten[1] != "8")
             {
                 if (MessageBox.Show("Das Einsatzmittel ist noch einem anderen Einsatz zugeordnet.\n\nWollen Sie das Einsatzmittel aus dem anderen Einsatz entlassen und zu diesem disponieren?", "ObroTia " + SANobjects.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                     return;
@@ -290,7 +290,7 @@ namespace ObroTia
             // Assign message, code 14: connectionID°14°incidentId°unitId°date/time parts°*. It
             // uses einsatz.id, not tbxID.Text, so both must refer to the same incident.
             sendstring(tcpIPconnectionID.ToString() + "°14°" + einsatz.id.ToString() + "°" +
-                       dataNormal[0] + "°" +
+                       einsatzmittelDaten[0] + "°" +
                        dt.Year.ToString() + "°" + dt.Month.ToString() + "°" + dt.Day.ToString() + "°" + dt.Hour.ToString() + "°" + dt.Minute.ToString() + "°" + dt.Second.ToString() + "°*");
         }
 
