@@ -75,7 +75,6 @@ namespace ObroTia
             // 1
             try
             {
-                String.Concat(MainForm.tcpIPconnectionID.ToString(), "°55°");
                 // An empty slot has a null SelectedItem; reading id then throws, the catch skips
                 // the slot and the other slots still go out.
                 lbxItemPatient p1 = (lbxItemPatient)cobxP1.SelectedItem;
@@ -94,7 +93,6 @@ namespace ObroTia
             // 2
             try
             {
-                String.Concat(MainForm.tcpIPconnectionID.ToString(), "°55°");
                 lbxItemPatient p2 = (lbxItemPatient)cobxP2.SelectedItem;
                 if (p2.id != -1)
                 {
@@ -109,7 +107,6 @@ namespace ObroTia
             // 3
             try
             {
-                String.Concat(MainForm.tcpIPconnectionID.ToString(), "°55°");
                 lbxItemPatient p3 = (lbxItemPatient)cobxP3.SelectedItem;
                 if (p3.id != -1)
                 {
@@ -124,7 +121,6 @@ namespace ObroTia
             // 4
             try
             {
-                String.Concat(MainForm.tcpIPconnectionID.ToString(), "°55°");
                 lbxItemPatient p4 = (lbxItemPatient)cobxP4.SelectedItem;
                 if (p4.id != -1)
                 {
@@ -155,7 +151,7 @@ namespace ObroTia
             this.Close();
         }
 
-        private void AbschnittÄndern_Load(object sender, EventArgs e)
+        private void Patientenzuweisung_Load(object sender, EventArgs e)
         {
             this.Text = "ObroTia" + SANobjects.Version;
 
@@ -186,12 +182,12 @@ namespace ObroTia
             this.Patienten = new List<Patient>();
         }
 
-        private void cobxZOtyp_SelectedIndexChanged(object sender, EventArgs e)
+        private void cobxP1_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void cobxZO_SelectedIndexChanged(object sender, EventArgs e)
+        private void cobxP3_SelectedIndexChanged(object sender, EventArgs e)
         {
             btnZuweisen.Enabled = true;
         }
@@ -328,7 +324,7 @@ namespace ObroTia
             this.cobxP1.Name = "cobxP1";
             this.cobxP1.Size = new Size(361, 21);
             this.cobxP1.TabIndex = 96;
-            this.cobxP1.SelectedIndexChanged += new EventHandler(this.cobxZOtyp_SelectedIndexChanged);
+            this.cobxP1.SelectedIndexChanged += new EventHandler(this.cobxP1_SelectedIndexChanged);
             // 
             // cobxP3
             // 
@@ -338,7 +334,7 @@ namespace ObroTia
             this.cobxP3.Name = "cobxP3";
             this.cobxP3.Size = new Size(361, 21);
             this.cobxP3.TabIndex = 102;
-            this.cobxP3.SelectedIndexChanged += new EventHandler(this.cobxZO_SelectedIndexChanged);
+            this.cobxP3.SelectedIndexChanged += new EventHandler(this.cobxP3_SelectedIndexChanged);
             // 
             // cobxP2
             // 
@@ -389,7 +385,7 @@ namespace ObroTia
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "ObroTia " + SANobjects.Version;
-            this.Load += new EventHandler(this.AbschnittÄndern_Load);
+            this.Load += new EventHandler(this.Patientenzuweisung_Load);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
