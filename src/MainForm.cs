@@ -121,7 +121,7 @@ namespace ObroTia
                         // shown-only count in the height estimate.
                         if ((SANobjects.einsatzmittel != null) && SANobjects.einsatzmittel[iEM].shown)
                         {
-                            // Collapsed unit: a 24 px (0x18) status bar only. If the unit has
+                            // Collapsed unit: a 24 px status bar only. If the unit has
                             // patients, the bar also gets an expand glyph.
                             if (!SANobjects.einsatzmittel[iEM].extended)
                             {
@@ -130,12 +130,12 @@ namespace ObroTia
                                 // event handlers.
                                 Panel panel = new Panel();
                                 panel.Location = new Point(0, y);
-                                panel.Size = new Size(panTeamsMC11.Width, 0x18);
+                                panel.Size = new Size(panTeamsMC11.Width, 24);
                                 panTeamsMC11.Controls.Add(panel);
                                 Panel panel2 = new Panel();
                                 Label label = new Label();
                                 panel2.Location = new Point(0, 0);
-                                panel2.Size = new Size(panel.Width, 0x18);
+                                panel2.Size = new Size(panel.Width, 24);
                                 // The Name encodes "id°status". The drag, context-menu and extend
                                 // handlers identify the unit from the sender's Name, so every
                                 // control in the row gets the same string, and any change to this
@@ -231,9 +231,9 @@ namespace ObroTia
                                     label2.Font = new Font("Webdings", 10f, FontStyle.Regular, GraphicsUnit.Point, 2);
                                     label2.Text = "6";
                                     label2.Size = new Size(20, 20);
-                                    // The glyph is placed 27 px (0x1b) from the right edge of the
+                                    // The glyph is placed 27 px from the right edge of the
                                     // bar. This leaves room for its 20 px width plus a margin.
-                                    label2.Location = new Point(panel2.Width - 0x1b, 0);
+                                    label2.Location = new Point(panel2.Width - 27, 0);
                                     label2.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
                                     panel2.Controls.Add(label2);
                                     // A double-click on the bar or its text, or a single click on
@@ -252,12 +252,12 @@ namespace ObroTia
                             {
                                 Panel panel3 = new Panel();
                                 panel3.Location = new Point(0, y);
-                                panel3.Size = new Size(panTeamsMC11.Width, 0x18);
+                                panel3.Size = new Size(panTeamsMC11.Width, 24);
                                 panTeamsMC11.Controls.Add(panel3);
                                 Panel panel4 = new Panel();
                                 Label label3 = new Label();
                                 panel4.Location = new Point(0, 0);
-                                panel4.Size = new Size(panel3.Width, 0x18);
+                                panel4.Size = new Size(panel3.Width, 24);
                                 panel4.ContextMenuStrip = contextTeams;
                                 panel4.MouseMove += new MouseEventHandler(panEMdrag);
                                 label3.MouseMove += new MouseEventHandler(panEMdrag);
@@ -328,15 +328,15 @@ namespace ObroTia
                                 // list with one 20 px line per patient.
                                 Panel panel5 = new Panel();
                                 panel5.Location = new Point(0, y);
-                                // The outer panel is 34 (0x22) + 20n px high: 24 for the bar plus
+                                // The outer panel is 34 + 20n px high: 24 for the bar plus
                                 // 10 + 20n for the list. For example, 2 patients give 74 px; with
                                 // the 40 + 20n step below that leaves a 6 px gap.
-                                panel5.Size = new Size(panTeamsMC11.Width, 0x22 + (20 * SANobjects.einsatzmittel[iEM].patient.Count));
+                                panel5.Size = new Size(panTeamsMC11.Width, 34 + (20 * SANobjects.einsatzmittel[iEM].patient.Count));
                                 panTeamsMC11.Controls.Add(panel5);
                                 Panel panel6 = new Panel();
                                 Label label4 = new Label();
                                 panel6.Location = new Point(0, 0);
-                                panel6.Size = new Size(panel5.Width, 0x18);
+                                panel6.Size = new Size(panel5.Width, 24);
                                 panel6.ContextMenuStrip = contextTeams;
                                 panel6.MouseMove += new MouseEventHandler(panEMdrag);
                                 label4.MouseMove += new MouseEventHandler(panEMdrag);
@@ -397,12 +397,12 @@ namespace ObroTia
                                 label4.Location = new Point(6, 5);
                                 panel6.Controls.Add(label4);
                                 Panel panel7 = new Panel();
-                                // The list is indented 16 px (0x10) and starts directly below the
+                                // The list is indented 16 px and starts directly below the
                                 // 24 px bar.
-                                panel7.Location = new Point(0x10, 0x18);
+                                panel7.Location = new Point(16, 24);
                                 // The list height is 20 px per patient plus 10 px of padding,
                                 // which is enough for the first line at 7 plus n lines of 20.
-                                panel7.Size = new Size(panel5.Width - 0x10, (SANobjects.einsatzmittel[iEM].patient.Count * 20) + 10);
+                                panel7.Size = new Size(panel5.Width - 16, (SANobjects.einsatzmittel[iEM].patient.Count * 20) + 10);
                                 panel7.BackColor = Color.White;
                                 panel5.Controls.Add(panel7);
                                 // The first patient line starts 7 px into the list, and each
@@ -411,7 +411,7 @@ namespace ObroTia
                                 for (int j = 0; j < SANobjects.einsatzmittel[iEM].patient.Count; j++)
                                 {
                                     // Each patient line is a LinkLabel showing the id at x 6,
-                                    // followed by a plain Label with the name at x 45 (0x2d).
+                                    // followed by a plain Label with the name at x 45.
                                     LinkLabel label5 = new LinkLabel();
                                     label5.Location = new Point(6, ypP);
                                     // ElementAt(j) walks the collection by position, so lines
@@ -419,7 +419,7 @@ namespace ObroTia
                                     label5.Text = SANobjects.einsatzmittel[iEM].patient.ElementAt(j).id.ToString();
                                     label5.AutoSize = true;
                                     Label label6 = new Label();
-                                    label6.Location = new Point(0x2d, ypP);
+                                    label6.Location = new Point(45, ypP);
                                     label6.Text = SANobjects.einsatzmittel[iEM].patient.ElementAt(j).name;
                                     label6.AutoSize = true;
                                     panel7.Controls.Add(label5);
@@ -434,7 +434,7 @@ namespace ObroTia
                                 label7.Text = "5";
                                 label7.Size = new Size(20, 20);
                                 // This glyph sits 2 px lower than the one on collapsed rows.
-                                label7.Location = new Point(panel6.Width - 0x1b, 2);
+                                label7.Location = new Point(panel6.Width - 27, 2);
                                 label7.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
                                 panel6.Controls.Add(label7);
                                 panel6.DoubleClick += new EventHandler(panTeam_extend);
@@ -462,12 +462,12 @@ namespace ObroTia
                             {
                                 Panel panel8 = new Panel();
                                 panel8.Location = new Point(0, y);
-                                panel8.Size = new Size(panTeamsMC11.Width, 0x18);
+                                panel8.Size = new Size(panTeamsMC11.Width, 24);
                                 panTeamsMC11.Controls.Add(panel8);
                                 Panel panel9 = new Panel();
                                 Label label8 = new Label();
                                 panel9.Location = new Point(0, 0);
-                                panel9.Size = new Size(panel8.Width, 0x18);
+                                panel9.Size = new Size(panel8.Width, 24);
                                 // Site controls are named with the id alone, without the "°status"
                                 // suffix used for units, and panMC_extend reads that Name.
                                 panel9.Name = "" + SANobjects.MCOverview[iMC].id;
@@ -504,7 +504,7 @@ namespace ObroTia
                                     label9.Font = new Font("Webdings", 10f, FontStyle.Regular, GraphicsUnit.Point, 2);
                                     label9.Text = "6";
                                     label9.Size = new Size(20, 20);
-                                    label9.Location = new Point(panel9.Width - 0x1b, 0);
+                                    label9.Location = new Point(panel9.Width - 27, 0);
                                     label9.Name = "" + SANobjects.MCOverview[iMC].id;
                                     panel9.Controls.Add(label9);
                                     panel9.DoubleClick += new EventHandler(panMC_extend);
@@ -517,12 +517,12 @@ namespace ObroTia
                             {
                                 Panel panel10 = new Panel();
                                 panel10.Location = new Point(0, y);
-                                panel10.Size = new Size(panTeamsMC11.Width, 0x18);
+                                panel10.Size = new Size(panTeamsMC11.Width, 24);
                                 panTeamsMC11.Controls.Add(panel10);
                                 Panel panel11 = new Panel();
                                 Label label10 = new Label();
                                 panel11.Location = new Point(0, 0);
-                                panel11.Size = new Size(panel10.Width, 0x18);
+                                panel11.Size = new Size(panel10.Width, 24);
                                 panel11.Name = "" + SANobjects.MCOverview[iMC].id;
                                 if (SANobjects.MCOverview[iMC].status == 1)
                                 {
@@ -554,14 +554,14 @@ namespace ObroTia
                                 // then green.
                                 Panel panel12 = new Panel();
                                 panel12.Location = new Point(0, y);
-                                // The height is 20·betten + 34 (0x22). For example, 5 beds give
+                                // The height is 20·betten + 34. For example, 5 beds give
                                 // 134 px, and the step of 40 + 20·betten leaves a 6 px gap.
-                                panel12.Size = new Size(panTeamsMC11.Width, SANobjects.MCOverview[iMC].betten * 20 + 0x22);
+                                panel12.Size = new Size(panTeamsMC11.Width, SANobjects.MCOverview[iMC].betten * 20 + 34);
                                 panTeamsMC11.Controls.Add(panel12);
                                 Panel panel13 = new Panel();
                                 Label label11 = new Label();
                                 panel13.Location = new Point(0, 0);
-                                panel13.Size = new Size(panel12.Width, 0x18);
+                                panel13.Size = new Size(panel12.Width, 24);
                                 panel13.Name = "" + SANobjects.MCOverview[iMC].id;
                                 if (SANobjects.MCOverview[iMC].status == 1)
                                 {
@@ -585,11 +585,11 @@ namespace ObroTia
                                 label11.Location = new Point(6, 5);
                                 panel13.Controls.Add(label11);
                                 Panel panel14 = new Panel();
-                                panel14.Location = new Point(0x10, 0x18);
+                                panel14.Location = new Point(16, 24);
                                 // The list is sized by betten. The lines drawn below number Brot +
                                 // Bgelb + Bgrün, so the list fits only while that sum does not
                                 // exceed betten.
-                                panel14.Size = new Size(panel12.Width - 0x10, (SANobjects.MCOverview[iMC].betten * 20) + 10);
+                                panel14.Size = new Size(panel12.Width - 16, (SANobjects.MCOverview[iMC].betten * 20) + 10);
                                 panel14.BackColor = Color.White;
                                 panel12.Controls.Add(panel14);
                                 // The coloured side bars start 4 px down, which is 3 px above the
@@ -651,7 +651,7 @@ namespace ObroTia
                                         label12.Text = patRot.ElementAt(j).id.ToString();
                                         label12.AutoSize = true;
                                         Label label13 = new Label();
-                                        label13.Location = new Point(0x2d, ypP2);
+                                        label13.Location = new Point(45, ypP2);
                                         label13.Text = patRot.ElementAt(j).name;
                                         label13.AutoSize = true;
                                         panel14.Controls.Add(label12);
@@ -667,7 +667,7 @@ namespace ObroTia
                                         label14.Text = "";
                                         label14.AutoSize = true;
                                         Label label15 = new Label();
-                                        label15.Location = new Point(0x2d, ypP2);
+                                        label15.Location = new Point(45, ypP2);
                                         label15.Text = "-";
                                         label15.AutoSize = true;
                                         panel14.Controls.Add(label14);
@@ -686,7 +686,7 @@ namespace ObroTia
                                         label16.Text = patGelb.ElementAt(j).id.ToString();
                                         label16.AutoSize = true;
                                         Label label17 = new Label();
-                                        label17.Location = new Point(0x2d, ypP2);
+                                        label17.Location = new Point(45, ypP2);
                                         label17.Text = patGelb.ElementAt(j).name;
                                         label17.AutoSize = true;
                                         panel14.Controls.Add(label16);
@@ -699,7 +699,7 @@ namespace ObroTia
                                         label18.Text = "";
                                         label18.AutoSize = true;
                                         Label label19 = new Label();
-                                        label19.Location = new Point(0x2d, ypP2);
+                                        label19.Location = new Point(45, ypP2);
                                         label19.Text = "-";
                                         label19.AutoSize = true;
                                         panel14.Controls.Add(label18);
@@ -718,7 +718,7 @@ namespace ObroTia
                                         label20.Text = patGrün.ElementAt(j).id.ToString();
                                         label20.AutoSize = true;
                                         Label label21 = new Label();
-                                        label21.Location = new Point(0x2d, ypP2);
+                                        label21.Location = new Point(45, ypP2);
                                         label21.Text = patGrün.ElementAt(j).name;
                                         label21.AutoSize = true;
                                         panel14.Controls.Add(label20);
@@ -731,7 +731,7 @@ namespace ObroTia
                                         label22.Text = "";
                                         label22.AutoSize = true;
                                         Label label23 = new Label();
-                                        label23.Location = new Point(0x2d, ypP2);
+                                        label23.Location = new Point(45, ypP2);
                                         label23.Text = "-";
                                         label23.AutoSize = true;
                                         panel14.Controls.Add(label22);
@@ -746,7 +746,7 @@ namespace ObroTia
                                 label24.Font = new Font("Webdings", 10f, FontStyle.Regular, GraphicsUnit.Point, 2);
                                 label24.Text = "5";
                                 label24.Size = new Size(20, 20);
-                                label24.Location = new Point(panel13.Width - 0x1b, 2);
+                                label24.Location = new Point(panel13.Width - 27, 2);
                                 // The glyph carries the site id as its Name, so a click on it
                                 // resolves to the same site as the bar.
                                 label24.Name = "" + SANobjects.MCOverview[iMC].id;
@@ -814,12 +814,12 @@ namespace ObroTia
                             {
                                 Panel panel18 = new Panel();
                                 panel18.Location = new Point(0, ypos1);
-                                panel18.Size = new Size(panTeamsMC11.Width, 0x18);
+                                panel18.Size = new Size(panTeamsMC11.Width, 24);
                                 panTeamsMC11.Controls.Add(panel18);
                                 Panel panel19 = new Panel();
                                 Label label25 = new Label();
                                 panel19.Location = new Point(0, 0);
-                                panel19.Size = new Size(panel18.Width, 0x18);
+                                panel19.Size = new Size(panel18.Width, 24);
                                 // The "id°status" Name format matches the one-column copy; the
                                 // handlers rely on it.
                                 panel19.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
@@ -892,7 +892,7 @@ namespace ObroTia
                                     label26.Font = new Font("Webdings", 10f, FontStyle.Regular, GraphicsUnit.Point, 2);
                                     label26.Text = "6";
                                     label26.Size = new Size(20, 20);
-                                    label26.Location = new Point(panel19.Width - 0x1b, 0);
+                                    label26.Location = new Point(panel19.Width - 27, 0);
                                     label26.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
                                     panel19.Controls.Add(label26);
                                     panel19.DoubleClick += new EventHandler(panTeam_extend);
@@ -907,12 +907,12 @@ namespace ObroTia
                             {
                                 Panel panel20 = new Panel();
                                 panel20.Location = new Point(0, ypos1);
-                                panel20.Size = new Size(panTeamsMC11.Width, 0x18);
+                                panel20.Size = new Size(panTeamsMC11.Width, 24);
                                 panTeamsMC11.Controls.Add(panel20);
                                 Panel panel21 = new Panel();
                                 Label label27 = new Label();
                                 panel21.Location = new Point(0, 0);
-                                panel21.Size = new Size(panel20.Width, 0x18);
+                                panel21.Size = new Size(panel20.Width, 24);
                                 panel21.ContextMenuStrip = contextTeams;
                                 panel21.MouseMove += new MouseEventHandler(panEMdrag);
                                 label27.MouseMove += new MouseEventHandler(panEMdrag);
@@ -980,12 +980,12 @@ namespace ObroTia
                                 // one-column layout.
                                 Panel panel22 = new Panel();
                                 panel22.Location = new Point(0, ypos1);
-                                panel22.Size = new Size(panTeamsMC11.Width, 0x22 + (20 * SANobjects.einsatzmittel[iEM].patient.Count));
+                                panel22.Size = new Size(panTeamsMC11.Width, 34 + (20 * SANobjects.einsatzmittel[iEM].patient.Count));
                                 panTeamsMC11.Controls.Add(panel22);
                                 Panel panel23 = new Panel();
                                 Label label28 = new Label();
                                 panel23.Location = new Point(0, 0);
-                                panel23.Size = new Size(panel22.Width, 0x18);
+                                panel23.Size = new Size(panel22.Width, 24);
                                 panel23.ContextMenuStrip = contextTeams;
                                 panel23.MouseMove += new MouseEventHandler(panEMdrag);
                                 label28.MouseMove += new MouseEventHandler(panEMdrag);
@@ -1046,8 +1046,8 @@ namespace ObroTia
                                 label28.Location = new Point(6, 5);
                                 panel23.Controls.Add(label28);
                                 Panel panel24 = new Panel();
-                                panel24.Location = new Point(0x10, 0x18);
-                                panel24.Size = new Size(panel22.Width - 0x10, (SANobjects.einsatzmittel[iEM].patient.Count * 20) + 10);
+                                panel24.Location = new Point(16, 24);
+                                panel24.Size = new Size(panel22.Width - 16, (SANobjects.einsatzmittel[iEM].patient.Count * 20) + 10);
                                 panel24.BackColor = Color.White;
                                 panel22.Controls.Add(panel24);
                                 // The patient lines start at 7 px and are 20 px apart.
@@ -1059,7 +1059,7 @@ namespace ObroTia
                                     label29.Text = SANobjects.einsatzmittel[iEM].patient.ElementAt(j).id.ToString();
                                     label29.AutoSize = true;
                                     Label label30 = new Label();
-                                    label30.Location = new Point(0x2d, ypP);
+                                    label30.Location = new Point(45, ypP);
                                     label30.Text = SANobjects.einsatzmittel[iEM].patient.ElementAt(j).name;
                                     label30.AutoSize = true;
                                     panel24.Controls.Add(label29);
@@ -1071,7 +1071,7 @@ namespace ObroTia
                                 label31.Font = new Font("Webdings", 10f, FontStyle.Regular, GraphicsUnit.Point, 2);
                                 label31.Text = "5";
                                 label31.Size = new Size(20, 20);
-                                label31.Location = new Point(panel23.Width - 0x1b, 2);
+                                label31.Location = new Point(panel23.Width - 27, 2);
                                 label31.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
                                 panel23.Controls.Add(label31);
                                 panel23.DoubleClick += new EventHandler(panTeam_extend);
@@ -1096,12 +1096,12 @@ namespace ObroTia
                             {
                                 Panel panel25 = new Panel();
                                 panel25.Location = new Point(0, ypos2);
-                                panel25.Size = new Size(panTeamsMC21.Width, 0x18);
+                                panel25.Size = new Size(panTeamsMC21.Width, 24);
                                 panTeamsMC21.Controls.Add(panel25);
                                 Panel panel26 = new Panel();
                                 Label label32 = new Label();
                                 panel26.Location = new Point(0, 0);
-                                panel26.Size = new Size(panel25.Width, 0x18);
+                                panel26.Size = new Size(panel25.Width, 24);
                                 // Sites are named by id only, as panMC_extend expects.
                                 panel26.Name = "" + SANobjects.MCOverview[iMC].id;
                                 if (SANobjects.MCOverview[iMC].status == 1)
@@ -1135,7 +1135,7 @@ namespace ObroTia
                                     label33.Font = new Font("Webdings", 10f, FontStyle.Regular, GraphicsUnit.Point, 2);
                                     label33.Text = "6";
                                     label33.Size = new Size(20, 20);
-                                    label33.Location = new Point(panel26.Width - 0x1b, 0);
+                                    label33.Location = new Point(panel26.Width - 27, 0);
                                     label33.Name = "" + SANobjects.MCOverview[iMC].id;
                                     panel26.DoubleClick += new EventHandler(panMC_extend);
                                     label32.DoubleClick += new EventHandler(panMC_extend);
@@ -1148,12 +1148,12 @@ namespace ObroTia
                             {
                                 Panel panel27 = new Panel();
                                 panel27.Location = new Point(0, ypos2);
-                                panel27.Size = new Size(panTeamsMC21.Width, 0x18);
+                                panel27.Size = new Size(panTeamsMC21.Width, 24);
                                 panTeamsMC21.Controls.Add(panel27);
                                 Panel panel28 = new Panel();
                                 Label label34 = new Label();
                                 panel28.Location = new Point(0, 0);
-                                panel28.Size = new Size(panel27.Width, 0x18);
+                                panel28.Size = new Size(panel27.Width, 24);
                                 panel28.Name = "" + SANobjects.MCOverview[iMC].id;
                                 if (SANobjects.MCOverview[iMC].status == 1)
                                 {
@@ -1183,12 +1183,12 @@ namespace ObroTia
                                 Panel panel29 = new Panel();
                                 panel29.Location = new Point(0, ypos2);
                                 // The panel is 20·betten + 34 px high, as in the one-column copy.
-                                panel29.Size = new Size(panTeamsMC21.Width, SANobjects.MCOverview[iMC].betten * 20 + 0x22);
+                                panel29.Size = new Size(panTeamsMC21.Width, SANobjects.MCOverview[iMC].betten * 20 + 34);
                                 panTeamsMC21.Controls.Add(panel29);
                                 Panel panel30 = new Panel();
                                 Label label35 = new Label();
                                 panel30.Location = new Point(0, 0);
-                                panel30.Size = new Size(panel29.Width, 0x18);
+                                panel30.Size = new Size(panel29.Width, 24);
                                 panel30.Name = "" + SANobjects.MCOverview[iMC].id;
                                 if (SANobjects.MCOverview[iMC].status == 1)
                                 {
@@ -1212,10 +1212,10 @@ namespace ObroTia
                                 label35.Location = new Point(6, 5);
                                 panel30.Controls.Add(label35);
                                 Panel panel31 = new Panel();
-                                panel31.Location = new Point(0x10, 0x18);
+                                panel31.Location = new Point(16, 24);
                                 // The list is sized by betten, while the slot lines drawn below
                                 // follow Brot + Bgelb + Bgrün.
-                                panel31.Size = new Size(panel29.Width - 0x10, (SANobjects.MCOverview[iMC].betten * 20) + 10);
+                                panel31.Size = new Size(panel29.Width - 16, (SANobjects.MCOverview[iMC].betten * 20) + 10);
                                 panel31.BackColor = Color.White;
                                 panel29.Controls.Add(panel31);
                                 // The triage strips start at 4 px and stack red, yellow and green
@@ -1271,7 +1271,7 @@ namespace ObroTia
                                         label36.Text = patRot.ElementAt(j).id.ToString();
                                         label36.AutoSize = true;
                                         Label label37 = new Label();
-                                        label37.Location = new Point(0x2d, ypP2);
+                                        label37.Location = new Point(45, ypP2);
                                         label37.Text = patRot.ElementAt(j).name;
                                         label37.AutoSize = true;
                                         panel31.Controls.Add(label36);
@@ -1284,7 +1284,7 @@ namespace ObroTia
                                         label38.Text = "";
                                         label38.AutoSize = true;
                                         Label label39 = new Label();
-                                        label39.Location = new Point(0x2d, ypP2);
+                                        label39.Location = new Point(45, ypP2);
                                         label39.Text = "-";
                                         label39.AutoSize = true;
                                         panel31.Controls.Add(label38);
@@ -1303,7 +1303,7 @@ namespace ObroTia
                                         label40.Text = patGelb.ElementAt(j).id.ToString();
                                         label40.AutoSize = true;
                                         Label label41 = new Label();
-                                        label41.Location = new Point(0x2d, ypP2);
+                                        label41.Location = new Point(45, ypP2);
                                         label41.Text = patGelb.ElementAt(j).name;
                                         label41.AutoSize = true;
                                         panel31.Controls.Add(label40);
@@ -1316,7 +1316,7 @@ namespace ObroTia
                                         label42.Text = "";
                                         label42.AutoSize = true;
                                         Label label43 = new Label();
-                                        label43.Location = new Point(0x2d, ypP2);
+                                        label43.Location = new Point(45, ypP2);
                                         label43.Text = "-";
                                         label43.AutoSize = true;
                                         panel31.Controls.Add(label42);
@@ -1335,7 +1335,7 @@ namespace ObroTia
                                         label44.Text = patGrün.ElementAt(j).id.ToString();
                                         label44.AutoSize = true;
                                         Label label45 = new Label();
-                                        label45.Location = new Point(0x2d, ypP2);
+                                        label45.Location = new Point(45, ypP2);
                                         label45.Text = patGrün.ElementAt(j).name;
                                         label45.AutoSize = true;
                                         panel31.Controls.Add(label44);
@@ -1348,7 +1348,7 @@ namespace ObroTia
                                         label46.Text = "";
                                         label46.AutoSize = true;
                                         Label label47 = new Label();
-                                        label47.Location = new Point(0x2d, ypP2);
+                                        label47.Location = new Point(45, ypP2);
                                         label47.Text = "-";
                                         label47.AutoSize = true;
                                         panel31.Controls.Add(label46);
@@ -1363,7 +1363,7 @@ namespace ObroTia
                                 label48.Font = new Font("Webdings", 10f, FontStyle.Regular, GraphicsUnit.Point, 2);
                                 label48.Text = "5";
                                 label48.Size = new Size(20, 20);
-                                label48.Location = new Point(panel30.Width - 0x1b, 2);
+                                label48.Location = new Point(panel30.Width - 27, 2);
                                 label48.Name = "" + SANobjects.MCOverview[iMC].id;
                                 panel30.Controls.Add(label48);
                                 panel30.DoubleClick += new EventHandler(panMC_extend);
