@@ -53,36 +53,36 @@ namespace ObroTia
             // Pixel heights the content will need. Every row advances the drawing position by 30
             // (24 drawn plus 6 gap), so these sums must follow the same steps the drawing code
             // uses further down.
-            int teamsNedded = 0;
-            int mcoverNedded = 0;
+            int teamsNeeded = 0;
+            int mcoverNeeded = 0;
 
-            #region GET NEDDED HEIGHT
+            #region GET NEEDED HEIGHT
             if (emsorted != null)
             {
                 // Every unit in the list is already shown, so this counts every unit at 30 px.
-                teamsNedded += emsorted.FindAll(x => x.shown == true).Count * 30;
+                teamsNeeded += emsorted.FindAll(x => x.shown).Count * 30;
                 foreach (var em in emsorted.FindAll(x => x.shown && x.extended && x.patient.Count > 0))
                 {
                     // An extended unit with patients takes 40 + 20·n in total while drawing; its
                     // 30 is counted above, so only the extra 10 + 20·n is added here. Example: 3
                     // units, one of them extended with 2 patients, plus 2 sections gives 3·30 +
                     // (10 + 40) + 2·30 = 200.
-                    teamsNedded += 10 + 20 * em.patient.Count;
+                    teamsNeeded += 10 + 20 * em.patient.Count;
                 }
                 // Header height is reserved for every section in KMeinsatzabschnitte, not only
                 // those that have units in the list, so the estimate can be larger than the drawn
                 // content.
-                teamsNedded += SANobjects.KMeinsatzabschnitte.Count * 30;
+                teamsNeeded += SANobjects.KMeinsatzabschnitte.Count * 30;
             }
             if (SANobjects.MCOverview != null)
             {
                 // The same rule applies to the overview: 30 per shown entry, plus 10 + 20·betten
                 // for each extended entry with beds. This matches the 40 + 20·betten it advances
                 // while drawing.
-                mcoverNedded += SANobjects.MCOverview.FindAll(x => x.shown == true).Count * 30;
+                mcoverNeeded += SANobjects.MCOverview.FindAll(x => x.shown).Count * 30;
                 foreach (var mc in SANobjects.MCOverview.FindAll(x => x.shown && x.extended && x.betten > 0))
                 {
-                    mcoverNedded += 10 + 20 * mc.betten;
+                    mcoverNeeded += 10 + 20 * mc.betten;
                 }
             }
             #endregion
@@ -91,7 +91,7 @@ namespace ObroTia
             #region TEAMS 1
             if (this.rows == 1)
             {
-                var gesamt = teamsNedded + mcoverNedded;
+                var gesamt = teamsNeeded + mcoverNeeded;
                 // In one-row mode both lists share panTeamsMC11, so their combined height decides
                 // whether scrolling is needed.
                 if (gesamt > panTeamsMC10.Height)
@@ -661,23 +661,23 @@ namespace ObroTia
 
                             // Patients are split by triage: 1 red, 2 yellow, 3 green. Any other
                             // triage value is left out of the list.
-                            List<OverviewPatient> tja0 = new List<OverviewPatient>();
-                            List<OverviewPatient> tja1 = new List<OverviewPatient>();
-                            List<OverviewPatient> tja2 = new List<OverviewPatient>();
+                            List<OverviewPatient> patRot = new List<OverviewPatient>();
+                            List<OverviewPatient> patGelb = new List<OverviewPatient>();
+                            List<OverviewPatient> patGrün = new List<OverviewPatient>();
 
                             for (int j = 0; j < SANobjects.MCOverview[i].patient.Count; j++)
                             {
                                 if (SANobjects.MCOverview[i].patient.ElementAt(j).triage == 1)
                                 { //red
-                                    tja0.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
+                                    patRot.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
                                 }
                                 else if (SANobjects.MCOverview[i].patient.ElementAt(j).triage == 2)
                                 { //yellow
-                                    tja1.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
+                                    patGelb.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
                                 }
                                 else  if (SANobjects.MCOverview[i].patient.ElementAt(j).triage == 3)
                                 { //green
-                                    tja2.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
+                                    patGrün.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
                                 }
                             }
 
@@ -687,16 +687,16 @@ namespace ObroTia
                             // first Brot of them are listed.
                             for (int j = 0; j < SANobjects.MCOverview[i].Brot; j++)
                             {
-                                if (j < tja0.Count)
+                                if (j < patRot.Count)
                                 {
                                     LinkLabel labMPlink = new LinkLabel();
                                     labMPlink.Location = new Point(6, ypP2);
-                                    labMPlink.Text = tja0.ElementAt(j).id.ToString();
+                                    labMPlink.Text = patRot.ElementAt(j).id.ToString();
                                     labMPlink.AutoSize = true;
 
                                     Label labMPidE = new Label();
                                     labMPidE.Location = new Point(45, ypP2);
-                                    labMPidE.Text = tja0.ElementAt(j).name;
+                                    labMPidE.Text = patRot.ElementAt(j).name;
                                     labMPidE.AutoSize = true;
 
                                     panPat.Controls.Add(labMPlink);
@@ -724,16 +724,16 @@ namespace ObroTia
                             // not reset between categories.
                             for (int j = 0; j < SANobjects.MCOverview[i].Bgelb; j++)
                             {
-                                if (j < tja1.Count)
+                                if (j < patGelb.Count)
                                 {
                                     LinkLabel labMPlink = new LinkLabel();
                                     labMPlink.Location = new Point(6, ypP2);
-                                    labMPlink.Text = tja1.ElementAt(j).id.ToString();
+                                    labMPlink.Text = patGelb.ElementAt(j).id.ToString();
                                     labMPlink.AutoSize = true;
 
                                     Label labMPidE = new Label();
                                     labMPidE.Location = new Point(45, ypP2);
-                                    labMPidE.Text = tja1.ElementAt(j).name;
+                                    labMPidE.Text = patGelb.ElementAt(j).name;
                                     labMPidE.AutoSize = true;
 
                                     panPat.Controls.Add(labMPlink);
@@ -758,16 +758,16 @@ namespace ObroTia
                             }
                             for (int j = 0; j < SANobjects.MCOverview[i].Bgrün; j++)
                             {
-                                if (j < tja2.Count)
+                                if (j < patGrün.Count)
                                 {
                                     LinkLabel labMPlink = new LinkLabel();
                                     labMPlink.Location = new Point(6, ypP2);
-                                    labMPlink.Text = tja2.ElementAt(j).id.ToString();
+                                    labMPlink.Text = patGrün.ElementAt(j).id.ToString();
                                     labMPlink.AutoSize = true;
 
                                     Label labMPidE = new Label();
                                     labMPidE.Location = new Point(45, ypP2);
-                                    labMPidE.Text = tja2.ElementAt(j).name;
+                                    labMPidE.Text = patGrün.ElementAt(j).name;
                                     labMPidE.AutoSize = true;
 
                                     panPat.Controls.Add(labMPlink);
@@ -821,31 +821,31 @@ namespace ObroTia
             {
                 // In two-row mode each column is sized and scrolled on its own: units against
                 // panTeamsMC10/scrTeams1, and the overview against panTeamsMC20/scrTeams2.
-                if (teamsNedded > panTeamsMC10.Height)
+                if (teamsNeeded > panTeamsMC10.Height)
                 {
                     scrTeams1.Visible = true;
                     panTeamsMC11.Width = panTeamsMC10.Width - scrTeams1.Width;
-                    panTeamsMC11.Height = teamsNedded;
+                    panTeamsMC11.Height = teamsNeeded;
                     scrTeams1.Maximum = panTeamsMC11.Height - panTeamsMC10.Height;
                 }
                 else
                 {
                     scrTeams1.Visible = false;
                     panTeamsMC11.Width = panTeamsMC10.Width;
-                    panTeamsMC11.Height = teamsNedded;
+                    panTeamsMC11.Height = teamsNeeded;
                 }
-                if (mcoverNedded > panTeamsMC20.Height)
+                if (mcoverNeeded > panTeamsMC20.Height)
                 {
                     scrTeams2.Visible = true;
                     panTeamsMC21.Width = panTeamsMC20.Width - scrTeams2.Width;
-                    panTeamsMC21.Height = mcoverNedded;
+                    panTeamsMC21.Height = mcoverNeeded;
                     scrTeams2.Maximum = panTeamsMC21.Height - panTeamsMC20.Height;
                 }
                 else
                 {
                     scrTeams2.Visible = false;
                     panTeamsMC21.Width = panTeamsMC20.Width;
-                    panTeamsMC21.Height = mcoverNedded;
+                    panTeamsMC21.Height = mcoverNeeded;
                 }
 
                 // There are separate drawing positions for the two columns, each starting at 0 in
@@ -1337,23 +1337,23 @@ namespace ObroTia
                             panPat.Controls.Add(panGreen);
                             ypP += 20 * SANobjects.MCOverview[i].Bgrün;
 
-                            List<OverviewPatient> tja0 = new List<OverviewPatient>();
-                            List<OverviewPatient> tja1 = new List<OverviewPatient>();
-                            List<OverviewPatient> tja2 = new List<OverviewPatient>();
+                            List<OverviewPatient> patRot = new List<OverviewPatient>();
+                            List<OverviewPatient> patGelb = new List<OverviewPatient>();
+                            List<OverviewPatient> patGrün = new List<OverviewPatient>();
 
                             for (int j = 0; j < SANobjects.MCOverview[i].patient.Count; j++)
                             {
                                 if (SANobjects.MCOverview[i].patient.ElementAt(j).triage == 1)
                                 { //red
-                                    tja0.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
+                                    patRot.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
                                 }
                                 else if (SANobjects.MCOverview[i].patient.ElementAt(j).triage == 2)
                                 { //yellow
-                                    tja1.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
+                                    patGelb.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
                                 }
                                 else if (SANobjects.MCOverview[i].patient.ElementAt(j).triage == 3)
                                 { //green
-                                    tja2.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
+                                    patGrün.Add(SANobjects.MCOverview[i].patient.ElementAt(j));
                                 }
                             }
 
@@ -1363,16 +1363,16 @@ namespace ObroTia
                             int ypP2 = 7;
                             for (int j = 0; j < SANobjects.MCOverview[i].Brot; j++)
                             {
-                                if (j < tja0.Count)
+                                if (j < patRot.Count)
                                 {
                                     LinkLabel labMPlink = new LinkLabel();
                                     labMPlink.Location = new Point(6, ypP2);
-                                    labMPlink.Text = tja0.ElementAt(j).id.ToString();
+                                    labMPlink.Text = patRot.ElementAt(j).id.ToString();
                                     labMPlink.AutoSize = true;
 
                                     Label labMPidE = new Label();
                                     labMPidE.Location = new Point(45, ypP2);
-                                    labMPidE.Text = tja0.ElementAt(j).name;
+                                    labMPidE.Text = patRot.ElementAt(j).name;
                                     labMPidE.AutoSize = true;
 
                                     panPat.Controls.Add(labMPlink);
@@ -1398,16 +1398,16 @@ namespace ObroTia
                             }
                             for (int j = 0; j < SANobjects.MCOverview[i].Bgelb; j++)
                             {
-                                if (j < tja1.Count)
+                                if (j < patGelb.Count)
                                 {
                                     LinkLabel labMPlink = new LinkLabel();
                                     labMPlink.Location = new Point(6, ypP2);
-                                    labMPlink.Text = tja1.ElementAt(j).id.ToString();
+                                    labMPlink.Text = patGelb.ElementAt(j).id.ToString();
                                     labMPlink.AutoSize = true;
 
                                     Label labMPidE = new Label();
                                     labMPidE.Location = new Point(45, ypP2);
-                                    labMPidE.Text = tja1.ElementAt(j).name;
+                                    labMPidE.Text = patGelb.ElementAt(j).name;
                                     labMPidE.AutoSize = true;
 
                                     panPat.Controls.Add(labMPlink);
@@ -1432,16 +1432,16 @@ namespace ObroTia
                             }
                             for (int j = 0; j < SANobjects.MCOverview[i].Bgrün; j++)
                             {
-                                if (j < tja2.Count)
+                                if (j < patGrün.Count)
                                 {
                                     LinkLabel labMPlink = new LinkLabel();
                                     labMPlink.Location = new Point(6, ypP2);
-                                    labMPlink.Text = tja2.ElementAt(j).id.ToString();
+                                    labMPlink.Text = patGrün.ElementAt(j).id.ToString();
                                     labMPlink.AutoSize = true;
 
                                     Label labMPidE = new Label();
                                     labMPidE.Location = new Point(45, ypP2);
-                                    labMPidE.Text = tja2.ElementAt(j).name;
+                                    labMPidE.Text = patGrün.ElementAt(j).name;
                                     labMPidE.AutoSize = true;
 
                                     panPat.Controls.Add(labMPlink);
