@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Drawing;
 using System.Xml.XPath;
 using GMap.NET;
 using GMap.NET.WindowsForms;
@@ -91,12 +90,12 @@ namespace ObroTia
                             tn.BackColor = Color.Orange;
                             tn.Expand();
                             List<Personal> LPs = SANobjects.einsatzkräfte.FindAll(x => x.einsatzabschnitt == SANobjects.KMeinsatzabschnitte[i].id);
-                            for (int i1 = 0; i1 < LPs.Count(); i1++)
+                            for (int j = 0; j < LPs.Count(); j++)
                             {
-                                TreeNode tn1 = new TreeNode(LPs[i1].ToString());
+                                TreeNode tn1 = new TreeNode(LPs[j].ToString());
                                 // The person's id is stored here so that AfterSelect can look the
                                 // record up again in SANobjects.einsatzkräfte.
-                                tn1.Tag = LPs[i1].id;
+                                tn1.Tag = LPs[j].id;
                                 tn.Nodes.Add(tn1);
                             }
                             trvEinsatzkräfte.Nodes.Add(tn);
@@ -110,10 +109,10 @@ namespace ObroTia
                         // Staff whose einsatzabschnitt is -1 are listed under "außer Dienst". The
                         // value -1 is also the id of the pseudo section added to cobxAbschnitt_T3.
                         List<Personal> LPs2 = SANobjects.einsatzkräfte.FindAll(x => x.einsatzabschnitt == -1);
-                        for (int i1 = 0; i1 < LPs2.Count(); i1++)
+                        for (int j = 0; j < LPs2.Count(); j++)
                         {
-                            TreeNode tn1 = new TreeNode(LPs2[i1].ToString());
-                            tn1.Tag = LPs2[i1].id;
+                            TreeNode tn1 = new TreeNode(LPs2[j].ToString());
+                            tn1.Tag = LPs2[j].id;
                             tn2.Nodes.Add(tn1);
                         }
                         trvEinsatzkräfte.Nodes.Add(tn2);        
@@ -135,10 +134,10 @@ namespace ObroTia
                             tn.BackColor = Color.GreenYellow;
                             tn.Expand();
                             List<Personal> LPs = SANobjects.einsatzkräfte.FindAll(x => x.MEDqualifikation == i);
-                            for (int i1 = 0; i1 < LPs.Count(); i1++)
+                            for (int j = 0; j < LPs.Count(); j++)
                             {
-                                TreeNode tn1 = new TreeNode(LPs[i1].ToString());
-                                tn1.Tag = LPs[i1].id;
+                                TreeNode tn1 = new TreeNode(LPs[j].ToString());
+                                tn1.Tag = LPs[j].id;
                                 tn.Nodes.Add(tn1);
                             }
                             trvEinsatzkräfte.Nodes.Add(tn);
@@ -163,10 +162,10 @@ namespace ObroTia
                             tn.BackColor = Color.LightBlue;
                             tn.Expand();
                             List<Personal> LPs = SANobjects.einsatzkräfte.FindAll(x => x.FÜqualifikation == i);
-                            for (int i1 = 0; i1 < LPs.Count(); i1++)
+                            for (int j = 0; j < LPs.Count(); j++)
                             {
-                                TreeNode tn1 = new TreeNode(LPs[i1].ToString());
-                                tn1.Tag = LPs[i1].id;
+                                TreeNode tn1 = new TreeNode(LPs[j].ToString());
+                                tn1.Tag = LPs[j].id;
                                 tn.Nodes.Add(tn1);
                             }
                             trvEinsatzkräfte.Nodes.Add(tn);
@@ -780,10 +779,10 @@ namespace ObroTia
                             tn.BackColor = Color.Orange;
                             tn.Expand();
                             List<Personal> LPs = SANobjects.einsatzkräfte.FindAll(x => x.einsatzabschnitt == SANobjects.KMeinsatzabschnitte[i].id);
-                            for (int i1 = 0; i1 < LPs.Count(); i1++)
+                            for (int j = 0; j < LPs.Count(); j++)
                             {
-                                TreeNode tn1 = new TreeNode(LPs[i1].ToString());
-                                tn1.Tag = LPs[i1].id;
+                                TreeNode tn1 = new TreeNode(LPs[j].ToString());
+                                tn1.Tag = LPs[j].id;
                                 tn.Nodes.Add(tn1);
                             }
                             trvEinsatzkräfte.Nodes.Add(tn);
@@ -795,10 +794,10 @@ namespace ObroTia
                         tn2.ForeColor = Color.White;
                         tn2.Expand();
                         List<Personal> LPs2 = SANobjects.einsatzkräfte.FindAll(x => x.einsatzabschnitt == -1);
-                        for (int i1 = 0; i1 < LPs2.Count(); i1++)
+                        for (int j = 0; j < LPs2.Count(); j++)
                         {
-                            TreeNode tn1 = new TreeNode(LPs2[i1].ToString());
-                            tn1.Tag = LPs2[i1].id;
+                            TreeNode tn1 = new TreeNode(LPs2[j].ToString());
+                            tn1.Tag = LPs2[j].id;
                             tn2.Nodes.Add(tn1);
                         }
                         trvEinsatzkräfte.Nodes.Add(tn2);        
@@ -817,10 +816,10 @@ namespace ObroTia
                             tn.BackColor = Color.GreenYellow;
                             tn.Expand();
                             List<Personal> LPs = SANobjects.einsatzkräfte.FindAll(x => x.MEDqualifikation == i);
-                            for (int i1 = 0; i1 < LPs.Count(); i1++)
+                            for (int j = 0; j < LPs.Count(); j++)
                             {
-                                TreeNode tn1 = new TreeNode(LPs[i1].ToString());
-                                tn1.Tag = LPs[i1].id;
+                                TreeNode tn1 = new TreeNode(LPs[j].ToString());
+                                tn1.Tag = LPs[j].id;
                                 tn.Nodes.Add(tn1);
                             }
                             trvEinsatzkräfte.Nodes.Add(tn);
@@ -841,10 +840,10 @@ namespace ObroTia
                             tn.BackColor = Color.LightBlue;
                             tn.Expand();
                             List<Personal> LPs = SANobjects.einsatzkräfte.FindAll(x => x.FÜqualifikation == i);
-                            for (int i1 = 0; i1 < LPs.Count(); i1++)
+                            for (int j = 0; j < LPs.Count(); j++)
                             {
-                                TreeNode tn1 = new TreeNode(LPs[i1].ToString());
-                                tn1.Tag = LPs[i1].id;
+                                TreeNode tn1 = new TreeNode(LPs[j].ToString());
+                                tn1.Tag = LPs[j].id;
                                 tn.Nodes.Add(tn1);
                             }
                             trvEinsatzkräfte.Nodes.Add(tn);
@@ -979,7 +978,7 @@ namespace ObroTia
                                     if (SANobjects.einsatzmittel[i].abschnitt == ((Einsatzabschnitt)cobxAbschnitt_T3.SelectedItem).id)
                                     { cobxZuteilung_T3.Items.Add(SANobjects.einsatzmittel[i]); }
                                 }
-                                cobxZuteilung_T3.SelectedItem = (int)-1;
+                                cobxZuteilung_T3.SelectedItem = -1;
                                 break;
                             }
 
@@ -991,7 +990,7 @@ namespace ObroTia
                                     if (SANobjects.versorgung[i].abschnitt == ((Einsatzabschnitt)cobxAbschnitt_T3.SelectedItem).id)
                                     { cobxZuteilung_T3.Items.Add(SANobjects.versorgung[i]); }
                                 }
-                                cobxZuteilung_T3.SelectedItem = (int)-1;
+                                cobxZuteilung_T3.SelectedItem = -1;
                                 break;
                             }
                     }
@@ -1042,7 +1041,7 @@ namespace ObroTia
                             if (SANobjects.einsatzmittel[i].abschnitt == ((Einsatzabschnitt)cobxAbschnitt_T3.SelectedItem).id)
                             { cobxZuteilung_T3.Items.Add(SANobjects.einsatzmittel[i]); }
                         }
-                        cobxZuteilung_T3.SelectedItem = (int)-1;
+                        cobxZuteilung_T3.SelectedItem = -1;
                         cobxZuteilung_T3.Enabled = true;
                         lblStatus_T3.Visible = false;
                         break;
@@ -1055,7 +1054,7 @@ namespace ObroTia
                             if (SANobjects.versorgung[i].abschnitt == ((Einsatzabschnitt)cobxAbschnitt_T3.SelectedItem).id)
                             { cobxZuteilung_T3.Items.Add(SANobjects.versorgung[i]); }
                         }
-                        cobxZuteilung_T3.SelectedItem = (int)-1;
+                        cobxZuteilung_T3.SelectedItem = -1;
                         cobxZuteilung_T3.Enabled = true;
                         lblStatus_T3.Visible = false;
                         break;
@@ -1155,7 +1154,7 @@ namespace ObroTia
             str += tbxTELprivat_T3.Text + "°";
             str += tbxTELmobil_T3.Text + "°";
             str += tbxTELdienst_T3.Text + "°";
-            str += tbxInfo_T3.Text + "°" + "*"; ;
+            str += tbxInfo_T3.Text + "°" + "*";
 
             MainForm.sendstring(str);
             trvEinsatzkräfte.Enabled = true;
@@ -1186,7 +1185,7 @@ namespace ObroTia
             str += tbxInfo_T3.Text + "°";
             // In the update message the person id comes last, after the info field. In the other
             // update messages it comes right after the code.
-            str += lblID_T3.Text.Remove(0, 4) + "°" + "*"; ;
+            str += lblID_T3.Text.Remove(0, 4) + "°" + "*";
 
             MainForm.sendstring(str);
             }
