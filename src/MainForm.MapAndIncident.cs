@@ -179,14 +179,14 @@ namespace ObroTia
                 // Context menu source names have the form "<id>°...", so the unit id is the first
                 // field. A Panel and a Label can both open this menu; the cast that does not match
                 // throws and is ignored, and Tid stays -1 if neither parses.
-                string[] strSplit = ((System.Windows.Forms.Panel)contextTeams.SourceControl).Name.ToString().Split('°');
+                string[] strSplit = ((System.Windows.Forms.Panel)contextTeams.SourceControl).Name.Split('°');
                 Tid = System.Int32.Parse(strSplit[0]);
             }
             catch { }
             // Für Mitglieder 
             try
             {
-                string[] strSplit = ((System.Windows.Forms.Label)contextTeams.SourceControl).Name.ToString().Split('°');
+                string[] strSplit = ((System.Windows.Forms.Label)contextTeams.SourceControl).Name.Split('°');
                 Tid = System.Int32.Parse(strSplit[0]);
             }
             catch { }
@@ -220,8 +220,8 @@ namespace ObroTia
         private void btnMPosition_Click(object sender, System.EventArgs e)
         {
             // The cast yields null when nothing is selected; the click then does nothing.
-            MedicalCenter rali = (MedicalCenter)M_lbxMC.SelectedItem;
-            if (rali == null)
+            MedicalCenter mc = (MedicalCenter)M_lbxMC.SelectedItem;
+            if (mc == null)
             {
                 return;
             }
@@ -231,23 +231,23 @@ namespace ObroTia
                 Karte = new GIS();
                 Karte.Show();
             }
-            if ((rali.xPos != 0) && (rali.yPos != 0))
+            if ((mc.xPos != 0) && (mc.yPos != 0))
             {
-                Karte.gMap.Position = new GMap.NET.PointLatLng(rali.xPos, rali.yPos);
+                Karte.gMap.Position = new GMap.NET.PointLatLng(mc.xPos, mc.yPos);
             }
-            Karte.MC_lblID.Text = "ID: " + rali.id;
-            Karte.MC_lblName.Text = rali.name;
-            Karte.MC_lblBetreuer.Text = MEDqualifikationID2TXT_long(rali.qualifikation);
-            Karte.MCid = rali.id;
+            Karte.MC_lblID.Text = "ID: " + mc.id;
+            Karte.MC_lblName.Text = mc.name;
+            Karte.MC_lblBetreuer.Text = MEDqualifikationID2TXT_long(mc.qualifikation);
+            Karte.MCid = mc.id;
             // Total places are the sum of the red, yellow and green capacities, for example 2 + 5
             // + 10 = 17. The occupied counts come from the three patient lists currently shown.
-            Karte.MC_lblPlätzeG.Text = (rali.PLÄTZEgelb + rali.PLÄTZEgrün + rali.PLÄTZErot).ToString();
+            Karte.MC_lblPlätzeG.Text = (mc.PLÄTZEgelb + mc.PLÄTZEgrün + mc.PLÄTZErot).ToString();
             Karte.MC_lblFPlätzeG.Text = (M_lbxRot.Items.Count + m_lbxGrün.Items.Count + M_lbxGelb.Items.Count).ToString();
-            Karte.MC_lblPlätze1.Text = rali.PLÄTZErot.ToString();
+            Karte.MC_lblPlätze1.Text = mc.PLÄTZErot.ToString();
             Karte.MC_lblFPlätze1.Text = M_lbxRot.Items.Count.ToString();
-            Karte.MC_lblPlätze2.Text = rali.PLÄTZEgelb.ToString();
+            Karte.MC_lblPlätze2.Text = mc.PLÄTZEgelb.ToString();
             Karte.MC_lblFPlätze2.Text = M_lbxGelb.Items.Count.ToString();
-            Karte.MC_lblPlätze3.Text = rali.PLÄTZEgrün.ToString();
+            Karte.MC_lblPlätze3.Text = mc.PLÄTZEgrün.ToString();
             Karte.MC_lblFPlätze3.Text = m_lbxGrün.Items.Count.ToString();
             Karte.tabBox.TabPages.Clear();
             Karte.tabBox.TabPages.Add(Karte.tabMC);
@@ -367,8 +367,7 @@ namespace ObroTia
             }
             try
             {
-                lbxItemPatient item = new lbxItemPatient();
-                item = (lbxItemPatient)lviPatienten.SelectedItems[0].Tag;
+                lbxItemPatient item = (lbxItemPatient)lviPatienten.SelectedItems[0].Tag;
                 P_lblNAME.Text = item.name + ", " + item.vorname;
                 P_lblID.Text = "ID: " + item.id;
                 try
