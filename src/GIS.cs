@@ -209,7 +209,7 @@ namespace ObroTia
 
         private void KeyEvent(object sender, KeyEventArgs e)
         {
-            if (OverlayPlacement == true)
+            if (OverlayPlacement)
             {
                 if (e.KeyCode == Keys.Left)
                 {
@@ -330,8 +330,8 @@ namespace ObroTia
                 // image, width is the limiting side. Either way the image is fitted inside the map
                 // with a 40 px margin on each side. Example: map 1000x800 (0.8) and image
                 // 2000x1000 (0.5) gives 920 wide by 460 high.
-                mapBV = (double)gMap.Height / (double)gMap.Width;
-                picBV = (double)pict.Size.Height / (double)pict.Size.Width;
+                mapBV = (double)gMap.Height / gMap.Width;
+                picBV = (double)pict.Size.Height / pict.Size.Width;
 
                 if (mapBV >= picBV)
                 {
@@ -691,34 +691,34 @@ namespace ObroTia
                 MC_lblName.Text = mc.name;
                 MC_lblBetreuer.Text = "(" + MainForm.MEDqualifikationID2TXT_short(mc.qualifikation) + ")";
 
-                int r = 0;
-                int g = 0;
-                int y = 0;
-                int f = 0;
-                // Patients with MCaktiv false are counted in r and shown nowhere. The remaining
-                // patients are sorted by einstufung 1, 2, 3 into g, y, f. Any other einstufung
+                int entlassen = 0;
+                int rot = 0;
+                int gelb = 0;
+                int grün = 0;
+                // Patients with MCaktiv false are counted in entlassen and shown nowhere. The remaining
+                // patients are sorted by einstufung 1, 2, 3 into rot, gelb, grün. Any other einstufung
                 // value is not counted.
                 for (int i = 0; i < mc.patient.Count; i++)
                 {
-                    if (mc.patient[i].MCaktiv == false) { r++; }
-                    else if (mc.patient[i].einstufung == 1) { g++; }
-                    else if (mc.patient[i].einstufung == 2) { y++; }
-                    else if (mc.patient[i].einstufung == 3) { f++; }
+                    if (!mc.patient[i].MCaktiv) { entlassen++; }
+                    else if (mc.patient[i].einstufung == 1) { rot++; }
+                    else if (mc.patient[i].einstufung == 2) { gelb++; }
+                    else if (mc.patient[i].einstufung == 3) { grün++; }
                 }
 
-                // The total row sums all three bed counts, and the occupied total is g+y+f.
+                // The total row sums all three bed counts, and the occupied total is rot+gelb+grün.
                 // Example: rot 1, gelb 2, grün 2 gives 5 places. With one patient each at
                 // einstufung 1 and 2 the row reads 2 / 5.
                 MC_lblPlätzeG.Text = (mc.PLÄTZEgelb + mc.PLÄTZEgrün + mc.PLÄTZErot).ToString();
-                MC_lblFPlätzeG.Text = (g + y + f).ToString();
-                // Row 1 pairs PLÄTZErot with g (einstufung 1), row 2 PLÄTZEgelb with y, and row 3
-                // PLÄTZEgrün with f (einstufung 3).
+                MC_lblFPlätzeG.Text = (rot + gelb + grün).ToString();
+                // Row 1 pairs PLÄTZErot with rot (einstufung 1), row 2 PLÄTZEgelb with gelb, and row 3
+                // PLÄTZEgrün with grün (einstufung 3).
                 MC_lblPlätze1.Text = mc.PLÄTZErot.ToString();
-                MC_lblFPlätze1.Text = g.ToString();
+                MC_lblFPlätze1.Text = rot.ToString();
                 MC_lblPlätze2.Text = mc.PLÄTZEgelb.ToString();
-                MC_lblFPlätze2.Text = y.ToString();
+                MC_lblFPlätze2.Text = gelb.ToString();
                 MC_lblPlätze3.Text = mc.PLÄTZEgrün.ToString();
-                MC_lblFPlätze3.Text = f.ToString();
+                MC_lblFPlätze3.Text = grün.ToString();
 
                 MCid = mc.id;
 
@@ -741,14 +741,14 @@ namespace ObroTia
             {
                 // Any previous search marker is removed whether or not the new search succeeds. On
                 // success the arrow sits at the map's new centre.
-                GeoCoderStatusCode g = this.gMap.SetPositionByKeywords(tbxSearch.Text);
+                GeoCoderStatusCode status = this.gMap.SetPositionByKeywords(tbxSearch.Text);
                 olWork.Markers.Clear();
-                if (g == GeoCoderStatusCode.G_GEO_SUCCESS)
+                if (status == GeoCoderStatusCode.G_GEO_SUCCESS)
                 {
-                    GMarkerGoogle g2 = new GMarkerGoogle(gMap.Position, GMarkerGoogleType.arrow);
-                    g2.Tag = new Marker(0, 0);
+                    GMarkerGoogle mm = new GMarkerGoogle(gMap.Position, GMarkerGoogleType.arrow);
+                    mm.Tag = new Marker(0, 0);
 
-                    olWork.Markers.Add(g2);
+                    olWork.Markers.Add(mm);
                 }
             }
         }
