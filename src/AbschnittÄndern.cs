@@ -5,7 +5,7 @@ namespace ObroTia
 {
     public partial class AbschnittÄndern : Form
     {
-        public int rmc = new int();
+        public int rmc;
         public AbschnittÄndern()
         {
             InitializeComponent();

@@ -9,7 +9,7 @@ namespace ObroTia
     public class MedicalCenter
     {
         public MedicalCenter() { }
-        public MedicalCenter(int p, string name) { this.id = p; this.name = name; }
+        public MedicalCenter(int id, string name) { this.id = id; this.name = name; }
         public int id;
         public string name;
         public int abschnitt;
