@@ -548,7 +548,7 @@ namespace ObroTia
             {
                 PointLatLng myXY = gMap.FromLocalToLatLng(e.X, e.Y);
                 newMarker.tbxLatLng.Text = myXY.Lat.ToString("0.000000") + " / " + myXY.Lng.ToString("0.000000");
-                newMarker.p = myXY;
+                newMarker.pos = myXY;
                 newMarker.ShowDialog();
 
                 aktiveNewInfo = false;

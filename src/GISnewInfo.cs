@@ -5,11 +5,11 @@ using GMap.NET;
 namespace ObroTia
 {
     /// <summary>
-    /// Shown by GIS when a new info marker is placed; GIS sets tbxLatLng and p.
+    /// Shown by GIS when a new info marker is placed; GIS sets tbxLatLng and pos.
     /// </summary>
     public partial class GISnewInfo : Form
     {
-        public PointLatLng p;
+        public PointLatLng pos;
 
         public GISnewInfo()
         {
