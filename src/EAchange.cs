@@ -46,7 +46,7 @@ namespace ObroTia
             Close();
         }
 
-        private void AbschnittÄndern_Load(object sender, EventArgs e)
+        private void EAchange_Load(object sender, EventArgs e)
         {
             Text = "ObroTia " + SANobjects.Version;
             btnSetzen.Enabled = false;
@@ -163,7 +163,7 @@ namespace ObroTia
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "ObroTia 2.2.1";
-            this.Load += new EventHandler(this.AbschnittÄndern_Load);
+            this.Load += new EventHandler(this.EAchange_Load);
             this.KeyDown += new KeyEventHandler(this.EAchange_KeyDown);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
