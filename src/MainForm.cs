@@ -202,16 +202,7 @@ namespace ObroTia
                                 // The row text is "status  | call sign [type]". The status number
                                 // comes first, so the text also shows the value that chose the
                                 // colour.
-                                label.Text = string.Concat(
-                                    new object[]
-                                    {
-                                        SANobjects.einsatzmittel[iEM].status,
-                                        "  | ",
-                                        SANobjects.einsatzmittel[iEM].funkruf,
-                                        " [",
-                                        SANobjects.einsatzmittel[iEM].typ,
-                                        "]"
-                                    });
+                                label.Text = SANobjects.einsatzmittel[iEM].status + "  | " + SANobjects.einsatzmittel[iEM].funkruf + " [" + SANobjects.einsatzmittel[iEM].typ + "]";
                                 label.AutoSize = true;
                                 // Text is inset 6 px from the left and 5 px from the top, which
                                 // vertically centres a default-font line in the 24 px bar.
@@ -304,16 +295,7 @@ namespace ObroTia
                                 }
                                 panel3.Controls.Add(panel4);
                                 label3.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
-                                label3.Text = string.Concat(
-                                    new object[]
-                                    {
-                                        SANobjects.einsatzmittel[iEM].status,
-                                        "  | ",
-                                        SANobjects.einsatzmittel[iEM].funkruf,
-                                        " [",
-                                        SANobjects.einsatzmittel[iEM].typ,
-                                        "]"
-                                    });
+                                label3.Text = SANobjects.einsatzmittel[iEM].status + "  | " + SANobjects.einsatzmittel[iEM].funkruf + " [" + SANobjects.einsatzmittel[iEM].typ + "]";
                                 label3.AutoSize = true;
                                 label3.Location = new Point(6, 5);
                                 panel4.Controls.Add(label3);
@@ -383,16 +365,7 @@ namespace ObroTia
                                 }
                                 panel5.Controls.Add(panel6);
                                 label4.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
-                                label4.Text = string.Concat(
-                                    new object[]
-                                    {
-                                        SANobjects.einsatzmittel[iEM].status,
-                                        "  | ",
-                                        SANobjects.einsatzmittel[iEM].funkruf,
-                                        " [",
-                                        SANobjects.einsatzmittel[iEM].typ,
-                                        "]"
-                                    });
+                                label4.Text = SANobjects.einsatzmittel[iEM].status + "  | " + SANobjects.einsatzmittel[iEM].funkruf + " [" + SANobjects.einsatzmittel[iEM].typ + "]";
                                 label4.AutoSize = true;
                                 label4.Location = new Point(6, 5);
                                 panel6.Controls.Add(label4);
@@ -870,16 +843,7 @@ namespace ObroTia
                                 }
                                 panel18.Controls.Add(panel19);
                                 label25.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
-                                label25.Text = string.Concat(
-                                    new object[]
-                                    {
-                                        SANobjects.einsatzmittel[iEM].status,
-                                        "  | ",
-                                        SANobjects.einsatzmittel[iEM].funkruf,
-                                        " [",
-                                        SANobjects.einsatzmittel[iEM].typ,
-                                        "]"
-                                    });
+                                label25.Text = SANobjects.einsatzmittel[iEM].status + "  | " + SANobjects.einsatzmittel[iEM].funkruf + " [" + SANobjects.einsatzmittel[iEM].typ + "]";
                                 label25.AutoSize = true;
                                 label25.Location = new Point(6, 5);
                                 panel19.Controls.Add(label25);
@@ -959,16 +923,7 @@ namespace ObroTia
                                 }
                                 panel20.Controls.Add(panel21);
                                 label27.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
-                                label27.Text = string.Concat(
-                                    new object[]
-                                    {
-                                        SANobjects.einsatzmittel[iEM].status,
-                                        "  | ",
-                                        SANobjects.einsatzmittel[iEM].funkruf,
-                                        " [",
-                                        SANobjects.einsatzmittel[iEM].typ,
-                                        "]"
-                                    });
+                                label27.Text = SANobjects.einsatzmittel[iEM].status + "  | " + SANobjects.einsatzmittel[iEM].funkruf + " [" + SANobjects.einsatzmittel[iEM].typ + "]";
                                 label27.AutoSize = true;
                                 label27.Location = new Point(6, 5);
                                 panel21.Controls.Add(label27);
@@ -1032,16 +987,7 @@ namespace ObroTia
                                 }
                                 panel22.Controls.Add(panel23);
                                 label28.Name = SANobjects.einsatzmittel[iEM].id + "°" + SANobjects.einsatzmittel[iEM].status;
-                                label28.Text = string.Concat(
-                                    new object[]
-                                    {
-                                        SANobjects.einsatzmittel[iEM].status,
-                                        "  | ",
-                                        SANobjects.einsatzmittel[iEM].funkruf,
-                                        " [",
-                                        SANobjects.einsatzmittel[iEM].typ,
-                                        "]"
-                                    });
+                                label28.Text = SANobjects.einsatzmittel[iEM].status + "  | " + SANobjects.einsatzmittel[iEM].funkruf + " [" + SANobjects.einsatzmittel[iEM].typ + "]";
                                 label28.AutoSize = true;
                                 label28.Location = new Point(6, 5);
                                 panel23.Controls.Add(label28);
