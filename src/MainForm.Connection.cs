@@ -48,7 +48,7 @@ namespace ObroTia
         private Chat           chat = new Chat();
         private Einsatztagebuch etb = new Einsatztagebuch();
         private GIS            Karte = new GIS();
-        private Transportanforderung Transport = new Transportanforderung();
+        private Transportanforderung Trapoanforderung = new Transportanforderung();
         private Transportbearbeitung Trapoedit = new Transportbearbeitung();
         private Transportinfo        Trapoinfo = new Transportinfo();
         private int            selectedMCid = -1;

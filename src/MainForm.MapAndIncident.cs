@@ -152,9 +152,9 @@ namespace ObroTia
             // blocks until the dialog closes.
             if (patient.Tid == -1) // noch kein Transport -> Anlegen
             {
-                Transport = new Transportanforderung();
+                Trapoanforderung = new Transportanforderung();
                 sendstring(tcpIPconnectionID.ToString() + "°53°" + patient.id.ToString() + "°*"); // Daten Initialisieren
-                Transport.ShowDialog();
+                Trapoanforderung.ShowDialog();
             }
             else // Bereits vorhandene Info
             {

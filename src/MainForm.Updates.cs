@@ -442,37 +442,36 @@ namespace ObroTia
                 Invoke((MethodInvoker)delegate { newTransport(p); });
                 return;
             }
-            // Constructs the request dialog, and the lines below fill the fields reached through
-            // Transport. Both the external (E_) and internal (I_) tabs get the same patient
-            // header, and both start from the aid station selected in the main list.
-            new Transportanforderung();
-            Transport.E_lblPid.Text = "ID: "+p.id.ToString();
-            Transport.Pid = p.id;
-            Transport.E_lblName.Text = p.name+", "+p.vorname;
-            Transport.E_lblGebDat.Text = "* "+p.geburtsdatum.ToString("dd.MM.yyyy");
+            // Fills the request dialog Trapoanforderung. Both the external (E_) and internal (I_)
+            // tabs get the same patient header, and both start from the aid station selected in
+            // the main list.
+            Trapoanforderung.E_lblPid.Text = "ID: "+p.id.ToString();
+            Trapoanforderung.Pid = p.id;
+            Trapoanforderung.E_lblName.Text = p.name+", "+p.vorname;
+            Trapoanforderung.E_lblGebDat.Text = "* "+p.geburtsdatum.ToString("dd.MM.yyyy");
             try
             {
-                Transport.E_lblSignal.Text = p.schlüssel.ToString() + " - " + SANobjects.diagnose.Find(delegate(Diagnoseschlüssel x) { return x.id == p.schlüssel; }).diagnose;
+                Trapoanforderung.E_lblSignal.Text = p.schlüssel.ToString() + " - " + SANobjects.diagnose.Find(delegate(Diagnoseschlüssel x) { return x.id == p.schlüssel; }).diagnose;
             }
             catch
             {
-                Transport.E_lblSignal.Text = "0 - ?";
+                Trapoanforderung.E_lblSignal.Text = "0 - ?";
             }
-            Transport.E_lblDiagnose.Text = p.info;
-            Transport.I_lblPid.Text = "ID: "+p.id.ToString();
-            Transport.I_lblName.Text = p.name + ", " + p.vorname;
-            Transport.I_lblGebDat.Text = "* " + p.geburtsdatum.ToString("dd.MM.yyyy");
+            Trapoanforderung.E_lblDiagnose.Text = p.info;
+            Trapoanforderung.I_lblPid.Text = "ID: "+p.id.ToString();
+            Trapoanforderung.I_lblName.Text = p.name + ", " + p.vorname;
+            Trapoanforderung.I_lblGebDat.Text = "* " + p.geburtsdatum.ToString("dd.MM.yyyy");
             try
             {
-                Transport.I_lblSignal.Text = p.schlüssel.ToString() + " - " + SANobjects.diagnose.Find(delegate(Diagnoseschlüssel x) { return x.id == p.schlüssel; }).diagnose;
+                Trapoanforderung.I_lblSignal.Text = p.schlüssel.ToString() + " - " + SANobjects.diagnose.Find(delegate(Diagnoseschlüssel x) { return x.id == p.schlüssel; }).diagnose;
             }
             catch
             {
-                Transport.I_lblSignal.Text = "0 - ?";
+                Trapoanforderung.I_lblSignal.Text = "0 - ?";
             }
-            Transport.I_lblDiagnose.Text = p.info;
-            Transport.E_cobxAnfahrt.SelectedItem = M_lbxMC.SelectedItem;
-            Transport.I_cobxStart.SelectedItem = M_lbxMC.SelectedItem;
+            Trapoanforderung.I_lblDiagnose.Text = p.info;
+            Trapoanforderung.E_cobxAnfahrt.SelectedItem = M_lbxMC.SelectedItem;
+            Trapoanforderung.I_cobxStart.SelectedItem = M_lbxMC.SelectedItem;
         }
         public void MedicalcenterMarkerUpdate()
         {
