@@ -55,7 +55,7 @@ namespace ObroTia
             rmc = -1;
             // The discharge button is shown only when the caller set entlassen before showing the
             // form.
-            if (entlassen == false)
+            if (!entlassen)
             {
                 pictEntlassen.Visible = false;
                 btnEntlassen.Visible = false;
@@ -327,7 +327,7 @@ namespace ObroTia
         /// </summary>
         private void tbxGeburtsdatum_Leave(object sender, EventArgs e)
         {
-            if ((tbxGeburtsdatum.TextLength == 6) && (tbxGeburtsdatum.Text.Contains(".") == false))
+            if ((tbxGeburtsdatum.TextLength == 6) && !tbxGeburtsdatum.Text.Contains("."))
             {
                 string datum = tbxGeburtsdatum.Text;
 
